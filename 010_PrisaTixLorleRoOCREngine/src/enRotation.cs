@@ -1,0 +1,13 @@
+namespace PrisaTix.LorleRo.OCREngine
+{
+    public enum enRotation
+    {
+        /// <summary>
+        /// Zero, so a defaulted rotation means no rotation.
+        /// </summary>
+        ROT_NO_ROTATION = 0,
+        ROT_ROTATE_LEFT = 1,
+        ROT_ROTATE_FLIP = 2,
+        ROT_ROTATE_RIGHT = 3,
+    }
+}

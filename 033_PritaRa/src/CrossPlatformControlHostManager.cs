@@ -1,0 +1,77 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+namespace PritaRa
+{
+    public class CrossPlatformControlHostManager
+    {
+        public CrossPlatformControlHostManager() { }
+
+        IntPtr _ControlHandle = IntPtr.Zero;
+        public IntPtr ControlHandle { get { return _ControlHandle; } set { _ControlHandle = value; } }
+        IntPtr _ContainerHandle = IntPtr.Zero;
+        public IntPtr ContainerHandle { get { return _ContainerHandle; } set { _ContainerHandle = value; } }
+        DockStyle _Dock = DockStyle.Fill;
+        public DockStyle Dock { get { return _Dock; } set { _Dock = value; } }
+
+        public bool UpdateLayout()
+        {
+            WindowInformation Control2Host = new WindowInformation(ControlHandle);
+            WindowInformation Host = new WindowInformation(ContainerHandle);
+            bool Condition = Control2Host.CheckHandle() && Host.CheckHandle();
+            if (!Condition)
+                return false;
+
+            // Re-parent only when the child sits under some other window; a failed SetParent
+            // returns false before any resizing.
+            Condition = Control2Host.ParentHandle != Host.Handle;
+            if (Condition)
+            {
+                Condition = Control2Host.SetParent(Host.Handle);
+
+                if (!Condition)
+                {
+                    return false;
+                }
+            }
+
+            Rectangle HostBounds = Host.ClientBounds;
+            Rectangle original_size = Control2Host.Bounds;
+            Rectangle newbounds = original_size;
+
+            // None, and any style not listed, keeps the child's current bounds.
+            switch (this.Dock)
+            {
+                case DockStyle.Fill:
+                    newbounds = HostBounds;
+                    break;
+                case DockStyle.Bottom:
+                    // Docked edges keep the child's current thickness and span the host's full
+                    // client width or height; with an 800x600 client and a child 100 high, Bottom
+                    // gives (0, 500, 800, 100).
+                    newbounds = new Rectangle(0, HostBounds.Height - original_size.Height, HostBounds.Width, original_size.Height);
+                    break;
+                case DockStyle.Left:
+                    newbounds = new Rectangle(0, 0, original_size.Width, HostBounds.Height);
+                    break;
+                case DockStyle.Right:
+                    newbounds = new Rectangle(HostBounds.Width - original_size.Width, 0, original_size.Width, HostBounds.Height);
+                    break;
+                case DockStyle.Top:
+                    newbounds = new Rectangle(0, 0, HostBounds.Width, original_size.Height);
+                    break;
+            }
+
+            // Bounds are assigned only when they differ, so repeated calls with an unchanged
+            // layout leave the child's bounds alone.
+            Condition = newbounds != original_size;
+            if (Condition)
+            {
+                Control2Host.Bounds = newbounds;
+            }
+
+            return true;
+        }
+    }
+}
