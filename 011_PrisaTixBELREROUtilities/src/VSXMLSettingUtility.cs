@@ -34,13 +34,13 @@ namespace PrisaTix.BELRERO.Utilities
         }
 
         /// <summary>
-        /// Same as readOtherSetting with the type fixed to SettingType.DBINFO.
+        /// Same as readOtherSetting with the type fixed to SettingType.DBInfo.
         /// </summary>
         public static string readDBInfo(string infoName)
         {
             string infoValue = "";
             XmlUtility xmlTool = new XmlUtility();
-            infoValue = xmlTool.ReadSetting(infoName, SettingType.DBINFO);
+            infoValue = xmlTool.ReadSetting(infoName, SettingType.DBInfo);
 
             xmlTool = null;//End work
 
@@ -51,7 +51,7 @@ namespace PrisaTix.BELRERO.Utilities
         public static void updateDBInfo(string infoName, string infoValue)
         {
             XmlUtility xmlTool = new XmlUtility();
-            xmlTool.UpdateSetting(infoName, infoValue, SettingType.DBINFO);
+            xmlTool.UpdateSetting(infoName, infoValue, SettingType.DBInfo);
 
             xmlTool = null;//End work
 
