@@ -270,9 +270,7 @@ namespace TordeRia
     
     public void Dispose()
     {
-      // Runs the finalizer's cleanup directly. SuppressFinalize then keeps the garbage collector
-      // from running it a second time.
-      this.Finalize();
+      // The class declares no finalizer, so Dispose has no finalizer cleanup to run.
       System.GC.SuppressFinalize(this);
     }
   }
@@ -504,8 +502,7 @@ namespace TordeRia
     
     public void Dispose()
     {
-      // Runs the finalizer's cleanup directly. SuppressFinalize then keeps it from running again.
-      this.Finalize();
+      // The class declares no finalizer, so Dispose has no finalizer cleanup to run.
       System.GC.SuppressFinalize(this);
     }
   }
@@ -782,8 +779,7 @@ namespace TordeRia
     
     public void Dispose()
     {
-      // Runs the finalizer's cleanup directly. SuppressFinalize then keeps it from running again.
-      this.Finalize();
+      // The class declares no finalizer, so Dispose has no finalizer cleanup to run.
       System.GC.SuppressFinalize(this);
     }
   }

@@ -178,7 +178,7 @@ namespace TordeRia
 
         public void Dispose()
         {
-            this.Finalize();
+            // The class declares no finalizer, so Dispose has no finalizer cleanup to run.
             System.GC.SuppressFinalize(this);
         }
 

@@ -1650,9 +1650,7 @@ namespace TordeRia
 		}
 		public void  Dispose()
 		{
-			Finalize();
-			// Called after the cleanup call, so the runtime skips this object's finalizer once
-			// Dispose has run.
+			// The class declares no finalizer, so Dispose has no finalizer cleanup to run.
 			GC.SuppressFinalize(this);
 		}
 		/// <summary>
