@@ -4,6 +4,7 @@ using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using System.Management;
 using System.Runtime.InteropServices;
+using PrisaTix.LorleRo.UtilitiesOCR;
 
 
 namespace PrisaTix.UtilityTools
@@ -47,6 +48,11 @@ namespace PrisaTix.UtilityTools
         public static bool ValidDongle(string garvetixRegPath, int productType)
         {
             return ValidDongleEx(garvetixRegPath, productType);
+        }
+
+        public static bool ValidDongle(int productType)
+        {
+            return ValidDongleEx(RegUtilityAdapter.AppRegPath, productType);
         }
 
         private static bool ValidDongleEx(string garvetixRegPath, int type)
@@ -543,5 +549,6 @@ namespace PrisaTix.UtilityTools
         public Int32 ProductType { set; get; }
         public Int32 IsEvaluation { set; get; }
         public Int32 TotalCount { set; get; }
+        public Int32 ImageEn { set; get; }
     }
 }

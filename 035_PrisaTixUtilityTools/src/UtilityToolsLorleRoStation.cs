@@ -4,6 +4,7 @@ using Microsoft.Win32;
 using System.Management;
 using System.Net;
 using System.Security.Cryptography;
+using PrisaTix.LorleRo.UtilitiesOCR;
 namespace PrisaTix.UtilityTools
 {
 	public class License
