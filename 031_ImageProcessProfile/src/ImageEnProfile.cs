@@ -1,5 +1,5 @@
 using System;
-using UtilityTools;
+using PrisaTix.UtilityTools;
 
 namespace ImageProcessProfile
 {
