@@ -104,12 +104,10 @@ namespace ImgX6
         }
 
         /// <summary>
-        /// Runs the finalization cleanup now, then suppresses the finalizer so that cleanup does
-        /// not run a second time.
+        /// The class declares no finalizer, so Dispose has no finalizer cleanup to run.
         /// </summary>
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }
@@ -219,7 +217,6 @@ namespace ImgX6
 
         public void Dispose()
         {
-            Finalize();
             GC.SuppressFinalize(this);
         }
     }

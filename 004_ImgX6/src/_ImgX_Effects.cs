@@ -104,7 +104,7 @@ public interface _ImgX_Effects
     /// </summary>
     [DispId(1610809356)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    void ReplaceColor([MarshalAs(UnmanagedType.Interface)] [In] [Out] ref ImgX_Color OldColor, [MarshalAs(UnmanagedType.Interface)] [In] [Out] ref ImgX_Color NewColor, [In] double Tolerance = 100d, [Optional] [In] bool UseAlphaInTolerance, [MarshalAs(UnmanagedType.BStr)] [In] string UndoText = "");
+    void ReplaceColor([MarshalAs(UnmanagedType.Interface)] [In] [Out] ref ImgX_Color OldColor, [MarshalAs(UnmanagedType.Interface)] [In] [Out] ref ImgX_Color NewColor, [In] double Tolerance = 100d, [In] bool UseAlphaInTolerance = false, [MarshalAs(UnmanagedType.BStr)] [In] string UndoText = "");
 
     /// <summary>
     /// Thresholds default to 0 and 255, which covers the full 8-bit range across all channels.
@@ -165,7 +165,7 @@ public interface _ImgX_Effects
     /// </summary>
     [DispId(1610809368)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-    void GradientLinear([In] int Width, [In] int Height, [In] ImgX_ImageTypes ImageType, [In] [Out] ref ImgX_POINT StartPoint, [In] [Out] ref ImgX_POINT EndPoint, [MarshalAs(UnmanagedType.Interface)] [In] [Out] ref ImgX_GradientColors Colors, [In] double Power = 1d, [Optional] [In] bool SingleSide, [MarshalAs(UnmanagedType.BStr)] [In] string UndoText = "");
+    void GradientLinear([In] int Width, [In] int Height, [In] ImgX_ImageTypes ImageType, [In] [Out] ref ImgX_POINT StartPoint, [In] [Out] ref ImgX_POINT EndPoint, [MarshalAs(UnmanagedType.Interface)] [In] [Out] ref ImgX_GradientColors Colors, [In] double Power = 1d, [In] bool SingleSide = false, [MarshalAs(UnmanagedType.BStr)] [In] string UndoText = "");
 
     /// <summary>
     /// Radius is measured from Center; Power defaults to 1, as in GradientLinear.

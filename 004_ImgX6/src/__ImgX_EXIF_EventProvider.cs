@@ -105,7 +105,6 @@ namespace ImgX6
 
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -336,8 +336,7 @@ namespace ImgX6
 
         public void Dispose()
         {
-            this.Finalize();
-            // Stops the runtime from invoking the finalizer again after the explicit call above.
+            // The class declares no finalizer, so Dispose has no finalizer cleanup to run.
             GC.SuppressFinalize(this);
         }
     }

@@ -151,7 +151,6 @@ namespace ImgX6
 
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -158,7 +158,6 @@ namespace ImgX6
 
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }
