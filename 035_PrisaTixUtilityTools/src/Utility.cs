@@ -196,6 +196,12 @@ namespace PrisaTix.UtilityTools
             string[] strNodes = path.Split("\\".ToCharArray());
             try
             {
+                // Unix路径没有驱动器和UNC部分, 直接创建
+                if (Path.DirectorySeparatorChar == '/')
+                {
+                    Directory.CreateDirectory(path);
+                    return true;
+                }
                 strTemp = strNodes[0];
                 if (strTemp == "")
                 {
