@@ -54,7 +54,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -78,7 +77,7 @@ namespace ebCryptLib
 		/// between the test and the call cannot cause a NullReferenceException. Events that arrive
 		/// while no delegate is set are dropped.
 		/// </summary>
-		public void KeyGenerationProgress(EB_CRYPT_DSA_KEY_GEN_EVENT nEvent)
+		public void KeyGenerationProgress(tagEB_CRYPT_DSA_KEY_GEN_EVENT nEvent)
 		{
 			_Ieb_c_DSAKeyEvents_KeyGenerationProgressEventHandler tmp0 = m_KeyGenerationProgressDelegate;
 			if ( tmp0 != null )
@@ -192,7 +191,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -232,7 +230,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -272,7 +269,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -287,7 +283,7 @@ namespace ebCryptLib
 		public int m_dwCookie;
 		public _Ieb_c_RSAKeyEvents_KeyGenerationProgressEventHandler m_KeyGenerationProgressDelegate;
 		
-		public void KeyGenerationProgress(EB_CRYPT_RSA_KEY_GEN_EVENT nEvent)
+		public void KeyGenerationProgress(tagEB_CRYPT_RSA_KEY_GEN_EVENT nEvent)
 		{
 			_Ieb_c_RSAKeyEvents_KeyGenerationProgressEventHandler tmp0 = m_KeyGenerationProgressDelegate;
 			if ( tmp0 != null )
@@ -379,7 +375,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -419,7 +414,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -434,7 +428,7 @@ namespace ebCryptLib
 		public int m_dwCookie;
 		public _Ieb_c_DHKeyEvents_KeyGenerationProgressEventHandler m_KeyGenerationProgressDelegate;
 		
-		public void KeyGenerationProgress(EB_CRYPT_DH_KEY_GEN_EVENT nEvent)
+		public void KeyGenerationProgress(tagEB_CRYPT_DH_KEY_GEN_EVENT nEvent)
 		{
 			_Ieb_c_DHKeyEvents_KeyGenerationProgressEventHandler tmp0 = m_KeyGenerationProgressDelegate;
 			if ( tmp0 != null )
@@ -527,7 +521,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -567,7 +560,6 @@ namespace ebCryptLib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 
@@ -586,6 +578,9 @@ namespace ebCryptLib
         EB_CRYPT_RSA_KEY = 0x2
     }
 
+    // The enums below stand again, with the same values, as tagEB_CRYPT_* in
+    // Interop.ebCryptLib.tlb.cs; that copy is the one built.
+#if false
     /// <summary>
     /// Values are exchanged with the COM component as numbers, so they must stay as declared. Each
     /// cipher family takes its own block of 0x10. Within Rijndael and Serpent the three modes
@@ -718,4 +713,5 @@ namespace ebCryptLib
         EB_CRYPT_HASH_ALGORITHM_MD5 = 0x3,
         EB_CRYPT_HASH_ALGORITHM_MD2 = 0x4
     }
+#endif
 }
