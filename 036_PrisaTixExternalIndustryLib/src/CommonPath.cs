@@ -32,7 +32,8 @@ namespace PrisaTix.ExternalIndustryLib
         }
 
         /// <summary>
-        /// A relative path is taken as relative to the program's folder.
+        /// A relative path is taken as relative to the program's folder, and that folder is made
+        /// when missing (the shipped settings name their working folders so).
         /// </summary>
         internal static string GetFullPath(string path)
         {
@@ -40,7 +41,9 @@ namespace PrisaTix.ExternalIndustryLib
             {
                 return path;
             }
-            return Path.GetFullPath(Path.Combine(GetProgramPath(), path));
+            string fullPath = Path.GetFullPath(Path.Combine(GetProgramPath(), path));
+            ensurePathExist(fullPath);
+            return fullPath;
         }
 
         /// <summary>

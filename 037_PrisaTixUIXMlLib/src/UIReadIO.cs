@@ -85,7 +85,7 @@ namespace PrisaTix.UIXMlLib
         /// 读取界面文字
         /// </summary>
         /// <param name="key">键, like CORE_000673 or 40001_00043</param>
-        /// <returns>the text; a key the file lacks gives the key itself</returns>
+        /// <returns>the text; a key the file lacks gives an empty string (callers test the length)</returns>
         public static string ReadValue(string key)
         {
             if (lanItems == null)
@@ -97,7 +97,7 @@ namespace PrisaTix.UIXMlLib
             {
                 return value;
             }
-            return key;
+            return "";
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace PrisaTix.UIXMlLib
             get
             {
                 string value = ReadValue(ImageViewColorKey);
-                if (value == ImageViewColorKey)
+                if (value.Length <= 0)
                 {
                     return SystemColors.AppWorkspace;
                 }
