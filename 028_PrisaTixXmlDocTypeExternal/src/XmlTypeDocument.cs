@@ -11,6 +11,17 @@ namespace PrisaTix.XmlDocTypeExternal
 	/// </summary>
 	public class XmlTypeDocument 
 	{
+		/// <summary>
+		/// 字段取值方式: not read from the page, read from a barcode, or read by OCR from a zone.
+		/// Field.BarcodeType holds these numbers.
+		/// </summary>
+		public enum BarCodeTypeEnum
+		{
+			NOTBARCODE = 0,
+			BARCODE = 1,
+			OCR = 2
+		}
+
 		#region 私有成员
 
 		private int iID; //单证ID 0 新增单证，非0表示单证在数据库中的记录ID
