@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
+using PrisaTix.ExternalIndustryLib;
 using PrisaTix.XmlDocTypeExternal;
 
 namespace PrisaTix.DocTypeMC
@@ -62,10 +63,11 @@ namespace PrisaTix.DocTypeMC
         #endregion
 
         /// <summary>
-        /// Reads nothing until LoadRequestXml is called.
+        /// Uses the program's doc-type XML (CommonPath.GetDocTypeXml); reads nothing until
+        /// LoadRequestXml is called.
         /// </summary>
         public DocTypeRequest()
-            : this("")
+            : this(CommonPath.GetDocTypeXml())
         {
         }
 
