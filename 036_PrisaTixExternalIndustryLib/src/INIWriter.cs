@@ -9,7 +9,7 @@ namespace PrisaTix.ExternalIndustryLib
     /// 写 INI 文件的一个键: the reading side is PrisaTix.LorleRo.UtilitiesOCR.INIUtility, which
     /// has no write
     /// </summary>
-    internal class INIWriter
+    public class INIWriter
     {
         /// <summary>
         /// Sets Key in Section to Value. An existing key line keeps its place; a new key goes at
