@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PrisaTix.ImgEnCom;
+using ImgEnCom;
 using PrisaTix.UtilityTools;
 using System.IO;
 using System.Drawing;
