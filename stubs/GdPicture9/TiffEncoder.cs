@@ -1,0 +1,590 @@
+// Part of the stand-in for the vendor imaging SDK "GdPicture9": the TIFF writer behind
+// GdPictureImaging.SaveAsTIFF (uncompressed, LZW, CCITT group 4 and JPEG compression, 1-bit, 8-bit grey
+// and 24-bit pages, one or more pages, image tags with an EXIF sub-directory), and the small TIFF/JPEG/BMP
+// header readers used when an image file is loaded. Mono's libgdiplus cannot write 1-bit, 8-bit or
+// compressed TIFF, so the file is written here.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+
+namespace GdPicture9
+{
+    /// <summary>One TIFF directory entry.</summary>
+    internal class TiffEntry
+    {
+        public int Tag;
+        public TagType Type;
+        public byte[] Value;
+
+        public TiffEntry(int tag, TagType type, byte[] value)
+        {
+            Tag = tag;
+            Type = type;
+            Value = value;
+        }
+
+        public static TiffEntry Short(int tag, params int[] values)
+        {
+            return new TiffEntry(tag, TagType.TagTypeShort, values.SelectMany(v => BitConverter.GetBytes((ushort)v)).ToArray());
+        }
+
+        public static TiffEntry Long(int tag, params long[] values)
+        {
+            return new TiffEntry(tag, TagType.TagTypeLong, values.SelectMany(v => BitConverter.GetBytes((uint)v)).ToArray());
+        }
+
+        public static TiffEntry Rational(int tag, double value)
+        {
+            uint denominator = 100;
+            uint numerator = (uint)Math.Round(value * denominator);
+            return new TiffEntry(tag, TagType.TagTypeRational, BitConverter.GetBytes(numerator).Concat(BitConverter.GetBytes(denominator)).ToArray());
+        }
+
+        public static int TypeSize(TagType type)
+        {
+            switch (type)
+            {
+                case TagType.TagTypeShort:
+                    return 2;
+                case TagType.TagTypeLong:
+                case TagType.TagTypeSLONG:
+                    return 4;
+                case TagType.TagTypeRational:
+                case TagType.TagTypeSRational:
+                    return 8;
+                default:
+                    return 1;
+            }
+        }
+    }
+
+    /// <summary>Writes TIFF directories (little endian) into a stream whose start is the TIFF header.</summary>
+    internal static class TiffDirectoryWriter
+    {
+        public const int ExifIfdTag = 0x8769;
+
+        public static void WriteHeader(Stream stream)
+        {
+            stream.Write(new byte[] { 0x49, 0x49, 42, 0, 0, 0, 0, 0 }, 0, 8);
+        }
+
+        /// <summary>Writes one directory and its values at the (even) end of the stream. Returns its offset; nextLinkPosition is where the next directory's offset goes.</summary>
+        public static long WriteIfd(Stream stream, List<TiffEntry> entries, out long nextLinkPosition)
+        {
+            entries = entries.OrderBy(e => e.Tag).ToList();
+            Align(stream);
+            long ifdOffset = stream.Position;
+            long valuesOffset = ifdOffset + 2 + entries.Count * 12 + 4;
+            List<byte[]> outOfLine = new List<byte[]>();
+            BinaryWriter writer = new BinaryWriter(stream);
+            writer.Write((ushort)entries.Count);
+            foreach (TiffEntry entry in entries)
+            {
+                writer.Write((ushort)entry.Tag);
+                writer.Write((ushort)entry.Type);
+                writer.Write((uint)(entry.Value.Length / TiffEntry.TypeSize(entry.Type)));
+                if (entry.Value.Length <= 4)
+                {
+                    byte[] inline = new byte[4];
+                    Array.Copy(entry.Value, inline, entry.Value.Length);
+                    writer.Write(inline);
+                }
+                else
+                {
+                    writer.Write((uint)valuesOffset);
+                    outOfLine.Add(entry.Value);
+                    valuesOffset += entry.Value.Length + (entry.Value.Length & 1);
+                }
+            }
+            nextLinkPosition = stream.Position;
+            writer.Write((uint)0);
+            foreach (byte[] value in outOfLine)
+            {
+                writer.Write(value);
+                if ((value.Length & 1) != 0)
+                    writer.Write((byte)0);
+            }
+            writer.Flush();
+            return ifdOffset;
+        }
+
+        public static void Patch(Stream stream, long position, long value)
+        {
+            long end = stream.Position;
+            stream.Position = position;
+            stream.Write(BitConverter.GetBytes((uint)value), 0, 4);
+            stream.Position = end;
+        }
+
+        public static void Align(Stream stream)
+        {
+            if ((stream.Position & 1) != 0)
+                stream.WriteByte(0);
+        }
+
+        /// <summary>Image tags split into the main directory's and the EXIF sub-directory's (written here first).</summary>
+        public static List<TiffEntry> TagEntries(Stream stream, IDictionary<int, KeyValuePair<TagType, byte[]>> tags)
+        {
+            List<TiffEntry> main = new List<TiffEntry>();
+            List<TiffEntry> exif = new List<TiffEntry>();
+            if (tags == null)
+                return main;
+            foreach (KeyValuePair<int, KeyValuePair<TagType, byte[]>> tag in tags)
+            {
+                if (tag.Value.Value == null || tag.Value.Value.Length == 0 || tag.Value.Value.Length % TiffEntry.TypeSize(tag.Value.Key) != 0)
+                    continue;
+                TiffEntry entry = new TiffEntry(tag.Key, tag.Value.Key, tag.Value.Value);
+                // EXIF-only tags (exposure, dates of capture, colour space, ...) sit in the EXIF directory.
+                if (tag.Key >= 0x829A && tag.Key != ExifIfdTag)
+                    exif.Add(entry);
+                else
+                    main.Add(entry);
+            }
+            if (exif.Count > 0)
+            {
+                long link;
+                long exifOffset = WriteIfd(stream, exif, out link);
+                main.Add(TiffEntry.Long(ExifIfdTag, exifOffset));
+            }
+            return main;
+        }
+    }
+
+    /// <summary>Writes the pages of one TIFF file.</summary>
+    internal class TiffEncoder
+    {
+        private readonly Stream m_Stream;
+        private long m_NextLinkPosition = 4;
+        private readonly MemoryStream m_Buffer = new MemoryStream();
+
+        public TiffEncoder(Stream stream)
+        {
+            m_Stream = stream;
+            TiffDirectoryWriter.WriteHeader(m_Buffer);
+        }
+
+        /// <summary>Adds one page. CCITT compression needs a 1-bit image; the other compressions take any image.</summary>
+        public GdPictureStatus AddPage(Bitmap bitmap, TiffCompression compression, IDictionary<int, KeyValuePair<TagType, byte[]>> tags)
+        {
+            bool oneBit = bitmap.PixelFormat == PixelFormat.Format1bppIndexed;
+            bool gray = !oneBit && bitmap.PixelFormat == PixelFormat.Format8bppIndexed && PixelOps.HasGrayPalette(bitmap);
+            if (compression == TiffCompression.TiffCompressionAUTO)
+                compression = oneBit ? TiffCompression.TiffCompressionCCITT4 : TiffCompression.TiffCompressionLZW;
+            if ((compression == TiffCompression.TiffCompressionCCITT4 || compression == TiffCompression.TiffCompressionCCITT3 || compression == TiffCompression.TiffCompressionRLE) && !oneBit)
+                return GdPictureStatus.InvalidParameter;
+            if (compression == TiffCompression.TiffCompressionCCITT3 || compression == TiffCompression.TiffCompressionRLE || compression == TiffCompression.TiffCompressionPACKBITS)
+                return GdPictureStatus.NotImplemented;
+
+            int width = bitmap.Width, height = bitmap.Height;
+            List<TiffEntry> entries = new List<TiffEntry>();
+            byte[] data;
+            int photometric;
+            int[] bitsPerSample;
+            if (compression == TiffCompression.TiffCompressionJPEG)
+            {
+                // A JPEG-compressed page is one complete JPEG stream in one strip, YCbCr as the JPEG encoder writes it.
+                data = PixelOps.EncodeJpeg(bitmap, 90);
+                int components, hSampling, vSampling;
+                JpegInfo.ReadFrame(data, out components, out hSampling, out vSampling);
+                if (components == 1)
+                {
+                    photometric = 1;
+                    bitsPerSample = new int[] { 8 };
+                }
+                else
+                {
+                    photometric = 6;
+                    bitsPerSample = new int[] { 8, 8, 8 };
+                    entries.Add(TiffEntry.Short(530, hSampling, vSampling));
+                    entries.Add(new TiffEntry(532, TagType.TagTypeRational, new long[] { 0, 1, 255, 1, 128, 1, 255, 1, 128, 1, 255, 1 }.SelectMany(v => BitConverter.GetBytes((uint)v)).ToArray()));
+                }
+            }
+            else
+            {
+                byte[] raw;
+                if (oneBit)
+                {
+                    // WhiteIsZero: a set bit is black, as CCITT coding has it.
+                    photometric = 0;
+                    bitsPerSample = new int[] { 1 };
+                    bool[] black = BlackPixels(bitmap);
+                    if (compression == TiffCompression.TiffCompressionCCITT4)
+                    {
+                        data = CcittG4Encoder.Encode(black, width, height);
+                        entries.Add(TiffEntry.Long(293, 0));
+                        raw = null;
+                    }
+                    else
+                    {
+                        int rowBytes = (width + 7) / 8;
+                        raw = new byte[rowBytes * height];
+                        for (int y = 0; y < height; y++)
+                            for (int x = 0; x < width; x++)
+                                if (black[y * width + x])
+                                    raw[y * rowBytes + (x >> 3)] |= (byte)(0x80 >> (x & 7));
+                        data = null;
+                    }
+                }
+                else if (gray)
+                {
+                    photometric = 1;
+                    bitsPerSample = new int[] { 8 };
+                    byte[] indexes = PixelOps.ReadIndexes(bitmap);
+                    Color[] palette = bitmap.Palette.Entries;
+                    raw = indexes.Select(i => palette[i].R).ToArray();
+                    data = null;
+                }
+                else
+                {
+                    photometric = 2;
+                    bitsPerSample = new int[] { 8, 8, 8 };
+                    using (Bitmap argb = PixelOps.ToArgb(bitmap))
+                    {
+                        int[] pixels = PixelOps.ReadArgb(argb);
+                        raw = new byte[pixels.Length * 3];
+                        for (int i = 0; i < pixels.Length; i++)
+                        {
+                            raw[i * 3] = (byte)(pixels[i] >> 16);
+                            raw[i * 3 + 1] = (byte)(pixels[i] >> 8);
+                            raw[i * 3 + 2] = (byte)pixels[i];
+                        }
+                    }
+                    data = null;
+                }
+                if (raw != null)
+                    data = compression == TiffCompression.TiffCompressionLZW ? TiffLzwEncoder.Encode(raw) : raw;
+                if (compression != TiffCompression.TiffCompressionLZW && compression != TiffCompression.TiffCompressionCCITT4)
+                    compression = TiffCompression.TiffCompressionNONE;
+            }
+
+            TiffDirectoryWriter.Align(m_Buffer);
+            long stripOffset = m_Buffer.Position;
+            m_Buffer.Write(data, 0, data.Length);
+
+            entries.AddRange(TiffDirectoryWriter.TagEntries(m_Buffer, tags));
+            entries.Add(TiffEntry.Long(254, 0));
+            entries.Add(TiffEntry.Long(256, width));
+            entries.Add(TiffEntry.Long(257, height));
+            entries.Add(TiffEntry.Short(258, bitsPerSample));
+            entries.Add(TiffEntry.Short(259, (int)compression));
+            entries.Add(TiffEntry.Short(262, photometric));
+            entries.Add(TiffEntry.Long(273, stripOffset));
+            entries.Add(TiffEntry.Short(277, bitsPerSample.Length));
+            entries.Add(TiffEntry.Long(278, height));
+            entries.Add(TiffEntry.Long(279, data.Length));
+            entries.Add(TiffEntry.Rational(282, bitmap.HorizontalResolution));
+            entries.Add(TiffEntry.Rational(283, bitmap.VerticalResolution));
+            entries.Add(TiffEntry.Short(284, 1));
+            entries.Add(TiffEntry.Short(296, 2));
+
+            long link;
+            long ifdOffset = TiffDirectoryWriter.WriteIfd(m_Buffer, entries, out link);
+            TiffDirectoryWriter.Patch(m_Buffer, m_NextLinkPosition, ifdOffset);
+            m_NextLinkPosition = link;
+            return GdPictureStatus.OK;
+        }
+
+        /// <summary>Writes the file out. The pages are assembled in memory so that a failed page leaves no half file behind.</summary>
+        public void Close()
+        {
+            m_Buffer.Position = 0;
+            m_Buffer.CopyTo(m_Stream);
+            m_Stream.Flush();
+        }
+
+        /// <summary>True for each black pixel of a 1-bit image (the palette says which index is black).</summary>
+        public static bool[] BlackPixels(Bitmap bitmap)
+        {
+            byte[] indexes = PixelOps.ReadIndexes(bitmap);
+            Color[] palette = bitmap.Palette.Entries;
+            bool[] isBlackIndex = new bool[2];
+            for (int i = 0; i < 2; i++)
+                isBlackIndex[i] = i < palette.Length ? PixelOps.Luminance(palette[i].ToArgb()) < 128 : i == 0;
+            bool[] black = new bool[indexes.Length];
+            for (int i = 0; i < indexes.Length; i++)
+                black[i] = isBlackIndex[indexes[i] & 1];
+            return black;
+        }
+    }
+
+    /// <summary>TIFF LZW (MSB-first codes, 9 to 12 bits, early change), as readers of TIFF expect it.</summary>
+    internal static class TiffLzwEncoder
+    {
+        private const int ClearCode = 256;
+        private const int EndCode = 257;
+
+        public static byte[] Encode(byte[] data)
+        {
+            BitWriter output = new BitWriter();
+            Dictionary<int, int> table = new Dictionary<int, int>();
+            int nextCode = 258;
+            int bits = 9;
+            output.Write(ClearCode, bits);
+            if (data.Length == 0)
+            {
+                output.Write(EndCode, bits);
+                return output.ToArray();
+            }
+            int current = data[0];
+            for (int i = 1; i < data.Length; i++)
+            {
+                int key = (current << 8) | data[i];
+                int code;
+                if (table.TryGetValue(key, out code))
+                {
+                    current = code;
+                    continue;
+                }
+                output.Write(current, bits);
+                table[key] = nextCode++;
+                current = data[i];
+                if (nextCode == 4094)
+                {
+                    output.Write(ClearCode, bits);
+                    table.Clear();
+                    nextCode = 258;
+                    bits = 9;
+                }
+                else if (nextCode > (1 << bits) - 1)
+                {
+                    bits++;
+                }
+            }
+            output.Write(current, bits);
+            nextCode++;
+            if (nextCode > (1 << bits) - 1 && bits < 12)
+                bits++;
+            output.Write(EndCode, bits);
+            return output.ToArray();
+        }
+    }
+
+    internal class BitWriter
+    {
+        private readonly List<byte> m_Bytes = new List<byte>();
+        private int m_Accumulator;
+        private int m_Count;
+
+        public void Write(int value, int bits)
+        {
+            for (int i = bits - 1; i >= 0; i--)
+            {
+                m_Accumulator = (m_Accumulator << 1) | ((value >> i) & 1);
+                if (++m_Count == 8)
+                {
+                    m_Bytes.Add((byte)m_Accumulator);
+                    m_Accumulator = 0;
+                    m_Count = 0;
+                }
+            }
+        }
+
+        /// <summary>Writes a code given as a string of 0 and 1.</summary>
+        public void Write(string code)
+        {
+            foreach (char c in code)
+                Write(c == '1' ? 1 : 0, 1);
+        }
+
+        public byte[] ToArray()
+        {
+            if (m_Count > 0)
+            {
+                m_Bytes.Add((byte)(m_Accumulator << (8 - m_Count)));
+                m_Accumulator = 0;
+                m_Count = 0;
+            }
+            return m_Bytes.ToArray();
+        }
+    }
+
+    /// <summary>Reads what loading needs from an image file's header.</summary>
+    internal static class ImageFileInfo
+    {
+        /// <summary>First page of a TIFF: bits per sample, samples per pixel, photometric interpretation and resolution. False if not a TIFF.</summary>
+        public static bool ReadTiff(byte[] file, out int bitsPerSample, out int samplesPerPixel, out int photometric, out float xDpi, out float yDpi)
+        {
+            bitsPerSample = 1;
+            samplesPerPixel = 1;
+            photometric = 0;
+            xDpi = 0;
+            yDpi = 0;
+            if (file.Length < 8)
+                return false;
+            bool little = file[0] == 0x49 && file[1] == 0x49;
+            bool big = file[0] == 0x4D && file[1] == 0x4D;
+            if (!little && !big)
+                return false;
+            Func<long, int> u16 = p => little ? file[p] | (file[p + 1] << 8) : (file[p] << 8) | file[p + 1];
+            Func<long, long> u32 = p => little ? (uint)(file[p] | (file[p + 1] << 8) | (file[p + 2] << 16) | (file[p + 3] << 24))
+                                               : (uint)((file[p] << 24) | (file[p + 1] << 16) | (file[p + 2] << 8) | file[p + 3]);
+            if (u16(2) != 42)
+                return false;
+            long ifd = u32(4);
+            if (ifd + 2 > file.Length)
+                return false;
+            int count = u16(ifd);
+            int unit = 2;
+            for (int i = 0; i < count; i++)
+            {
+                long entry = ifd + 2 + i * 12;
+                if (entry + 12 > file.Length)
+                    break;
+                int tag = u16(entry);
+                int type = u16(entry + 2);
+                long valueAt = entry + 8;
+                int value = type == 3 ? u16(valueAt) : (int)u32(valueAt);
+                switch (tag)
+                {
+                    case 258:
+                        {
+                            long n = u32(entry + 4);
+                            long at = n > 2 ? u32(valueAt) : valueAt;
+                            bitsPerSample = u16(at);
+                        }
+                        break;
+                    case 277:
+                        samplesPerPixel = value;
+                        break;
+                    case 262:
+                        photometric = value;
+                        break;
+                    case 282:
+                    case 283:
+                        {
+                            long at = u32(valueAt);
+                            if (at + 8 <= file.Length && u32(at + 4) != 0)
+                            {
+                                float dpi = (float)u32(at) / u32(at + 4);
+                                if (tag == 282)
+                                    xDpi = dpi;
+                                else
+                                    yDpi = dpi;
+                            }
+                        }
+                        break;
+                    case 296:
+                        unit = value;
+                        break;
+                }
+            }
+            if (unit == 3)
+            {
+                xDpi *= 2.54f;
+                yDpi *= 2.54f;
+            }
+            else if (unit == 1)
+            {
+                xDpi = 0;
+                yDpi = 0;
+            }
+            return true;
+        }
+
+        /// <summary>Resolution from a JPEG's JFIF header or a BMP's header; 0 when the file does not say.</summary>
+        public static void ReadDensity(byte[] file, out float xDpi, out float yDpi)
+        {
+            xDpi = 0;
+            yDpi = 0;
+            if (file.Length > 18 && file[0] == 0xFF && file[1] == 0xD8 && file[2] == 0xFF && file[3] == 0xE0
+                && file[6] == (byte)'J' && file[7] == (byte)'F' && file[8] == (byte)'I' && file[9] == (byte)'F')
+            {
+                int units = file[13];
+                int x = (file[14] << 8) | file[15];
+                int y = (file[16] << 8) | file[17];
+                if (units == 1)
+                {
+                    xDpi = x;
+                    yDpi = y;
+                }
+                else if (units == 2)
+                {
+                    xDpi = x * 2.54f;
+                    yDpi = y * 2.54f;
+                }
+            }
+            else if (file.Length > 46 && file[0] == (byte)'B' && file[1] == (byte)'M')
+            {
+                int x = BitConverter.ToInt32(file, 38);
+                int y = BitConverter.ToInt32(file, 42);
+                xDpi = (float)Math.Round(x * 0.0254);
+                yDpi = (float)Math.Round(y * 0.0254);
+            }
+        }
+    }
+
+    internal static class JpegInfo
+    {
+        /// <summary>Components and the first component's sampling factors from a JPEG's frame header.</summary>
+        public static void ReadFrame(byte[] jpeg, out int components, out int hSampling, out int vSampling)
+        {
+            components = 3;
+            hSampling = 2;
+            vSampling = 2;
+            int p = 2;
+            while (p + 4 < jpeg.Length)
+            {
+                if (jpeg[p] != 0xFF)
+                    return;
+                int marker = jpeg[p + 1];
+                int length = (jpeg[p + 2] << 8) | jpeg[p + 3];
+                if (marker >= 0xC0 && marker <= 0xC2)
+                {
+                    components = jpeg[p + 9];
+                    hSampling = jpeg[p + 11] >> 4;
+                    vSampling = jpeg[p + 11] & 0x0F;
+                    return;
+                }
+                p += 2 + length;
+            }
+        }
+
+        /// <summary>Sets (or adds) the JFIF header so the JPEG carries its resolution in dots per inch.</summary>
+        public static byte[] SetDensity(byte[] jpeg, float xDpi, float yDpi)
+        {
+            int x = Math.Max(1, Math.Min(65535, (int)Math.Round(xDpi)));
+            int y = Math.Max(1, Math.Min(65535, (int)Math.Round(yDpi)));
+            if (jpeg.Length > 18 && jpeg[2] == 0xFF && jpeg[3] == 0xE0 && jpeg[6] == (byte)'J' && jpeg[7] == (byte)'F')
+            {
+                byte[] copy = (byte[])jpeg.Clone();
+                copy[13] = 1;
+                copy[14] = (byte)(x >> 8);
+                copy[15] = (byte)x;
+                copy[16] = (byte)(y >> 8);
+                copy[17] = (byte)y;
+                return copy;
+            }
+            byte[] app0 = { 0xFF, 0xE0, 0, 16, (byte)'J', (byte)'F', (byte)'I', (byte)'F', 0, 1, 1, 1, (byte)(x >> 8), (byte)x, (byte)(y >> 8), (byte)y, 0, 0 };
+            return jpeg.Take(2).Concat(app0).Concat(jpeg.Skip(2)).ToArray();
+        }
+    }
+
+    /// <summary>Puts image tags into a JPEG as an EXIF (APP1) segment, after the JFIF header.</summary>
+    internal static class ExifWriter
+    {
+        public static byte[] InsertTags(byte[] jpeg, IDictionary<int, KeyValuePair<TagType, byte[]>> tags)
+        {
+            if (tags == null || tags.Count == 0)
+                return jpeg;
+            MemoryStream tiff = new MemoryStream();
+            TiffDirectoryWriter.WriteHeader(tiff);
+            List<TiffEntry> entries = TiffDirectoryWriter.TagEntries(tiff, tags);
+            if (entries.Count == 0)
+                return jpeg;
+            long link;
+            long ifd = TiffDirectoryWriter.WriteIfd(tiff, entries, out link);
+            TiffDirectoryWriter.Patch(tiff, 4, ifd);
+            byte[] body = new byte[] { (byte)'E', (byte)'x', (byte)'i', (byte)'f', 0, 0 }.Concat(tiff.ToArray()).ToArray();
+            if (body.Length + 2 > 65535)
+                return jpeg;
+            byte[] segment = new byte[] { 0xFF, 0xE1, (byte)((body.Length + 2) >> 8), (byte)(body.Length + 2) }.Concat(body).ToArray();
+            int at = 2;
+            if (jpeg.Length > 6 && jpeg[2] == 0xFF && jpeg[3] == 0xE0)
+                at = 4 + ((jpeg[4] << 8) | jpeg[5]);
+            return jpeg.Take(at).Concat(segment).Concat(jpeg.Skip(at)).ToArray();
+        }
+    }
+}
