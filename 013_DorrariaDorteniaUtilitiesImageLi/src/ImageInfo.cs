@@ -133,13 +133,13 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 		/// </summary>
 		private void fReadJPEG(string strJPG)
 		{
-			Image				oImage;
+			System.Drawing.Image	oImage;
 			FrameDimension		oResolution;
 			ImageInfoPage		oImageInfoPage;
 
 			try
 			{
-				oImage = Image.FromFile(strJPG);
+				oImage = System.Drawing.Image.FromFile(strJPG);
 
 				// Only the first frame dimension is read; multi-frame files still yield one page.
 				oResolution = new FrameDimension(oImage.FrameDimensionsList[0]);

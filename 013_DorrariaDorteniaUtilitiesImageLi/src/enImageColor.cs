@@ -12,6 +12,11 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 		IC_COLOR4		= 301,
 		IC_COLOR8		= 302,
 		IC_COLOR24		= 303,
-		IC_COLOR48		= 304
+		IC_COLOR48		= 304,
+		// Names the OCR engine add-ons use for the same depths.
+		Color_Unknown			= IC_UNKNOWN,
+		Color_Bilevel			= IC_BW,
+		Color_Greyscale_8bpp	= IC_GRAY8,
+		Color_Indexed_8bpp		= IC_COLOR8
 	}
 }

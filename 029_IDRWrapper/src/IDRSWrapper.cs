@@ -4,6 +4,13 @@ namespace IDRWrapper
 {
     public class IDRSWrapper
     {
+        // Load the engine from its resources folder
+        unsafe public bool Setup(String strResourcePath)
+        {
+            sbyte* resourcePath = (sbyte*)IDRILib.MyMalloc((uint)(strResourcePath.Length + 1));
+            String2Char(strResourcePath, resourcePath);
+            return IDRILib.Setup(resourcePath);
+        }
         // OCR function
         unsafe public bool OCR(String[] xstrImages, Int32 iImageCount, String strOutputFilePath, UInt32 outputFormat, UInt32 outputFormatOption, String lLanguage, UInt32 langCount, UInt32 textLayout, String tempPath, String xstrEmptyImagePath)
         {
