@@ -36,5 +36,8 @@ namespace PrisaTix.LorleRo.OCREngine
         BCODE_OUT_OF_SPEC_CODE_39 = 28,
         BCODE_OUT_OF_SPEC_CODE_128 = 29,
         BCODE_OUT_OF_SPEC_CODABAR = 30,
+        // Names the console and the engine add-ons use for the types that have no BCODE_ name.
+        DataMatrix = 31,
+        Code128_SC = 32,
     }
 }

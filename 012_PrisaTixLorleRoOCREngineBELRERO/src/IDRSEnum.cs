@@ -15,16 +15,18 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
 			LAYOUT_HORIZONTAL_LEFT_TO_RIGHT=1,
 			LAYOUT_HORIZONTAL_RIGHT_TO_LEFT=2,
 			LAYOUT_TOP_TO_BOTTOM=3,
+			LAYOUT_LEFT_TO_RIGHT=4,
 		}
 		#endregion
-		#region ========= enLanguage(Enumerated) =========
-		public enum enLanguage
+		#region ========= enOCRLanguage(Enumerated) =========
+		public enum enOCRLanguage
 		{
 			LANG_ENGLISH=1,
 			LANG_GERMAN,
 			LANG_FRENCH,			
 			LANG_SPANISH,			
 			LANG_ITALIAN=5,			
+			LANG_DUTCH=6,
 			LANG_GREEK=11,
 			/// <summary>
 			/// Greek and both Portuguese names share 11, so they cannot be told apart once set, and
@@ -42,8 +44,8 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
 			/// 50 and Traditional Chinese 51.
 			/// </summary>
 			LANG_KOREAN,
-			LANG_SIMPLIFIED_CHIN,
-			LANG_TRADITIONAL_CHIN,
+			LANG_SIMPLIFIED_CHINESE,
+			LANG_TRADITIONAL_CHINESE,
 			LANG_LATIN=104,
 		}
 		#endregion

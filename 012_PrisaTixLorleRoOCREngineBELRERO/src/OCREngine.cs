@@ -7,9 +7,9 @@ using System.Xml;
 
 using Dorraria.Dortenia.Utilities.ImageLibrary;
 
-using PrisaTix.CSScan.OCREngine;
+using PrisaTix.LorleRo.OCREngine;
 using PrisaTix.LorleRo.UtilitiesOCR;
-using IDRSType = IDRSEnum;
+using IDRSType = PrisaTix.LorleRo.OCREngine.BELRERO.IDRSEnum;
 
 using THB;
 using IDRWrapper;
@@ -192,9 +192,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                 return enRotation.Degree0;
             }
 
-            // The path is lower-cased before it is handed to the wrapper, the same way
-            // RecognizeBarcode lower-cases its paths.
-            int Rotation = mobjWrapper.DetectOrientation(InputImage.ToLower());
+            int Rotation = mobjWrapper.DetectOrientation(InputImage);
             enRotation Result = enRotation.Degree0;
             switch (Rotation)
             {
@@ -355,9 +353,9 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
             int MinLength, int MaxLength, enOCRTextLayout Layout)
         {
             DisplayProgress(0, "Prepare to recognize barcode.", InputImage);
-            string IN = InputImage.ToLower();
+            string IN = InputImage;
             string tmpStr = "";
-            string OUT = GetTempFile("XML").ToLower();
+            string OUT = GetTempFile("XML");
             bool fRetVal = false;
             TiffDLL50Vic.ClsTiffDLL50Class tifc = null;
             int nOP = 0, nRes = 0;
@@ -378,7 +376,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
             {
                 if (nOP == 1)
                 {
-                    IN = GetTempFile("TIF").ToLower();
+                    IN = GetTempFile("TIF");
                     if (nRes >= 300)
                     {
                         File.Copy(InputImage, IN, true);
@@ -387,13 +385,13 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                     {
                         // This second GetTempFile call replaces the path reserved just above, so
                         // the earlier empty file stays on disk and is not deleted at the end.
-                        IN = GetTempFile("TIF").ToLower();
+                        IN = GetTempFile("TIF");
                         tifc.RunTiffDLL("IN=" + InputImage + ";OUT=" + IN + ";FORMAT=tif/4;RES=300x300");
                     }
                 }
                 else
                 {
-                    IN = GetTempFile("TIF").ToLower();
+                    IN = GetTempFile("TIF");
                     // Here the image is reduced to one colour with dithering as group 4 TIFF, and
                     // resampled to 300 dpi only when it is below that.
                     tmpStr = "IN=" + InputImage + ";OUT=" + IN + ";FORMAT=tif/4;COLORS=1;DITHER=2";
@@ -493,7 +491,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
             {
                 this.WriteDebugLog("IDRS: barcode ok");
                 // The temporary copy is deleted only when IN no longer points at the caller's
-                // image. The comparison ignores case because IN was lower-cased.
+                // image.
                 if (InputImage.ToUpper().CompareTo(IN.ToUpper()) != 0)
                 {
                     try
@@ -847,7 +845,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
             try
             {
                 fRetVal = mobjWrapper.OCR(InputFiles, InputFiles.Length, strRetVal,
-                    idrsOutputFormat, idrsOption, idrsLanguage, 1, idrsTextLayout, tempFolder);
+                    idrsOutputFormat, idrsOption, idrsLanguage, 1, idrsTextLayout, tempFolder, "");
             }
             catch (Exception oe)
             {
