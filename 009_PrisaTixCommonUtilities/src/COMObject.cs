@@ -13,9 +13,9 @@ namespace PrisaTix.Common.Utilities
 
 		public COMObject(string ProgID)
 		{
-			Type COMType = Type.GetTypeFromProgID(ProgID);
-			// When the ProgID is not registered, COMType is null and CreateInstance throws.
-			mobjCOM = Activator.CreateInstance(COMType);
+			// CreateObject finds the class by its ProgID (under Mono, the class whose ProgId attribute or
+			// full name fits); it throws when the ProgID is not registered.
+			mobjCOM = Microsoft.VisualBasic.Interaction.CreateObject(ProgID);
 		}
 
 		public COMObject(object COMobj)
