@@ -337,7 +337,7 @@ namespace GdPicture9
             }
             GdImage image = ImageStore.Get(id);
             ImageStore.Replace(image, ScanSheet(image.Bitmap, m_TwainPixelType, m_TwainResolution));
-            image.Bitmap.SetResolution(m_TwainResolution, m_TwainResolution);
+            PixelOps.SetDpi(image.Bitmap, m_TwainResolution, m_TwainResolution);
             image.Tags.Clear();
             TakeSheet(sheet);
             m_TwainState = NextSheet() != null && m_TwainAutoFeed ? TwainStatus.TWAIN_TRANSFER_READY : TwainStatus.TWAIN_SOURCE_OPEN;

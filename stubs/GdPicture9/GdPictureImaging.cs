@@ -61,7 +61,7 @@ namespace GdPicture9
         /// <summary>Puts a new bitmap in place of the image's one, keeping its resolution.</summary>
         public static void Replace(GdImage image, Bitmap bitmap)
         {
-            bitmap.SetResolution(image.Bitmap.HorizontalResolution, image.Bitmap.VerticalResolution);
+            PixelOps.SetDpi(bitmap, image.Bitmap.HorizontalResolution, image.Bitmap.VerticalResolution);
             Bitmap old = image.Bitmap;
             image.Bitmap = bitmap;
             if (!ReferenceEquals(old, bitmap))
@@ -145,7 +145,7 @@ namespace GdPicture9
                 xDpi = 96;
                 yDpi = 96;
             }
-            image.Bitmap.SetResolution(xDpi, yDpi);
+            PixelOps.SetDpi(image.Bitmap, xDpi, yDpi);
         }
 
         /// <summary>Copies an image into a new one (pixels, resolution and tags). Returns 0 for an unknown id.</summary>
@@ -295,7 +295,7 @@ namespace GdPicture9
             // A quarter turn swaps the two resolutions along with the axes.
             if (RotateFlipType == RotateFlipType.Rotate90FlipNone || RotateFlipType == RotateFlipType.Rotate270FlipNone
                 || RotateFlipType == RotateFlipType.Rotate90FlipX || RotateFlipType == RotateFlipType.Rotate90FlipY)
-                image.Bitmap.SetResolution(yDpi, xDpi);
+                PixelOps.SetDpi(image.Bitmap, yDpi, xDpi);
             return SetStatus(GdPictureStatus.OK);
         }
 

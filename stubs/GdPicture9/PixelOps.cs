@@ -13,6 +13,13 @@ namespace GdPicture9
 {
     internal static class PixelOps
     {
+        /// <summary>Sets the resolution when it is known (libgdiplus refuses 0).</summary>
+        public static void SetDpi(Bitmap bitmap, float xDpi, float yDpi)
+        {
+            if (xDpi > 0 && yDpi > 0)
+                bitmap.SetResolution(xDpi, yDpi);
+        }
+
         /// <summary>An independent copy in the same pixel format, palette and resolution.</summary>
         public static Bitmap CopyKeepingFormat(Bitmap source)
         {
@@ -34,7 +41,7 @@ namespace GdPicture9
                 if (!ReferenceEquals(copy, argb))
                     argb.Dispose();
             }
-            copy.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            PixelOps.SetDpi(copy, source.HorizontalResolution, source.VerticalResolution);
             return copy;
         }
 
@@ -64,7 +71,7 @@ namespace GdPicture9
         public static Bitmap ToArgb(Bitmap source)
         {
             Bitmap argb = new Bitmap(source.Width, source.Height, PixelFormat.Format32bppArgb);
-            argb.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            PixelOps.SetDpi(argb, source.HorizontalResolution, source.VerticalResolution);
             if ((source.PixelFormat & PixelFormat.Indexed) != 0)
             {
                 // Indexed pixels are looked up in the palette directly, which is exact for every palette.
@@ -172,7 +179,7 @@ namespace GdPicture9
                 result = ConvertArgb(argb, PixelFormat.Format32bppArgb, null);
             else
                 result = ConvertArgb(argb, PixelFormat.Format24bppRgb, null);
-            result.SetResolution(like.HorizontalResolution, like.VerticalResolution);
+            PixelOps.SetDpi(result, like.HorizontalResolution, like.VerticalResolution);
             return result;
         }
 
@@ -191,7 +198,7 @@ namespace GdPicture9
             int width = argb.Width, height = argb.Height;
             int[] pixels = ReadArgb(argb);
             Bitmap result = new Bitmap(width, height, format);
-            result.SetResolution(argb.HorizontalResolution, argb.VerticalResolution);
+            PixelOps.SetDpi(result, argb.HorizontalResolution, argb.VerticalResolution);
             if (format == PixelFormat.Format8bppIndexed)
             {
                 ColorPalette palette = result.Palette;
@@ -276,7 +283,7 @@ namespace GdPicture9
             using (Bitmap argb = ToArgb(source))
             using (Bitmap rotated = new Bitmap(width, height, PixelFormat.Format32bppArgb))
             {
-                rotated.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+                PixelOps.SetDpi(rotated, source.HorizontalResolution, source.VerticalResolution);
                 using (Graphics g = Graphics.FromImage(rotated))
                 {
                     g.Clear(backColor);
