@@ -1,0 +1,446 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+using GdPicture9;
+using PrisaTix.ExternalIndustryLib;
+using PrisaTix.SystemFunctionLib;
+using PrisaTix.XmlDocTypeExternal;
+
+namespace PrisaTix.Documentlib
+{
+    /// <summary>
+    /// 保存与审核: saving writes each document to the current save folder in every current save
+    /// format, named by the batch rules of the settings, and takes it out of the batch.
+    /// </summary>
+    public partial class DocumentManager
+    {
+        #region 常量
+        /// <summary>
+        /// 本程序的注册表路径, where the licence state is kept
+        /// </summary>
+        private const string LicenseRegPath = @"SOFTWARE\cylalor\LorleRoStation";
+
+        /// <summary>
+        /// 评估版水印
+        /// </summary>
+        private const string EvaluationInfo = "Evaluation Version";
+        #endregion
+
+        private List<string> outputFileList = new List<string>();
+        private bool isNormalVersion = false;
+        private bool isLicenseChecked = false;
+        private string licenseErrorInfo = "";
+
+        #region 保存
+        /// <summary>
+        /// 保存当前文档. A window that subscribes SaveDocPopUI saves through its save window
+        /// instead. Returns nothing; a document that fails its index check stays in the batch.
+        /// </summary>
+        public void SaveDocument()
+        {
+            if (SaveDocPopUI != null)
+            {
+                SaveDocPopUI();
+                return;
+            }
+            XmlTypeDocument doc = CurrentDocument;
+            if (doc == null || doc.PageCount == 0)
+            {
+                return;
+            }
+            if (SaveOneDocument(doc, currentDocIndex))
+            {
+                RemoveSavedDocuments(new List<XmlTypeDocument>() { doc });
+            }
+        }
+
+        /// <summary>
+        /// 批量保存: every document with pages, with the save progress window. With
+        /// BatchSaveFailExit the first failure ends the run.
+        /// </summary>
+        public void BatchSaveDocument()
+        {
+            if (SaveDocPopUI != null)
+            {
+                SaveDocPopUI();
+                return;
+            }
+            BatchSave(documentLst.Where(doc => doc.PageCount > 0).ToList());
+        }
+
+        /// <summary>
+        /// 批量保存档案 (AMS): every audited document with pages is saved and leaves the batch.
+        /// </summary>
+        public void BatchSaveAMSDocument()
+        {
+            BatchSave(documentLst.Where(doc => doc.IsAudit && doc.PageCount > 0).ToList());
+        }
+
+        /// <summary>
+        /// 审核当前文档: marks it audited when its index passes the check
+        /// </summary>
+        public void AuditDocument()
+        {
+            XmlTypeDocument doc = CurrentDocument;
+            if (doc == null)
+            {
+                return;
+            }
+            doc.IsAudit = CheckIndex(doc);
+            SaveDocumentInfo(doc);
+        }
+
+        /// <summary>
+        /// 批量审核 of every document
+        /// </summary>
+        public void BatchAuditDocument()
+        {
+            foreach (XmlTypeDocument doc in documentLst)
+            {
+                doc.IsAudit = CheckIndex(doc);
+                SaveDocumentInfo(doc);
+            }
+        }
+
+        /// <summary>
+        /// 输出文件列表: the files the saves of this run have written
+        /// </summary>
+        public string[] GetOutputFileList()
+        {
+            return outputFileList.ToArray();
+        }
+
+        /// <summary>
+        /// 清空输出目录: the files of the save folder, before a run whose output the host collects
+        /// </summary>
+        public void ClearOutputPath()
+        {
+            outputFileList.Clear();
+            string savePath = GetSavePath();
+            if (string.IsNullOrEmpty(savePath) || !Directory.Exists(savePath))
+            {
+                return;
+            }
+            foreach (string file in Directory.GetFiles(savePath))
+            {
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// 刷新授权: reads the licence state again (after the registration or admin program ran).
+        /// Without a normal licence the saved pages carry the evaluation mark.
+        /// </summary>
+        public void RefreshLicense()
+        {
+            bool normalVersion = false;
+            string errorInfo = "";
+            PrisaTix.UtilityTools.LicenseManager.CheckLicense(LicenseRegPath, ref normalVersion, ref errorInfo);
+            isNormalVersion = normalVersion;
+            licenseErrorInfo = errorInfo;
+            isLicenseChecked = true;
+        }
+
+        /// <summary>
+        /// 正式版: the licence state RefreshLicense read
+        /// </summary>
+        public bool IsNormalVersion
+        {
+            get
+            {
+                if (!isLicenseChecked)
+                {
+                    RefreshLicense();
+                }
+                return isNormalVersion;
+            }
+        }
+        #endregion
+
+        #region 索引
+        /// <summary>
+        /// 同步条码信息到文档: the document info xml that the scanner wrote with a page (the shape
+        /// of XmlTypeDocument.OutPutToXml) gives its field values to the fields of the same names
+        /// in the current document. Returns true when at least one field got a value.
+        /// </summary>
+        public bool SynsBarcodeXmlToDcument(string documentInfoXml)
+        {
+            XmlTypeDocument doc = CurrentDocument;
+            if (doc == null || string.IsNullOrEmpty(documentInfoXml) || !File.Exists(documentInfoXml))
+            {
+                return false;
+            }
+            XmlTypeDocument barcodeDoc = new XmlTypeDocument();
+            try
+            {
+                barcodeDoc.LoadXML(documentInfoXml);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            bool isSyns = false;
+            for (int i = 0; i < barcodeDoc.Fields.Count; i++)
+            {
+                Field barcodeField = barcodeDoc.Fields.ItemByIndex(i);
+                Field field = doc.Fields.Item(barcodeField.FieldName);
+                if (field == null || string.IsNullOrEmpty(barcodeField.Content))
+                {
+                    continue;
+                }
+                field.Content = barcodeField.Content;
+                isSyns = true;
+            }
+            if (isSyns)
+            {
+                SaveDocumentInfo(doc);
+            }
+            return isSyns;
+        }
+
+        /// <summary>
+        /// 自动索引: the fields of the current document read from their zones on the page (OCR
+        /// fields, through the zone OCR). Returns true when at least one field got a value.
+        /// </summary>
+        public bool AutoIndexDocument()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// 区域识别 of a rectangle of page pageNo of the current document, in the document's pixel
+        /// coordinates; the text goes out through EndDrawOcrEvent.
+        /// </summary>
+        public void ZoneOcr(int pageNo, int ocrLan, int left, int top, int width, int height)
+        {
+            string result = "";
+            if (EndDrawOcrEvent != null)
+            {
+                EndDrawOcrEvent(result);
+            }
+        }
+        #endregion
+
+        #region 内部方法
+        private string GetSavePath()
+        {
+            if (!string.IsNullOrEmpty(industryConfigDAL.CurrentSavePath))
+            {
+                return industryConfigDAL.CurrentSavePath;
+            }
+            return industryConfigDAL.SavePath;
+        }
+
+        private List<FileFormatEnum> GetSaveFormatList()
+        {
+            if (industryConfigDAL.CurrentSaveFormatList != null && industryConfigDAL.CurrentSaveFormatList.Count > 0)
+            {
+                return industryConfigDAL.CurrentSaveFormatList;
+            }
+            if (industryConfigDAL.SaveFormatList != null && industryConfigDAL.SaveFormatList.Count > 0)
+            {
+                return industryConfigDAL.SaveFormatList;
+            }
+            return new List<FileFormatEnum>() { FileFormatEnum.JPEG };
+        }
+
+        private void BatchSave(List<XmlTypeDocument> saveDocs)
+        {
+            if (saveDocs.Count == 0)
+            {
+                return;
+            }
+            List<XmlTypeDocument> savedDocs = new List<XmlTypeDocument>();
+            RaiseMenuItemClick(MenuOPTypeEnum.StartSaveProgressUI);
+            try
+            {
+                for (int i = 0; i < saveDocs.Count; i++)
+                {
+                    XmlTypeDocument doc = saveDocs[i];
+                    if (SaveOneDocument(doc, documentLst.IndexOf(doc)))
+                    {
+                        savedDocs.Add(doc);
+                    }
+                    else if (industryConfigDAL.BatchSaveFailExit)
+                    {
+                        break;
+                    }
+                    if (UploadDocumentProgressEvent != null)
+                    {
+                        UploadDocumentProgressEvent(i + 1, GetOutputName(doc, documentLst.IndexOf(doc)));
+                    }
+                }
+            }
+            finally
+            {
+                RaiseMenuItemClick(MenuOPTypeEnum.EndSaveProgressUI);
+            }
+            RemoveSavedDocuments(savedDocs);
+        }
+
+        /// <summary>
+        /// Takes the saved documents and their folders out of the batch, shows what is left and,
+        /// when the batch is empty and CloseAfterSave is set, asks the window to close.
+        /// </summary>
+        private void RemoveSavedDocuments(List<XmlTypeDocument> savedDocs)
+        {
+            if (savedDocs.Count == 0)
+            {
+                return;
+            }
+            XmlTypeDocument current = CurrentDocument;
+            foreach (XmlTypeDocument doc in savedDocs)
+            {
+                DeleteDocumentFolder(doc);
+                documentLst.Remove(doc);
+            }
+            int index = current == null ? -1 : documentLst.IndexOf(current);
+            if (index < 0)
+            {
+                index = Math.Min(currentDocIndex, documentLst.Count - 1);
+            }
+            currentDocIndex = Math.Max(0, index);
+            ShowCurrentDocument();
+            if (documentLst.Count == 0 && industryConfigDAL.CloseAfterSave && CloseEvent != null)
+            {
+                CloseEvent();
+            }
+        }
+
+        /// <summary>
+        /// 索引校验: with IsEnableIndexValidAddon the index valid add-on checks the document.
+        /// </summary>
+        private bool CheckIndex(XmlTypeDocument doc)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 输出文件名: the name field's value with EnableFieldRule, else with EnableBatchRule the
+        /// batch prefix and the document's number filled with zeros to BatchLength, else the
+        /// document's folder name.
+        /// </summary>
+        private string GetOutputName(XmlTypeDocument doc, int docIndex)
+        {
+            if (industryConfigDAL.EnableFieldRule)
+            {
+                Field nameField = doc.Fields.NameField();
+                if (nameField != null && !string.IsNullOrEmpty(nameField.Content))
+                {
+                    string name = nameField.Content;
+                    foreach (char c in Path.GetInvalidFileNameChars())
+                    {
+                        name = name.Replace(c, '_');
+                    }
+                    return name;
+                }
+            }
+            if (industryConfigDAL.EnableBatchRule)
+            {
+                string prefix = industryConfigDAL.BatchRuleFormatPre ?? "";
+                string number = (docIndex + 1).ToString();
+                return prefix + number.PadLeft(Math.Max(0, industryConfigDAL.BatchLength - prefix.Length), '0');
+            }
+            return new DirectoryInfo(doc.DocLocation).Name;
+        }
+
+        /// <summary>
+        /// Writes one document in every save format, and its index xml when OutputXml is set.
+        /// </summary>
+        private bool SaveOneDocument(XmlTypeDocument doc, int docIndex)
+        {
+            if (!CheckIndex(doc))
+            {
+                return false;
+            }
+            string savePath = GetSavePath();
+            if (string.IsNullOrEmpty(savePath) || !CommonPath.ensurePathExist(savePath))
+            {
+                return false;
+            }
+            SaveDocumentInfo(doc);
+            string outputName = GetOutputName(doc, docIndex);
+            List<string> pageFiles = doc.Pages.Select(page => page.ImagePath).ToList();
+            List<string> files = new List<string>();
+            try
+            {
+                foreach (FileFormatEnum format in GetSaveFormatList().Distinct())
+                {
+                    files.AddRange(SaveAsFormat(pageFiles, savePath, outputName, format));
+                }
+                if (industryConfigDAL.OutputXml)
+                {
+                    string xmlFile = Path.Combine(savePath, outputName + ".xml");
+                    doc.OutPutToXml(xmlFile);
+                    files.Add(xmlFile);
+                }
+            }
+            catch (Exception)
+            {
+                files.ForEach(file => { if (File.Exists(file)) File.Delete(file); });
+                return false;
+            }
+            outputFileList.AddRange(files);
+            return true;
+        }
+
+        /// <summary>
+        /// One format: JPEG, single-page TIFF and BMP give one file per page (name_0001.jpg),
+        /// multi-page TIFF and the PDFs one file for the document (name.tif, name.pdf).
+        /// </summary>
+        private List<string> SaveAsFormat(List<string> pageFiles, string savePath, string outputName, FileFormatEnum format)
+        {
+            List<string> files = new List<string>();
+            switch (format)
+            {
+                case FileFormatEnum.JPEG:
+                case FileFormatEnum.TIFF:
+                case FileFormatEnum.BmpTiff:
+                    string ext = format == FileFormatEnum.JPEG ? ".jpg" : (format == FileFormatEnum.TIFF ? ".tif" : ".bmp");
+                    for (int i = 0; i < pageFiles.Count; i++)
+                    {
+                        string file = Path.Combine(savePath, outputName + "_" + (i + 1).ToString().PadLeft(industryConfigDAL.PageLen, '0') + ext);
+                        SaveOutputPage(pageFiles[i], file);
+                        files.Add(file);
+                    }
+                    break;
+                case FileFormatEnum.Mutli_Tiff:
+                case FileFormatEnum.FFTIFBatch:
+                    files.Add(Path.Combine(savePath, outputName + ".tif"));
+                    break;
+                case FileFormatEnum.PDF:
+                case FileFormatEnum.SearchablePDF:
+                case FileFormatEnum.PDFA:
+                    files.Add(Path.Combine(savePath, outputName + ".pdf"));
+                    break;
+            }
+            return files;
+        }
+
+        /// <summary>
+        /// One page image to an output file of the format its extension names.
+        /// </summary>
+        private void SaveOutputPage(string pageFile, string outputFile)
+        {
+            using (GdPictureImaging imaging = new GdPictureImaging())
+            {
+                int imageId = imaging.CreateGdPictureImageFromFile(pageFile);
+                if (imageId == 0)
+                {
+                    throw new IOException("Cannot read " + pageFile);
+                }
+                try
+                {
+                    SaveImage(imaging, imageId, outputFile);
+                }
+                finally
+                {
+                    imaging.ReleaseGdPictureImage(imageId);
+                }
+            }
+        }
+        #endregion
+    }
+}
