@@ -4,6 +4,9 @@ using System.IO;
 using System.Linq;
 
 using GdPicture9;
+using ImgEnCom;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.IO;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.SystemFunctionLib;
 using PrisaTix.XmlDocTypeExternal;
@@ -348,6 +351,7 @@ namespace PrisaTix.Documentlib
 
         /// <summary>
         /// Writes one document in every save format, and its index xml when OutputXml is set.
+        /// Without a normal licence the pages are written from copies carrying the evaluation mark.
         /// </summary>
         private bool SaveOneDocument(XmlTypeDocument doc, int docIndex)
         {
@@ -362,13 +366,15 @@ namespace PrisaTix.Documentlib
             }
             SaveDocumentInfo(doc);
             string outputName = GetOutputName(doc, docIndex);
-            List<string> pageFiles = doc.Pages.Select(page => page.ImagePath).ToList();
+            string tempPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             List<string> files = new List<string>();
             try
             {
+                Directory.CreateDirectory(tempPath);
+                List<string> pageFiles = GetOutputPages(doc, tempPath);
                 foreach (FileFormatEnum format in GetSaveFormatList().Distinct())
                 {
-                    files.AddRange(SaveAsFormat(pageFiles, savePath, outputName, format));
+                    files.AddRange(SaveAsFormat(pageFiles, savePath, outputName, format, tempPath));
                 }
                 if (industryConfigDAL.OutputXml)
                 {
@@ -382,15 +388,53 @@ namespace PrisaTix.Documentlib
                 files.ForEach(file => { if (File.Exists(file)) File.Delete(file); });
                 return false;
             }
+            finally
+            {
+                if (Directory.Exists(tempPath))
+                {
+                    Directory.Delete(tempPath, true);
+                }
+            }
             outputFileList.AddRange(files);
             return true;
+        }
+
+        /// <summary>
+        /// The page files the formats are written from: the pages themselves, or with no normal
+        /// licence stamped copies of them in tempPath.
+        /// </summary>
+        private List<string> GetOutputPages(XmlTypeDocument doc, string tempPath)
+        {
+            List<string> pageFiles = doc.Pages.Select(page => page.ImagePath).ToList();
+            if (IsNormalVersion)
+            {
+                return pageFiles;
+            }
+            List<string> stampedFiles = new List<string>();
+            using (ImageProcesscls imageProcess = new ImageProcesscls())
+            {
+                imageProcess.Init();
+                imageProcess.SetEvaluation(true);
+                for (int i = 0; i < pageFiles.Count; i++)
+                {
+                    string stampedFile = Path.Combine(tempPath, "page" + (i + 1).ToString() + Path.GetExtension(pageFiles[i]));
+                    File.Copy(pageFiles[i], stampedFile);
+                    imageProcess.AddEvaluation(stampedFile);
+                    if (imageProcess.GetLastErrorCode() != 0)
+                    {
+                        throw new IOException(imageProcess.GetLastError());
+                    }
+                    stampedFiles.Add(stampedFile);
+                }
+            }
+            return stampedFiles;
         }
 
         /// <summary>
         /// One format: JPEG, single-page TIFF and BMP give one file per page (name_0001.jpg),
         /// multi-page TIFF and the PDFs one file for the document (name.tif, name.pdf).
         /// </summary>
-        private List<string> SaveAsFormat(List<string> pageFiles, string savePath, string outputName, FileFormatEnum format)
+        private List<string> SaveAsFormat(List<string> pageFiles, string savePath, string outputName, FileFormatEnum format, string tempPath)
         {
             List<string> files = new List<string>();
             switch (format)
@@ -408,12 +452,16 @@ namespace PrisaTix.Documentlib
                     break;
                 case FileFormatEnum.Mutli_Tiff:
                 case FileFormatEnum.FFTIFBatch:
-                    files.Add(Path.Combine(savePath, outputName + ".tif"));
+                    string tiffFile = Path.Combine(savePath, outputName + ".tif");
+                    SaveMultiPageTiff(pageFiles, tiffFile);
+                    files.Add(tiffFile);
                     break;
                 case FileFormatEnum.PDF:
                 case FileFormatEnum.SearchablePDF:
                 case FileFormatEnum.PDFA:
-                    files.Add(Path.Combine(savePath, outputName + ".pdf"));
+                    string pdfFile = Path.Combine(savePath, outputName + ".pdf");
+                    SavePdf(pageFiles, pdfFile, format == FileFormatEnum.PDFA, tempPath);
+                    files.Add(pdfFile);
                     break;
             }
             return files;
@@ -439,6 +487,51 @@ namespace PrisaTix.Documentlib
                 {
                     imaging.ReleaseGdPictureImage(imageId);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 多页TIFF: the pages in order in one TIFF (ImgEnCom's merge: black and white pages
+        /// CCITT4, the others LZW).
+        /// </summary>
+        private void SaveMultiPageTiff(List<string> pageFiles, string tiffFile)
+        {
+            using (ImageProcesscls imageProcess = new ImageProcesscls())
+            {
+                imageProcess.Init();
+                imageProcess.MergeMulTiff(pageFiles.ToArray(), tiffFile);
+                if (imageProcess.GetLastErrorCode() != 0)
+                {
+                    throw new IOException(imageProcess.GetLastError());
+                }
+            }
+        }
+
+        /// <summary>
+        /// PDF: every page is written as a one-page PDF by the imaging SDK, and the pages are put
+        /// together in order into one document.
+        /// </summary>
+        private void SavePdf(List<string> pageFiles, string pdfFile, bool isPdfA, string tempPath)
+        {
+            using (PdfDocument pdfDocument = new PdfDocument())
+            {
+                for (int i = 0; i < pageFiles.Count; i++)
+                {
+                    string pagePdf = Path.Combine(tempPath, "pdfpage" + (i + 1).ToString() + ".pdf");
+                    SaveOutputPage(pageFiles[i], pagePdf);
+                    using (PdfDocument pageDocument = PdfReader.Open(pagePdf, PdfDocumentOpenMode.Import))
+                    {
+                        foreach (PdfPage page in pageDocument.Pages)
+                        {
+                            pdfDocument.AddPage(page);
+                        }
+                    }
+                }
+                if (isPdfA)
+                {
+                    pdfDocument.SetPdfA();
+                }
+                pdfDocument.Save(pdfFile);
             }
         }
         #endregion

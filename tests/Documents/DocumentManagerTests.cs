@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using PdfSharp.Pdf.IO;
+using PrisaTix.Documentlib;
+using PrisaTix.ExternalIndustryLib;
+using PrisaTix.SystemFunctionLib;
+using PrisaTix.XmlDocTypeExternal;
+using Xunit;
+
+namespace PrisaTix.Tests.Documents
+{
+    /// <summary>
+    /// Drives DocumentManager the way the scanning window (024 MainfrmCtrl) does, on a scan and an
+    /// output folder of its own, with the shipped settings and doc types.
+    /// </summary>
+    public class DocumentManagerTests : IDisposable
+    {
+        private readonly string tempDir = Path.Combine(Path.GetTempPath(), "DocumentsTests_" + Guid.NewGuid().ToString("N"));
+        private readonly string scanPath;
+        private readonly string savePath;
+        private readonly IndustryConfigDAL industryConfigDAL;
+
+        public DocumentManagerTests()
+        {
+            scanPath = Path.Combine(tempDir, "Scan");
+            savePath = Path.Combine(tempDir, "Output");
+            Directory.CreateDirectory(tempDir);
+            string ini = Path.Combine(tempDir, "SystemConfig.ini");
+            File.Copy(Shipped("SystemConfig.ini"), ini);
+            industryConfigDAL = new IndustryConfigDAL(ini);
+            industryConfigDAL.ReadConfig();
+            industryConfigDAL.WriteScanPath(scanPath);
+            industryConfigDAL.WriteCurrentSavePath(savePath);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(tempDir, true);
+        }
+
+        private static string Shipped(string name, [CallerFilePath] string sourceFile = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(sourceFile), "..", "..", "007_LorleRo", "Config", name);
+        }
+
+        private DocumentManager NewManager()
+        {
+            DocumentManager documentManager = new DocumentManager();
+            documentManager.IndustryConfigDAL = industryConfigDAL;
+            documentManager.DocTypeRequest.LoadRequestXml(Shipped("DocType.xml"));
+            documentManager.InitDocuments2();
+            return documentManager;
+        }
+
+        /// <summary>
+        /// A scanned page as the scanner delivers it: written to the next page file of the current
+        /// document, then handed to AddPage. Page n is (100 + 10n) x 60 pixels.
+        /// </summary>
+        private void ScanPage(DocumentManager documentManager, int n)
+        {
+            XmlTypeDocument doc = documentManager.CurrentDocument;
+            string transferFile = CommonPath.GetImagePagePath(doc.DocLocation, doc.PageCount + 1,
+                industryConfigDAL.PageLen, industryConfigDAL.GetScanImageFormat());
+            using (Bitmap bitmap = new Bitmap(100 + 10 * n, 60, PixelFormat.Format24bppRgb))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Black, 5, 5, 10 * n, 10);
+                }
+                bitmap.Save(transferFile, ImageFormat.Jpeg);
+            }
+            documentManager.AddPage(transferFile);
+        }
+
+        private static Size ImageSize(string file)
+        {
+            using (Image image = Image.FromFile(file))
+            {
+                return image.Size;
+            }
+        }
+
+        [Fact]
+        public void ScanSplitIndexRotateMergeAndSave_WritesMultiPageTiffPdfAndIndexXml()
+        {
+            DocumentManager documentManager = NewManager();
+            int shownTotal = -1, shownIndex = -1;
+            documentManager.DocumentChangedEvent += (doc, totalCount, docNo) => { shownTotal = totalCount; shownIndex = docNo; };
+
+            documentManager.CreateNewDocument();
+            for (int n = 1; n <= 4; n++)
+            {
+                ScanPage(documentManager, n);
+            }
+            Assert.Equal(4, documentManager.CurrentDocument.PageCount);
+
+            // The split page is the first page of the new document, which becomes current.
+            Assert.True(documentManager.SplitDocument(new List<int> { 3 }));
+            Assert.Equal(2, documentManager.TotalDocCount);
+            Assert.Equal(new[] { 2, 2 }, documentManager.DocumentLst.Select(d => d.PageCount));
+            Assert.Equal(2, shownTotal);
+            Assert.Equal(1, shownIndex);
+            Assert.Equal(new Size(130, 60), ImageSize(documentManager.CurrentDocument.Pages[0].ImagePath));
+
+            // The index panel changes the type and the values of the first document.
+            documentManager.ChangDocNo(1);
+            XmlTypeDocument first = documentManager.CurrentDocument;
+            first.DocType.Clone(documentManager.DocTypeRequest.DMSDocType.DocTypeName("Contract"));
+            first.Fields.Item("Contract No").Content = "C-0042";
+            first.Fields.Item("Department").Content = "Legal";
+            documentManager.EditDocumentBatch();
+
+            documentManager.ChangDocNo(2);
+            Assert.True(documentManager.PageProcess(new List<int> { 1 }, MenuOPTypeEnum.RotationClockWise90, 1));
+            Assert.Equal(new Size(60, 130), ImageSize(documentManager.CurrentDocument.Pages[0].ImagePath));
+
+            documentManager.MergeDocument();
+            Assert.Equal(1, documentManager.TotalDocCount);
+            Assert.Equal(4, documentManager.CurrentDocument.PageCount);
+            Assert.Equal(new Size(60, 130), ImageSize(documentManager.CurrentDocument.Pages[2].ImagePath));
+
+            industryConfigDAL.WriteEnableFieldRule(true);
+            industryConfigDAL.WriteCurrentSaveFormat(new List<FileFormatEnum> { FileFormatEnum.Mutli_Tiff, FileFormatEnum.PDF });
+            documentManager.SaveDocument();
+
+            string tiffFile = Path.Combine(savePath, "C-0042.tif");
+            string pdfFile = Path.Combine(savePath, "C-0042.pdf");
+            string xmlFile = Path.Combine(savePath, "C-0042.xml");
+            Assert.Equal(new[] { pdfFile, tiffFile, xmlFile }, documentManager.GetOutputFileList().OrderBy(f => f));
+            using (Image tiff = Image.FromFile(tiffFile))
+            {
+                Assert.Equal(4, tiff.GetFrameCount(FrameDimension.Page));
+            }
+            using (var pdf = PdfReader.Open(pdfFile, PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(4, pdf.PageCount);
+            }
+            XmlTypeDocument saved = new XmlTypeDocument();
+            saved.LoadXML(xmlFile);
+            Assert.Equal("Contract", saved.DocType.Name.NameEng);
+            Assert.Equal("C-0042", saved.Fields.Item("Contract No").Content);
+            Assert.Equal("Legal", saved.Fields.Item("Department").Content);
+
+            // A saved document leaves the batch and the scan folder.
+            Assert.Equal(0, documentManager.TotalDocCount);
+            Assert.Empty(Directory.GetDirectories(scanPath));
+        }
+    }
+}
