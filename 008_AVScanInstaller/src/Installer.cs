@@ -1,4 +1,5 @@
 using PrisaTix.Common.Utilities;
+using UtilityTools = PrisaTix.UtilityTools;
 using System;
 using System.IO;
 using System.Collections;
