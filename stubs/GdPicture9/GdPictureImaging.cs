@@ -110,8 +110,8 @@ namespace GdPicture9
         }
 
         /// <summary>
-        /// libgdiplus decodes every TIFF to 32-bit colour and reads no resolution from JPEG or BMP: the
-        /// file's own bit depth and resolution are taken from its header (96 dpi when it names none).
+        /// libgdiplus decodes every TIFF and grey JPEG to colour and reads no resolution from JPEG or BMP:
+        /// the file's own bit depth and resolution are taken from its header (96 dpi when it names none).
         /// </summary>
         private static void KeepFileFormat(GdImage image, byte[] file)
         {
@@ -134,6 +134,17 @@ namespace GdPicture9
             else
             {
                 ImageFileInfo.ReadDensity(file, out xDpi, out yDpi);
+                // A one-component JPEG is a grey page, which libgdiplus hands over as 24-bit colour.
+                int components, hSampling, vSampling;
+                if (file.Length > 4 && file[0] == 0xFF && file[1] == 0xD8 && image.Bitmap.PixelFormat != PixelFormat.Format8bppIndexed)
+                {
+                    JpegInfo.ReadFrame(file, out components, out hSampling, out vSampling);
+                    if (components == 1)
+                    {
+                        using (Bitmap argb = PixelOps.ToArgb(image.Bitmap))
+                            ImageStore.Replace(image, PixelOps.ConvertArgb(argb, PixelFormat.Format8bppIndexed, null));
+                    }
+                }
             }
             if (xDpi <= 0 || yDpi <= 0)
             {
