@@ -609,7 +609,7 @@ namespace PrisaTix.ImageViewerModeCtrl
         /// OCR识别区域自动缩放到识别区域
         /// </summary>
         /// <param name="fieldSetting"></param>
-        public void AutoZoom(FieldExternal.FieldSetting fieldSetting)
+        public void AutoZoom(XmlDocTypeExternal.FieldExternal.FieldSetting fieldSetting)
         {
             // A null setting, or one with no image area, leaves the zoom unchanged.
             if (fieldSetting == null || fieldSetting.ImageArea.Count <= 0)

@@ -343,7 +343,7 @@ namespace PrisaTix.ImageViewerModeCtrl
         /// 让图片按照区域对齐
         /// </summary>
         /// <param name="fieldSetting"></param>
-        public void AutoZoom(FieldExternal.FieldSetting fieldSetting)
+        public void AutoZoom(XmlDocTypeExternal.FieldExternal.FieldSetting fieldSetting)
         {
             // Without a field or an image area there is nothing to zoom to, so the view is left as
             // it is.
