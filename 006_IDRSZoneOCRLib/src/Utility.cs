@@ -47,7 +47,8 @@ namespace IDRSZoneOCRLib
 				ProcessStartInfo psi = null;
 				psi = new ProcessStartInfo(AddOnDir + "OCREngineConsole.exe", "0 \"" + XmlFile + "\"");
 
-				psi.WorkingDirectory = AddOnDir;
+				// Mono starts a process only in a folder written with the platform's separator.
+				psi.WorkingDirectory = Path.GetFullPath(AddOnDir);
 				psi.CreateNoWindow = true;
 				psi.WindowStyle = ProcessWindowStyle.Hidden;
 
@@ -221,7 +222,8 @@ namespace IDRSZoneOCRLib
 				if (debug)
 					MessageBox.Show("OCR Arguments name : " + psi.Arguments);
 
-				psi.WorkingDirectory = AddOnDir;
+				// Mono starts a process only in a folder written with the platform's separator.
+				psi.WorkingDirectory = Path.GetFullPath(AddOnDir);
 				psi.CreateNoWindow = true;
 				psi.WindowStyle = ProcessWindowStyle.Hidden;
 

@@ -300,16 +300,20 @@ namespace StandIn.Imaging
                     g.Clear(Color.White);
                     g.DrawImage(bmp, new Rectangle(0, 0, Width, Height));
                 }
-                if (Format.Guid == ImageFormat.Jpeg.Guid)
+                // Written through a stream so that the file name goes through Mono's path mapping.
+                using (FileStream fs = System.IO.File.Create(File))
                 {
-                    ImageCodecInfo codec = Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid);
-                    EncoderParameters parameters = new EncoderParameters(1);
-                    parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)JpegQuality);
-                    rgb.Save(File, codec, parameters);
-                }
-                else
-                {
-                    rgb.Save(File, Format);
+                    if (Format.Guid == ImageFormat.Jpeg.Guid)
+                    {
+                        ImageCodecInfo codec = Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid);
+                        EncoderParameters parameters = new EncoderParameters(1);
+                        parameters.Param[0] = new EncoderParameter(Encoder.Quality, (long)JpegQuality);
+                        rgb.Save(fs, codec, parameters);
+                    }
+                    else
+                    {
+                        rgb.Save(fs, Format);
+                    }
                 }
             }
         }
