@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using UtilityTools;
+using PrisaTix.UtilityTools;
 using ImageProcessProfile;
 
 namespace ImageProcess
@@ -92,6 +92,7 @@ namespace ImageProcess
 
         internal int ConvertImage(string inputfile, string outfile)
         {
+            imageProcess.ImageEnProfile = batchProcessProfile.ImageEnProfile;
             return imageProcess.ConvertImage(inputfile, outfile, batchProcessProfile.OutFileFormat, batchProcessProfile.OcrLan);
         }
 

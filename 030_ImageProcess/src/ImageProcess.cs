@@ -1,4 +1,5 @@
 using System;
+using UtilityTools = PrisaTix.UtilityTools;
 
 namespace ImageProcess
 {

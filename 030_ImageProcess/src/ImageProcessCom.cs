@@ -1,4 +1,4 @@
-using UtilityTools;
+using PrisaTix.UtilityTools;
 using ImageProcessProfile;
 
 namespace ImageProcess

@@ -1,10 +1,11 @@
 using System;
 using ImgEnCom;
 using ImageProcessProfile;
-using UtilityTools;
+using PrisaTix.UtilityTools;
 using System.IO;
 using System.Collections;
 using System.Diagnostics;
+using IDRWrapper;
 
 namespace ImageProcess
 {
@@ -173,6 +174,10 @@ namespace ImageProcess
 
         private bool InitialOCREngineEx(string applicationPath, bool noDeleteTempFile)
         {
+            // The OCR pages go into <applicationPath>\temp, emptied here unless noDeleteTempFile is set.
+            if (!noDeleteTempFile && !ClearTempPath(applicationPath))
+                return false;
+            ocrInitialized = true;
             return true;
         }
 
@@ -407,7 +412,7 @@ namespace ImageProcess
                 prm.StartInfo.FileName = pdf2TiffConsole;
                 // Each path is wrapped in double quotes so paths containing spaces reach the
                 // converter as single arguments.
-                prm.StartInfo.Arguments = "\"" + inputFile + "\" \"" + outputFile + "\" \"ACCESS-CODE-PLACEHOLDER";
+                prm.StartInfo.Arguments = "\"" + inputFile + "\" \"" + outputFile + "\" \"ACCESS-CODE-PLACEHOLDER\"";
                 prm.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 
                 
@@ -656,9 +661,59 @@ namespace ImageProcess
             return OutSearchablePdfEx(imageFiles, ref outFilePath, applicationPath, language, iColorFormat);
         }
 
+        /// <summary>
+        /// Recognizes the pages with IDRS into one searchable PDF at outFilePath. An empty list
+        /// gives no PDF and counts as a failure.
+        /// </summary>
         private bool OutSearchablePdfEx(string[] imageFiles, ref string outFilePath, string applicationPath, SearchablePDFLan language, int iColorFormat)
         {
-            return true;
+            if (imageFiles == null || imageFiles.Length <= 0)
+            {
+                errorInfor = "Invalid parameter, missing source file";
+                return false;
+            }
+            return IdrsOcr(imageFiles, outFilePath, Constant.IDRSOutputFormat_SearchablePDF, language, GetTempPath2(applicationPath));
+        }
+
+        /// <summary>
+        /// Runs the IDRS OCR over the pages and writes outputFile in the given IDRS output format.
+        /// Succeeds only when the engine reports success and the file exists.
+        /// </summary>
+        private bool IdrsOcr(string[] imageFiles, string outputFile, int outputFormat, SearchablePDFLan language, string tempPath)
+        {
+            try
+            {
+                IDRSWrapper ocr = new IDRSWrapper();
+                if (ocr.OCR(imageFiles, imageFiles.Length, outputFile, (uint)outputFormat, 0, GetIdrsLanguage(language), 1, 0, tempPath, "")
+                    && File.Exists(outputFile))
+                {
+                    return true;
+                }
+                errorInfor = "OCR fail to generate [" + outputFile + "]";
+                return false;
+            }
+            catch (Exception e)
+            {
+                errorInfor = "OCR fail to generate [" + outputFile + "], reason:" + e.Message.Trim();
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// IDRS language code: 1 English, 48 Japanese, 50 Simplified Chinese, 51 Traditional Chinese.
+        /// </summary>
+        private string GetIdrsLanguage(SearchablePDFLan language)
+        {
+            switch (language)
+            {
+                case SearchablePDFLan.OL_ZH_TW:
+                    return "51";
+                case SearchablePDFLan.OL_ZH_CN:
+                    return "50";
+                case SearchablePDFLan.OL_ZH_JAP:
+                    return "48";
+            }
+            return "1";
         }
 
         /// <summary>
@@ -921,6 +976,17 @@ namespace ImageProcess
                     {
                         generatedFile = Path.Combine(tempPath, Guid.NewGuid().ToString() + ".pdf");
                     }
+                    fileToRemove.Add(generatedFile);
+                    if (!IdrsOcr((string[])tiffFiles.ToArray(typeof(string)), generatedFile,
+                        taskData.IsOutputAsText() ? Constant.IDRSOutputFormat_Text : Constant.IDRSOutputFormat_SearchablePDF,
+                        taskData.Language, tempPath))
+                    {
+                        taskData.Result = SPDFProcessResult.PR_Fail;
+                        errorInfor = "Fail to generate output, source [" + sourceInfor + "], reason:" + errorInfor;
+                        return false;
+                    }
+                    File.Copy(generatedFile, taskData.OutputFile, true);
+                    taskData.Result = SPDFProcessResult.PR_Success;
                     #endregion
                     return true;
                 }

@@ -1,4 +1,5 @@
 using System;
+using UtilityTools = PrisaTix.UtilityTools;
 
 namespace ImageProcess
 {
@@ -20,6 +21,7 @@ namespace ImageProcess
             // A wrong GUID throws here, before the try, so the exception reaches the
             // ImageProcessCom constructor uncaught.
             KeyManager.ValidSPDFGUID(SPDFGUID);
+            UtilityTools.UniqueValid.SeValidUT(Constant.UTValidGuid);
 
             DateTime NowDate = System.DateTime.Today;
             try

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using UtilityTools;
+using PrisaTix.UtilityTools;
 
 
 namespace ImageProcess
