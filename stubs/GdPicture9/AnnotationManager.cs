@@ -37,7 +37,7 @@ namespace GdPicture9
         /// <summary>Degrees, counter-clockwise about the stamp's centre.</summary>
         public float Rotation { get; set; }
         public FontStyle FontStyle { get; set; }
-        public string FontName { get; set; }
+        internal string FontName { get; set; }
 
         /// <summary>Draws the stamp on a page graphics whose units are pixels at the given resolution.</summary>
         internal void Draw(Graphics g, float xDpi, float yDpi)

@@ -37,12 +37,9 @@ namespace GdPicture9
     {
         TiffCompressionAUTO = -1,
         TiffCompressionNONE = 1,
-        TiffCompressionRLE = 2,
-        TiffCompressionCCITT3 = 3,
         TiffCompressionCCITT4 = 4,
         TiffCompressionLZW = 5,
-        TiffCompressionJPEG = 7,
-        TiffCompressionPACKBITS = 32773
+        TiffCompressionJPEG = 7
     }
 
     /// <summary>Image tags by their TIFF/EXIF tag number.</summary>
@@ -108,9 +105,7 @@ namespace GdPicture9
         MouseModeAreaSelection = 1,
         MouseModePan = 2,
         MouseModeAreaZooming = 3,
-        MouseModeMagnifier = 4,
-        MouseModeZoomIn = 5,
-        MouseModeZoomOut = 6
+        MouseModeMagnifier = 4
     }
 
     /// <summary>How the viewer scales the page.</summary>

@@ -435,7 +435,7 @@ namespace GdPicture9
 
         #region Saving
 
-        /// <summary>Saves the image as a single-page TIFF with the given compression (CCITT3/4 need a bitonal image).</summary>
+        /// <summary>Saves the image as a single-page TIFF with the given compression (CCITT4 needs a 1-bit image).</summary>
         public GdPictureStatus SaveAsTIFF(int ImageID, string FilePath, TiffCompression Compression)
         {
             GdImage image = Find(ImageID);

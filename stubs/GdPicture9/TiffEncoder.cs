@@ -166,17 +166,15 @@ namespace GdPicture9
             TiffDirectoryWriter.WriteHeader(m_Buffer);
         }
 
-        /// <summary>Adds one page. CCITT compression needs a 1-bit image; the other compressions take any image.</summary>
+        /// <summary>Adds one page. CCITT4 compression needs a 1-bit image; the other compressions take any image.</summary>
         public GdPictureStatus AddPage(Bitmap bitmap, TiffCompression compression, IDictionary<int, KeyValuePair<TagType, byte[]>> tags)
         {
             bool oneBit = bitmap.PixelFormat == PixelFormat.Format1bppIndexed;
             bool gray = !oneBit && bitmap.PixelFormat == PixelFormat.Format8bppIndexed && PixelOps.HasGrayPalette(bitmap);
             if (compression == TiffCompression.TiffCompressionAUTO)
                 compression = oneBit ? TiffCompression.TiffCompressionCCITT4 : TiffCompression.TiffCompressionLZW;
-            if ((compression == TiffCompression.TiffCompressionCCITT4 || compression == TiffCompression.TiffCompressionCCITT3 || compression == TiffCompression.TiffCompressionRLE) && !oneBit)
+            if (compression == TiffCompression.TiffCompressionCCITT4 && !oneBit)
                 return GdPictureStatus.InvalidParameter;
-            if (compression == TiffCompression.TiffCompressionCCITT3 || compression == TiffCompression.TiffCompressionRLE || compression == TiffCompression.TiffCompressionPACKBITS)
-                return GdPictureStatus.NotImplemented;
 
             int width = bitmap.Width, height = bitmap.Height;
             List<TiffEntry> entries = new List<TiffEntry>();
