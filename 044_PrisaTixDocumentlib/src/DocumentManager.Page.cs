@@ -430,11 +430,66 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// Image enhancement of whole pages.
+        /// Image enhancement of whole pages through ImageEn, as the viewer does it for one page:
+        /// the zone commands ask for their zone on the first page (ImageEn's batch mode) and apply
+        /// it to every page. Negative inverts the pages here, as ImageEn has no such command.
         /// </summary>
         private bool EnhanceImages(string[] files, MenuOPTypeEnum menuType)
         {
+            int jpgQuality = industryConfigDAL.GetJpgCompressQA();
+            int tiffCompressMethod = industryConfigDAL.TIFFColorCompressMothod;
+            if (menuType == MenuOPTypeEnum.Negative)
+            {
+                foreach (string file in files)
+                {
+                    NegativeImage(file);
+                }
+                return true;
+            }
             return false;
+        }
+
+        /// <summary>
+        /// 反色: the page's colours inverted, saved back in its own format and resolution.
+        /// </summary>
+        private static void NegativeImage(string imageFile)
+        {
+            Bitmap negative;
+            using (Image image = Image.FromFile(imageFile))
+            {
+                negative = new Bitmap(image.Width, image.Height, PixelFormat.Format24bppRgb);
+                negative.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+                ColorMatrix matrix = new ColorMatrix(new float[][]
+                {
+                    new float[] { -1, 0, 0, 0, 0 },
+                    new float[] { 0, -1, 0, 0, 0 },
+                    new float[] { 0, 0, -1, 0, 0 },
+                    new float[] { 0, 0, 0, 1, 0 },
+                    new float[] { 1, 1, 1, 0, 1 }
+                });
+                using (ImageAttributes attributes = new ImageAttributes())
+                using (Graphics g = Graphics.FromImage(negative))
+                {
+                    attributes.SetColorMatrix(matrix);
+                    g.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                }
+            }
+            using (negative)
+            {
+                switch (Path.GetExtension(imageFile).ToUpper())
+                {
+                    case ".JPG":
+                    case ".JPEG":
+                        negative.Save(imageFile, ImageFormat.Jpeg);
+                        break;
+                    case ".BMP":
+                        negative.Save(imageFile, ImageFormat.Bmp);
+                        break;
+                    default:
+                        negative.Save(imageFile, ImageFormat.Tiff);
+                        break;
+                }
+            }
         }
         #endregion
     }

@@ -8,6 +8,7 @@ using ImgEnCom;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PrisaTix.ExternalIndustryLib;
+using PrisaTix.IndexValidAddonLib;
 using PrisaTix.SystemFunctionLib;
 using PrisaTix.XmlDocTypeExternal;
 
@@ -313,11 +314,27 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// 索引校验: with IsEnableIndexValidAddon the index valid add-on checks the document.
+        /// 索引校验: with IsEnableIndexValidAddon the index valid add-on checks the document. A
+        /// document it does not pass is still accepted when an exception of its exception list
+        /// has been chosen for it.
         /// </summary>
         private bool CheckIndex(XmlTypeDocument doc)
         {
-            return true;
+            if (!industryConfigDAL.IsEnableIndexValidAddon)
+            {
+                return true;
+            }
+            using (IndexValidUserCtrl indexValid = new IndexValidUserCtrl())
+            {
+                indexValid.IsShow = true;
+                if (indexValid.Execute(doc, industryConfigDAL))
+                {
+                    return true;
+                }
+            }
+            Field exceptionField = doc.Fields.Item(IndexValidUserCtrl.ExceptionFieldName);
+            return exceptionField != null && !string.IsNullOrEmpty(exceptionField.Content)
+                && exceptionField.OptionValues != null && exceptionField.OptionValues.ContainsValue(exceptionField.Content);
         }
 
         /// <summary>

@@ -151,5 +151,81 @@ namespace PrisaTix.Tests.Documents
             Assert.Equal(0, documentManager.TotalDocCount);
             Assert.Empty(Directory.GetDirectories(scanPath));
         }
+        [Fact]
+        public void EmptyBatch_DeleteAndSplitAreRefused()
+        {
+            DocumentManager documentManager = NewManager();
+            bool imageClosed = false;
+            documentManager.CloseImageEvent += () => imageClosed = true;
+
+            Assert.False(documentManager.DeleteDocument());
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 1);
+            ScanPage(documentManager, 2);
+            // Splitting before the first page would leave an empty document.
+            Assert.False(documentManager.SplitDocument(new List<int> { 1 }));
+            Assert.False(documentManager.SplitDocument(new List<int>()));
+            Assert.Equal(1, documentManager.TotalDocCount);
+
+            Assert.True(documentManager.DeleteDocument());
+            Assert.True(imageClosed);
+            Assert.False(documentManager.DeleteDocument());
+            Assert.Empty(Directory.GetDirectories(scanPath));
+        }
+
+        [Fact]
+        public void InsertMoveAndDeletePages_KeepThePageFilesNumberedInOrder_AndTheBatchReadsBack()
+        {
+            DocumentManager documentManager = NewManager();
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 1);
+            ScanPage(documentManager, 2);
+            string insertFile = Path.Combine(tempDir, "INS_0002.jpg");
+            File.Copy(documentManager.CurrentDocument.Pages[0].ImagePath, insertFile);
+
+            // As the insert scan: the collected file goes in before the selected page 2.
+            documentManager.BatchInsertPage(new List<string> { insertFile }, 2, 0);
+            // As the viewer's drag: page 3 moves to place 1.
+            documentManager.MovePage(new List<int> { 3, 1 });
+            Assert.True(documentManager.DeletePage(new List<int> { 2 }, 2));
+            Assert.False(documentManager.DeletePage(new List<int> { 9 }, 1));
+
+            XmlTypeDocument doc = documentManager.CurrentDocument;
+            Assert.Equal(new[] { "0001.jpg", "0002.jpg" }, doc.Pages.Select(p => Path.GetFileName(p.ImagePath)));
+            Assert.Equal(new[] { 120, 110 }, doc.Pages.Select(p => ImageSize(p.ImagePath).Width));
+
+            // After a restart the batch is read from the scan folder in the same order.
+            documentManager.CreateNewDocument();
+            DocumentManager restarted = NewManager();
+            Assert.Equal(2, restarted.TotalDocCount);
+            Assert.Equal(new[] { 120, 110 }, restarted.DocumentLst[0].Pages.Select(p => ImageSize(p.ImagePath).Width));
+            Assert.Equal(0, restarted.DocumentLst[1].PageCount);
+        }
+
+        [Fact]
+        public void IndexValidAddon_RefusesAWrongPageCountUnlessAnExceptionIsChosen()
+        {
+            industryConfigDAL.IsEnableIndexValidAddon = true;
+            industryConfigDAL.WriteCurrentSaveFormat(new List<FileFormatEnum> { FileFormatEnum.JPEG });
+            DocumentManager documentManager = NewManager();
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 1);
+            ScanPage(documentManager, 2);
+            XmlTypeDocument doc = documentManager.CurrentDocument;
+            doc.DocType.Name.NameEng = "Law Exam Record";
+            doc.Fields.Add(new Field { FieldName = "No of Pages", Content = "3" });
+            Field exception = new Field { FieldName = "Exception", Content = "" };
+            exception.OptionValues.Add("1", "Page missing in the original");
+            doc.Fields.Add(exception);
+
+            documentManager.SaveDocument();
+            Assert.Equal(1, documentManager.TotalDocCount);
+            Assert.Empty(documentManager.GetOutputFileList());
+
+            exception.Content = "Page missing in the original";
+            documentManager.SaveDocument();
+            Assert.Equal(0, documentManager.TotalDocCount);
+            Assert.Equal(3, documentManager.GetOutputFileList().Length);
+        }
     }
 }
