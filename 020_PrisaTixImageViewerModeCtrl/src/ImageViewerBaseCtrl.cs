@@ -878,7 +878,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                             ZoonChangedEvent(0, 0, 0, 0, 0);
                             return;
                         }
-                        if (e.X >= 0 || e.Y <= 0)
+                        if (e.X < 0 || e.Y < 0)
                         {
                             ZoneIsValid = false;
                             ZoonChangedEvent(0, 0, 0, 0, 0);
