@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 
 using GdPicture9;
+using IDRSZoneOCRLib;
 using ImgEnCom;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -11,6 +13,7 @@ using PrisaTix.ExternalIndustryLib;
 using PrisaTix.IndexValidAddonLib;
 using PrisaTix.SystemFunctionLib;
 using PrisaTix.XmlDocTypeExternal;
+using PrisaTix.XmlDocTypeExternal.FieldExternal;
 
 namespace PrisaTix.Documentlib
 {
@@ -205,21 +208,62 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// 自动索引: the fields of the current document read from their zones on the page (OCR
-        /// fields, through the zone OCR). Returns true when at least one field got a value.
+        /// 自动索引: the OCR fields of the current document read from the zones their settings
+        /// give (page and "Left,Top,Width,Height" in the page's pixels). Returns true when at least
+        /// one field got a value.
         /// </summary>
         public bool AutoIndexDocument()
         {
-            return false;
+            XmlTypeDocument doc = CurrentDocument;
+            if (doc == null || doc.PageCount == 0)
+            {
+                return false;
+            }
+            bool isIndexed = false;
+            for (int i = 0; i < doc.Fields.Count; i++)
+            {
+                Field field = doc.Fields.ItemByIndex(i);
+                if (field.BarcodeType != Field.FieldBarcodeType.OCR || field.FieldSetting == null)
+                {
+                    continue;
+                }
+                for (int j = 0; j < field.FieldSetting.ImageArea.Count; j++)
+                {
+                    PageArea pageArea = field.FieldSetting.ImageArea.ItemByIndex(j);
+                    if (!pageArea.CalZoomArea() || pageArea.PageIndex < 1 || pageArea.PageIndex > doc.PageCount)
+                    {
+                        continue;
+                    }
+                    string text = PerformZoneOcr(doc.Pages[pageArea.PageIndex - 1].ImagePath, GetOcrLanguage(-1),
+                        pageArea.Left, pageArea.Top, pageArea.Width, pageArea.Height).Trim();
+                    if (text.Length > 0)
+                    {
+                        field.Content = text;
+                        isIndexed = true;
+                        break;
+                    }
+                }
+            }
+            if (isIndexed)
+            {
+                SaveDocumentInfo(doc);
+            }
+            return isIndexed;
         }
 
         /// <summary>
-        /// 区域识别 of a rectangle of page pageNo of the current document, in the document's pixel
-        /// coordinates; the text goes out through EndDrawOcrEvent.
+        /// 区域识别 of a rectangle of page pageNo (one-based) of the current document, in the
+        /// page's pixel coordinates, through the OCR console; the text (empty when nothing was
+        /// read) goes out through EndDrawOcrEvent.
         /// </summary>
         public void ZoneOcr(int pageNo, int ocrLan, int left, int top, int width, int height)
         {
             string result = "";
+            XmlTypeDocument doc = CurrentDocument;
+            if (doc != null && pageNo >= 1 && pageNo <= doc.PageCount && width > 0 && height > 0)
+            {
+                result = PerformZoneOcr(doc.Pages[pageNo - 1].ImagePath, GetOcrLanguage(ocrLan), left, top, width, height);
+            }
             if (EndDrawOcrEvent != null)
             {
                 EndDrawOcrEvent(result);
@@ -228,6 +272,25 @@ namespace PrisaTix.Documentlib
         #endregion
 
         #region 内部方法
+        /// <summary>
+        /// The language asked for, or the default OCR language of the settings when none is
+        /// asked for (below 0) or EnableDefaultOCRLan is set.
+        /// </summary>
+        private int GetOcrLanguage(int ocrLan)
+        {
+            if (ocrLan < 0 || industryConfigDAL.EnableDefaultOCRLan)
+            {
+                return industryConfigDAL.DefaultOCRLan;
+            }
+            return ocrLan;
+        }
+
+        private string PerformZoneOcr(string imageFile, int ocrLan, int left, int top, int width, int height)
+        {
+            Admin admin = new Admin();
+            return admin.PerformZoneOCR(imageFile, new Rectangle(left, top, width, height), ocrLan, (int)enOCRFormat.OCR_FORMAT_TEXT);
+        }
+
         private string GetSavePath()
         {
             if (!string.IsNullOrEmpty(industryConfigDAL.CurrentSavePath))
@@ -306,6 +369,10 @@ namespace PrisaTix.Documentlib
                 index = Math.Min(currentDocIndex, documentLst.Count - 1);
             }
             currentDocIndex = Math.Max(0, index);
+            if (CurrentDocument != null && DocTypeChangedEvent != null)
+            {
+                DocTypeChangedEvent(CurrentDocument.DocType);
+            }
             ShowCurrentDocument();
             if (documentLst.Count == 0 && industryConfigDAL.CloseAfterSave && CloseEvent != null)
             {

@@ -54,7 +54,7 @@ namespace PrisaTix.Documentlib
         public event VoidEventHandler SaveDocPopUI;
 
         /// <summary>
-        /// 文档类型改变
+        /// 文档类型改变: after a save, the type of the document now shown
         /// </summary>
         public event DocTypChanged DocTypeChangedEvent;
 
@@ -413,7 +413,7 @@ namespace PrisaTix.Documentlib
 
         /// <summary>
         /// 保存文档类型到配置: the type becomes the default of the doc-type list and the current
-        /// type of the settings, and the windows are told.
+        /// type of the settings, which new documents take.
         /// </summary>
         public void UpdateDocTypeToConfig(DocType docType)
         {
@@ -427,10 +427,6 @@ namespace PrisaTix.Documentlib
                 item.IsDefault = item.GUID == docType.GUID;
             }
             industryConfigDAL.WriteCurrentDocTypeGuid(docType.GUID);
-            if (DocTypeChangedEvent != null)
-            {
-                DocTypeChangedEvent(docType);
-            }
         }
         #endregion
 
