@@ -402,6 +402,9 @@ public static unsafe class IDRILib
         psi.RedirectStandardOutput = true;
         psi.RedirectStandardError = true;
         psi.CreateNoWindow = true;
+        // One page at a time is recognized; tesseract's own worker threads only spin against each other on a busy machine.
+        if (Environment.GetEnvironmentVariable("OMP_THREAD_LIMIT") == null)
+            psi.EnvironmentVariables["OMP_THREAD_LIMIT"] = "1";
         try
         {
             using (Process p = Process.Start(psi))
