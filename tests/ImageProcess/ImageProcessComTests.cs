@@ -72,6 +72,19 @@ namespace PrisaTix.Tests.ImageProcess
         }
 
         [Fact]
+        public void ConvertImageWithPdfOutputFormatWritesSearchablePdf()
+        {
+            Registry.LocalMachine.OpenSubKey(@"SOFTWARE\cylalor\LorleRoStation", true).SetValue("OutFileFormat", "0");
+            string jpg = MakeImage("scan.jpg", "INVOICE NUMBER", ImageFormat.Jpeg);
+            string pdf = Path.Combine(work, "scan.pdf");
+            Assert.True(com.InitBatchProcess(), com.ErrorInfo);
+
+            Assert.Equal(0, com.ConvertImage(jpg, pdf));
+            // The evaluation mark crosses the page, so the letters may come apart in the text layer.
+            Assert.Contains("INVOICE", Run("pdftotext", "\"" + pdf + "\" -").ToUpperInvariant().Replace(" ", ""));
+        }
+
+        [Fact]
         public void ConvertImageRefusesMissingSourceExistingOutputAndOtherFormats()
         {
             string jpg = MakeImage("scan.jpg", "JPEG PAGE", ImageFormat.Jpeg);
