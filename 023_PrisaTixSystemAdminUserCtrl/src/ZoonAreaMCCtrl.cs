@@ -815,7 +815,7 @@ namespace PrisaTix.SystemAdminUserCtrl
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.SplitContainer splitContainer;
         private PrisaTix.DrawUserCtrl.IndexDrawCtrl indexDrawCtrl;
-        private ImageViewerCtrl imageViewerCtrl;
+        private PrisaTix.DrawUserCtrl.ImageViewerCtrl imageViewerCtrl;
         private System.Windows.Forms.Panel bottomPnl;
         private System.Windows.Forms.Panel dockPanl;
         private System.Windows.Forms.Button saveBtn;
@@ -849,7 +849,7 @@ namespace PrisaTix.SystemAdminUserCtrl
         {
             this.splitContainer = new System.Windows.Forms.SplitContainer();
             this.indexDrawCtrl = new PrisaTix.DrawUserCtrl.IndexDrawCtrl();
-            this.imageViewerCtrl = new ImageViewerCtrl();
+            this.imageViewerCtrl = new PrisaTix.DrawUserCtrl.ImageViewerCtrl();
             this.bottomPnl = new System.Windows.Forms.Panel();
             this.templateSettingPanl = new System.Windows.Forms.Panel();
             this.tmplateNameLst = new System.Windows.Forms.ComboBox();
