@@ -154,11 +154,17 @@ namespace PrisaTix.ImageViewerModeCtrl
                 item.DisplayPageNo(i);
                 // Panel events are handled here and re-raised or folded into this control's
                 // selection state.
+                item.ZoonChangedEvent -= new ZoonChanged(item_ZoonChangedEvent);
                 item.ZoonChangedEvent += new ZoonChanged(item_ZoonChangedEvent);
+                item.PopMenuOCRChangedEvent -= new PopupMenuOCR(item_PopMenuOCRChangedEvent);
                 item.PopMenuOCRChangedEvent += new PopupMenuOCR(item_PopMenuOCRChangedEvent);
+                item.PageSelectedEvent -= new PageSelectedChanged(item_PageSelectedEvent);
                 item.PageSelectedEvent += new PageSelectedChanged(item_PageSelectedEvent);
+                item.CancelPageSelectedEvent -= new PageSelectedChanged(item_CancelPageSelectedEvent);
                 item.CancelPageSelectedEvent += new PageSelectedChanged(item_CancelPageSelectedEvent);
+                item.StartMovePageEvent -= new PageSelectedChanged(item_StartMovePageEvent);
                 item.StartMovePageEvent += new PageSelectedChanged(item_StartMovePageEvent);
+                item.EndMovePageEvent -= new VoidEventHandler(item_EndMovePageEvent);
                 item.EndMovePageEvent += new VoidEventHandler(item_EndMovePageEvent);
 
                 i++;

@@ -292,13 +292,19 @@ namespace PrisaTix.ImageViewerModeCtrl
                 item.PageMode = this.pageMode;
                 item.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 item.DisplayPageNo(i + 1);
+                item.ZoonChangedEvent -= new ZoonChanged(this.item_ZoonChangedEvent);
                 item.ZoonChangedEvent += new ZoonChanged(this.item_ZoonChangedEvent);
+                item.PopMenuOCRChangedEvent -= new PopupMenuOCR(this.item_PopMenuOCRChangedEvent);
                 item.PopMenuOCRChangedEvent += new PopupMenuOCR(this.item_PopMenuOCRChangedEvent);
 
+                item.PageSelectedEvent -= new PageSelectedChanged(this.item_PageSelectedEvent);
                 item.PageSelectedEvent += new PageSelectedChanged(this.item_PageSelectedEvent);
+                item.CancelPageSelectedEvent -= new PageSelectedChanged(this.item_CancelPageSelectedEvent);
                 item.CancelPageSelectedEvent += new PageSelectedChanged(this.item_CancelPageSelectedEvent);
 
+                item.StartMovePageEvent -= new PageSelectedChanged(this.item_StartMovePageEvent);
                 item.StartMovePageEvent += new PageSelectedChanged(this.item_StartMovePageEvent);
+                item.EndMovePageEvent -= new VoidEventHandler(this.item_EndMovePageEvent);
                 item.EndMovePageEvent += new VoidEventHandler(this.item_EndMovePageEvent);
                 i++;
             });

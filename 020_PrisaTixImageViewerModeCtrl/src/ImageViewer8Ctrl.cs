@@ -164,11 +164,17 @@ namespace PrisaTix.ImageViewerModeCtrl
                 item.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 item.DisplayPageNo(i);
                 i++;
+                item.ZoonChangedEvent -= new ZoonChanged(item_ZoonChangedEvent);
                 item.ZoonChangedEvent += new ZoonChanged(item_ZoonChangedEvent);
+                item.PopMenuOCRChangedEvent -= new PopupMenuOCR(item_PopMenuOCRChangedEvent);
                 item.PopMenuOCRChangedEvent += new PopupMenuOCR(item_PopMenuOCRChangedEvent);
+                item.PageSelectedEvent -= new PageSelectedChanged(item_PageSelectedEvent);
                 item.PageSelectedEvent += new PageSelectedChanged(item_PageSelectedEvent);
+                item.CancelPageSelectedEvent -= new PageSelectedChanged(item_CancelPageSelectedEvent);
                 item.CancelPageSelectedEvent += new PageSelectedChanged(item_CancelPageSelectedEvent);
+                item.StartMovePageEvent -= new PageSelectedChanged(item_StartMovePageEvent);
                 item.StartMovePageEvent += new PageSelectedChanged(item_StartMovePageEvent);
+                item.EndMovePageEvent -= new VoidEventHandler(item_EndMovePageEvent);
                 item.EndMovePageEvent += new VoidEventHandler(item_EndMovePageEvent);
             });
             ReViewerSize();
