@@ -18,8 +18,6 @@ namespace PrisaTix.Documentlib
     /// </summary>
     public partial class DocumentManager
     {
-        private Dictionary<string, string> pageComCodes = new Dictionary<string, string>();
-
         #region 页操作
         /// <summary>
         /// 添加页 at the end of the current document. A file in the document's folder (a scanned
@@ -169,7 +167,8 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// 修改页类型编码 of page pageNo of the current document
+        /// 修改页类型编码 of page pageNo of the current document: the document tree keeps the code
+        /// by page and is told to redraw it.
         /// </summary>
         public void EditComCode(string comCode, int pageNo)
         {
@@ -178,24 +177,10 @@ namespace PrisaTix.Documentlib
             {
                 return;
             }
-            pageComCodes[doc.Pages[pageNo - 1].PageGUID] = comCode;
             if (RefreshComCode != null)
             {
                 RefreshComCode();
             }
-        }
-
-        /// <summary>
-        /// 页类型编码 given with EditComCode, "" when none
-        /// </summary>
-        public string GetComCode(Page page)
-        {
-            string comCode;
-            if (page != null && pageComCodes.TryGetValue(page.PageGUID, out comCode))
-            {
-                return comCode;
-            }
-            return "";
         }
 
         /// <summary>

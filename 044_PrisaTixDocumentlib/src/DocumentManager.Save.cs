@@ -35,7 +35,11 @@ namespace PrisaTix.Documentlib
         private const string EvaluationInfo = "Evaluation Version";
         #endregion
 
-        private List<string> outputFileList = new List<string>();
+        /// <summary>
+        /// The files saved in this run of the program, by every manager (the save window works on
+        /// a manager of its own).
+        /// </summary>
+        private static List<string> outputFileList = new List<string>();
         private bool isNormalVersion = false;
         private bool isLicenseChecked = false;
         private string licenseErrorInfo = "";
@@ -50,6 +54,7 @@ namespace PrisaTix.Documentlib
             if (SaveDocPopUI != null)
             {
                 SaveDocPopUI();
+                CloseAfterSave();
                 return;
             }
             XmlTypeDocument doc = CurrentDocument;
@@ -72,6 +77,7 @@ namespace PrisaTix.Documentlib
             if (SaveDocPopUI != null)
             {
                 SaveDocPopUI();
+                CloseAfterSave();
                 return;
             }
             BatchSave(documentLst.Where(doc => doc.PageCount > 0).ToList());
@@ -112,7 +118,7 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// 输出文件列表: the files the saves of this run have written
+        /// 输出文件列表: the files the saves of this run have written since ClearOutputPath
         /// </summary>
         public string[] GetOutputFileList()
         {
@@ -374,7 +380,15 @@ namespace PrisaTix.Documentlib
                 DocTypeChangedEvent(CurrentDocument.DocType);
             }
             ShowCurrentDocument();
-            if (documentLst.Count == 0 && industryConfigDAL.CloseAfterSave && CloseEvent != null)
+            CloseAfterSave();
+        }
+
+        /// <summary>
+        /// 保存后关闭: with CloseAfterSave, a batch left empty by saving asks the window to close.
+        /// </summary>
+        private void CloseAfterSave()
+        {
+            if (documentLst.Count == 0 && outputFileList.Count > 0 && industryConfigDAL.CloseAfterSave && CloseEvent != null)
             {
                 CloseEvent();
             }

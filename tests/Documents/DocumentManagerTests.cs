@@ -54,6 +54,8 @@ namespace PrisaTix.Tests.Documents
             documentManager.IndustryConfigDAL = industryConfigDAL;
             documentManager.DocTypeRequest.LoadRequestXml(Shipped("DocType.xml"));
             documentManager.InitDocuments2();
+            // As the window does before a run whose output it collects.
+            documentManager.ClearOutputPath();
             return documentManager;
         }
 
@@ -226,6 +228,37 @@ namespace PrisaTix.Tests.Documents
             documentManager.SaveDocument();
             Assert.Equal(0, documentManager.TotalDocCount);
             Assert.Equal(3, documentManager.GetOutputFileList().Length);
+        }
+
+        [Fact]
+        public void SaveThroughTheSaveWindow_WithCloseAfterSave_ClosesWithTheSavedFiles()
+        {
+            industryConfigDAL.WriteCurrentSaveFormat(new List<FileFormatEnum> { FileFormatEnum.JPEG });
+            industryConfigDAL.CloseAfterSave = true;
+            DocumentManager documentManager = NewManager();
+            string[] closedWith = null;
+            documentManager.CloseEvent += () => closedWith = documentManager.GetOutputFileList();
+            // As MainfrmCtrl's SaveDocPopUI: the save window saves through a manager of its own
+            // holding the same documents, and the main list takes what it leaves.
+            documentManager.SaveDocPopUI += () =>
+            {
+                DocumentManager saveDocumentManager = NewManager();
+                saveDocumentManager.DocumentLst.Clear();
+                documentManager.DocumentLst.ForEach(item => saveDocumentManager.DocumentLst.Add(item));
+                saveDocumentManager.BatchSaveDocument();
+                documentManager.DocumentLst.Clear();
+                saveDocumentManager.DocumentLst.ForEach(item => documentManager.DocumentLst.Add(item));
+            };
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 1);
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 2);
+
+            documentManager.BatchSaveDocument();
+
+            Assert.Equal(0, documentManager.TotalDocCount);
+            Assert.Equal(4, closedWith.Length);
+            Assert.All(closedWith, file => Assert.True(File.Exists(file)));
         }
     }
 }
