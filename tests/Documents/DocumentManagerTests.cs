@@ -242,8 +242,8 @@ namespace PrisaTix.Tests.Documents
             // holding the same documents, and the main list takes what it leaves.
             documentManager.SaveDocPopUI += () =>
             {
-                DocumentManager saveDocumentManager = NewManager();
-                saveDocumentManager.DocumentLst.Clear();
+                DocumentManager saveDocumentManager = new DocumentManager();
+                saveDocumentManager.IndustryConfigDAL = industryConfigDAL;
                 documentManager.DocumentLst.ForEach(item => saveDocumentManager.DocumentLst.Add(item));
                 saveDocumentManager.BatchSaveDocument();
                 documentManager.DocumentLst.Clear();
