@@ -230,6 +230,11 @@ namespace PrisaTix.ExternalIndustryLib
         public bool NoNeedDeSkewUI { get; set; }
 
         /// <summary>
+        /// 纠偏背景色 (ARGB); 0 keeps the processor's own colour
+        /// </summary>
+        public int DeSkewBackgroundColor { get; set; }
+
+        /// <summary>
         /// 彩色TIFF压缩: 0 JPEG, 1 LZW
         /// </summary>
         public int TIFFColorCompressMothod { get; set; }
@@ -467,6 +472,7 @@ namespace PrisaTix.ExternalIndustryLib
             ImageEnMode = ToInt(ini.GetValue(SectionScan, "ImageEnMode"), 0);
             NoNeedConfirmImageEn = ToBool(ini.GetValue(SectionScan, "NoNeedConfirmImageEn"));
             NoNeedDeSkewUI = ToBool(ini.GetValue(SectionScan, "NoNeedDeSkewUI"));
+            DeSkewBackgroundColor = ToInt(ini.GetValue(SectionScan, "DeSkewBackgroundColor"), 0);
             TIFFColorCompressMothod = ToInt(ini.GetValue(SectionScan, "TIFFColorCompressMothod"), 1);
             EnableDefaultOCRLan = ToBool(ini.GetValue(SectionScan, "EnableDefaultOCRLan"));
             DefaultOCRLan = ToInt(ini.GetValue(SectionScan, "DefaultOCRLan"), 0);
