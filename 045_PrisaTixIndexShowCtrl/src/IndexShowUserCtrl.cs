@@ -246,12 +246,22 @@ namespace PrisaTix.IndexShowCtrl
         private void ShowFields()
         {
             fieldPanl.SuspendLayout();
-            Control[] oldControls = new Control[fieldPanl.Controls.Count];
-            fieldPanl.Controls.CopyTo(oldControls, 0);
-            fieldPanl.Controls.Clear();
-            foreach (Control control in oldControls)
+            // Removing a focused editor makes it leave: that is not an edit of the new document.
+            bool prevent = preventChangeEvent;
+            try
             {
-                control.Dispose();
+                preventChangeEvent = true;
+                Control[] oldControls = new Control[fieldPanl.Controls.Count];
+                fieldPanl.Controls.CopyTo(oldControls, 0);
+                fieldPanl.Controls.Clear();
+                foreach (Control control in oldControls)
+                {
+                    control.Dispose();
+                }
+            }
+            finally
+            {
+                preventChangeEvent = prevent;
             }
             fieldEditors.Clear();
             if (currentDoc != null)

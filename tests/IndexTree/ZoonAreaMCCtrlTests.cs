@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PrisaTix.DocTypeMC;
+using PrisaTix.SystemAdminUserCtrl;
+using PrisaTix.XmlDocTypeExternal;
+using Xunit;
+
+namespace PrisaTix.Tests.IndexTree
+{
+    /// <summary>
+    /// The zone-template editor of 023 on the shipped Invoice type: a template is added, an area
+    /// drawn for a field, the template saved with the doc types and opened again.
+    /// </summary>
+    [Collection("IndexTree forms")]
+    public class ZoonAreaMCCtrlTests : IndexTreeSetup
+    {
+        private readonly string docTypeXml;
+        private readonly string templateImage;
+
+        public ZoonAreaMCCtrlTests()
+        {
+            docTypeXml = Path.Combine(tempDir, "DocType.xml");
+            File.Copy(Shipped("DocType.xml"), docTypeXml);
+            templateImage = Path.Combine(tempDir, "form.tif");
+            using (Bitmap bitmap = new Bitmap(800, 600))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                }
+                bitmap.Save(templateImage, ImageFormat.Tiff);
+            }
+        }
+
+        private static void Mouse(Control control, string method, MouseButtons button, int x, int y)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        /// <summary>Answers the template name dialog when it opens.</summary>
+        private static void AnswerTemplateName(string name)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open is InputTemplateNameFrm)
+                    {
+                        timer.Stop();
+                        Find<ComboBox>(open, "templateNameLst").Text = name;
+                        Find<Button>(open, "okBtn").PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void SavedTemplate_ReloadsWithTheSameArea()
+        {
+            DocTypeRequest request = new DocTypeRequest(docTypeXml);
+            request.LoadRequestXml();
+            DocType invoice = request.DMSDocType.DocTypeName("Invoice");
+
+            ZoomAreaMCFrm frm = new ZoomAreaMCFrm();
+            frm.WindowState = FormWindowState.Normal;
+            frm.Size = new Size(900, 600);
+            frm.Init(invoice, docTypeXml, 0);
+            frm.Show();
+            Application.DoEvents();
+            Control zoonArea = Find<Control>(frm, "zoonAreaMCCtrl");
+
+            AnswerTemplateName("Front");
+            Find<Button>(zoonArea, "addBtn").PerformClick();
+            Assert.NotNull(invoice.DocTypeSettings.Item("Front"));
+            ((ZoonAreaMCCtrl)zoonArea).LoadImage(new List<string> { templateImage });
+
+            // The Invoice No field is chosen, then an area dragged on the page.
+            PrisaTix.DrawUserCtrl.ImageViewerCtrl viewer = Find<PrisaTix.DrawUserCtrl.ImageViewerCtrl>(zoonArea, "imageViewerCtrl");
+            viewer.ImageViewerCtrl_FieldNameSelector(invoice.Fields.Item("Invoice No"));
+            Control canvas = Find<Control>(viewer, "zoonCanvas");
+            Mouse(canvas, "OnMouseDown", MouseButtons.Left, canvas.Width / 4, canvas.Height / 4);
+            Mouse(canvas, "OnMouseMove", MouseButtons.Left, canvas.Width / 2, canvas.Height / 2);
+            Mouse(canvas, "OnMouseUp", MouseButtons.Left, canvas.Width / 2, canvas.Height / 2);
+            string area = invoice.Fields.Item("Invoice No").Content;
+            string[] values = area.Split(',');
+            Assert.Equal(4, values.Length);
+            Assert.True(int.Parse(values[2]) > 0 && int.Parse(values[3]) > 0, area);
+
+            Find<Button>(zoonArea, "saveBtn").PerformClick();
+            Assert.Equal(DialogResult.Yes, frm.DialogResult);
+            request.DMSDocType.OutPutToXml(docTypeXml);
+            frm.Dispose();
+
+            DocTypeRequest reread = new DocTypeRequest(docTypeXml);
+            reread.LoadRequestXml();
+            DocType rereadInvoice = reread.DMSDocType.DocTypeName("Invoice");
+            Assert.Equal(area, rereadInvoice.DocTypeSettings.Item("Front").FieldSettings.Item("Invoice No").ImageArea.Item(1).AutoZoomArea);
+            Assert.Contains(templateImage, rereadInvoice.DocTypeSettings.Item("Front").ImageFilePaths);
+
+            // Opened again, the editor shows the saved area for the field.
+            using (ZoomAreaMCFrm again = new ZoomAreaMCFrm())
+            {
+                again.Init(rereadInvoice, docTypeXml, 0);
+                Assert.Equal(area, rereadInvoice.Fields.Item("Invoice No").Content);
+            }
+        }
+    }
+}
