@@ -28,11 +28,6 @@ namespace PrisaTix.Documentlib
         /// 本程序的注册表路径, where the licence state is kept
         /// </summary>
         private const string LicenseRegPath = @"SOFTWARE\cylalor\LorleRoStation";
-
-        /// <summary>
-        /// 评估版水印
-        /// </summary>
-        private const string EvaluationInfo = "Evaluation Version";
         #endregion
 
         /// <summary>
@@ -42,7 +37,6 @@ namespace PrisaTix.Documentlib
         private static List<string> outputFileList = new List<string>();
         private bool isNormalVersion = false;
         private bool isLicenseChecked = false;
-        private string licenseErrorInfo = "";
 
         #region 保存
         /// <summary>
@@ -62,7 +56,8 @@ namespace PrisaTix.Documentlib
             {
                 return;
             }
-            if (SaveOneDocument(doc, currentDocIndex))
+            string outputName;
+            if (SaveOneDocument(doc, out outputName))
             {
                 RemoveSavedDocuments(new List<XmlTypeDocument>() { doc });
             }
@@ -152,14 +147,13 @@ namespace PrisaTix.Documentlib
             string errorInfo = "";
             PrisaTix.UtilityTools.LicenseManager.CheckLicense(LicenseRegPath, ref normalVersion, ref errorInfo);
             isNormalVersion = normalVersion;
-            licenseErrorInfo = errorInfo;
             isLicenseChecked = true;
         }
 
         /// <summary>
         /// 正式版: the licence state RefreshLicense read
         /// </summary>
-        public bool IsNormalVersion
+        private bool IsNormalVersion
         {
             get
             {
@@ -332,7 +326,8 @@ namespace PrisaTix.Documentlib
                 for (int i = 0; i < saveDocs.Count; i++)
                 {
                     XmlTypeDocument doc = saveDocs[i];
-                    if (SaveOneDocument(doc, documentLst.IndexOf(doc)))
+                    string outputName;
+                    if (SaveOneDocument(doc, out outputName))
                     {
                         savedDocs.Add(doc);
                     }
@@ -342,7 +337,7 @@ namespace PrisaTix.Documentlib
                     }
                     if (UploadDocumentProgressEvent != null)
                     {
-                        UploadDocumentProgressEvent(i + 1, GetOutputName(doc, documentLst.IndexOf(doc)));
+                        UploadDocumentProgressEvent(i + 1, outputName);
                     }
                 }
             }
@@ -420,10 +415,10 @@ namespace PrisaTix.Documentlib
 
         /// <summary>
         /// 输出文件名: the name field's value with EnableFieldRule, else with EnableBatchRule the
-        /// batch prefix and the document's number filled with zeros to BatchLength, else the
-        /// document's folder name.
+        /// batch prefix and the next number no file of the save folder has yet, filled with zeros
+        /// to BatchLength (prefix "0", length 8: 00000001), else the document's folder name.
         /// </summary>
-        private string GetOutputName(XmlTypeDocument doc, int docIndex)
+        private string GetOutputName(XmlTypeDocument doc, string savePath)
         {
             if (industryConfigDAL.EnableFieldRule)
             {
@@ -441,8 +436,15 @@ namespace PrisaTix.Documentlib
             if (industryConfigDAL.EnableBatchRule)
             {
                 string prefix = industryConfigDAL.BatchRuleFormatPre ?? "";
-                string number = (docIndex + 1).ToString();
-                return prefix + number.PadLeft(Math.Max(0, industryConfigDAL.BatchLength - prefix.Length), '0');
+                int numberLength = Math.Max(0, industryConfigDAL.BatchLength - prefix.Length);
+                for (int number = 1; ; number++)
+                {
+                    string name = prefix + number.ToString().PadLeft(numberLength, '0');
+                    if (Directory.GetFiles(savePath, name + ".*").Length == 0 && Directory.GetFiles(savePath, name + "_*").Length == 0)
+                    {
+                        return name;
+                    }
+                }
             }
             return new DirectoryInfo(doc.DocLocation).Name;
         }
@@ -451,8 +453,9 @@ namespace PrisaTix.Documentlib
         /// Writes one document in every save format, and its index xml when OutputXml is set.
         /// Without a normal licence the pages are written from copies carrying the evaluation mark.
         /// </summary>
-        private bool SaveOneDocument(XmlTypeDocument doc, int docIndex)
+        private bool SaveOneDocument(XmlTypeDocument doc, out string outputName)
         {
+            outputName = new DirectoryInfo(doc.DocLocation).Name;
             if (!CheckIndex(doc))
             {
                 return false;
@@ -463,7 +466,7 @@ namespace PrisaTix.Documentlib
                 return false;
             }
             SaveDocumentInfo(doc);
-            string outputName = GetOutputName(doc, docIndex);
+            outputName = GetOutputName(doc, savePath);
             string tempPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             List<string> files = new List<string>();
             try

@@ -231,10 +231,13 @@ namespace PrisaTix.Tests.Documents
         }
 
         [Fact]
-        public void SaveThroughTheSaveWindow_WithCloseAfterSave_ClosesWithTheSavedFiles()
+        public void SaveThroughTheSaveWindow_NamesByBatchRule_AndWithCloseAfterSaveClosesWithTheSavedFiles()
         {
             industryConfigDAL.WriteCurrentSaveFormat(new List<FileFormatEnum> { FileFormatEnum.JPEG });
             industryConfigDAL.CloseAfterSave = true;
+            industryConfigDAL.WriteEnableBatchRule(true);
+            industryConfigDAL.WriteBatchRuleFormatPre("B");
+            industryConfigDAL.WriteBatchLength(4);
             DocumentManager documentManager = NewManager();
             string[] closedWith = null;
             documentManager.CloseEvent += () => closedWith = documentManager.GetOutputFileList();
@@ -256,8 +259,10 @@ namespace PrisaTix.Tests.Documents
 
             documentManager.BatchSaveDocument();
 
+            // Each document takes the next batch number that no saved file has.
             Assert.Equal(0, documentManager.TotalDocCount);
-            Assert.Equal(4, closedWith.Length);
+            Assert.Equal(new[] { "B001.xml", "B001_0001.jpg", "B002.xml", "B002_0001.jpg" },
+                closedWith.Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
             Assert.All(closedWith, file => Assert.True(File.Exists(file)));
         }
     }
