@@ -431,7 +431,33 @@ namespace PrisaTix.Documentlib
                 }
                 return true;
             }
-            return false;
+            PrisaTix.UtilityTools.UniqueValid.SeValidUT(UtilityToolsGUID);
+            PrisaTix.ImageEnLib.ImageEn imageEn = new PrisaTix.ImageEnLib.ImageEn();
+            imageEn.industryConfigDAL = industryConfigDAL;
+            imageEn.SetParams(100, 200, 800, 900);
+            imageEn.IsBatchProcess = true;
+            switch (menuType)
+            {
+                case MenuOPTypeEnum.RemoveImageBorder:
+                    imageEn.ClearZone(files, 0, 0, 0, 0, jpgQuality, tiffCompressMethod);
+                    break;
+                case MenuOPTypeEnum.ImageEnhancement:
+                case MenuOPTypeEnum.BatchImageRemoveImageBorder:
+                    imageEn.ClearBorder(files, 0, 0, 0, 0, jpgQuality, tiffCompressMethod);
+                    break;
+                case MenuOPTypeEnum.BackgroundRemove:
+                    imageEn.CropImage(files, 0, 0, 0, 0, jpgQuality, tiffCompressMethod);
+                    break;
+                case MenuOPTypeEnum.BlackWhite:
+                    imageEn.BinarizeAuto(files, tiffCompressMethod);
+                    break;
+                case MenuOPTypeEnum.Adjust:
+                    imageEn.AdjustBright(files, 0, 0, 0, 0, jpgQuality, tiffCompressMethod);
+                    break;
+                default:
+                    return false;
+            }
+            return true;
         }
 
         /// <summary>

@@ -28,6 +28,12 @@ namespace PrisaTix.Documentlib
         /// 本程序的注册表路径, where the licence state is kept
         /// </summary>
         private const string LicenseRegPath = @"SOFTWARE\cylalor\LorleRoStation";
+
+        /// <summary>
+        /// The caller check of UtilityTools that this program passes (as ImageProcess does) before
+        /// the licence and the image SDK codes are read through it.
+        /// </summary>
+        private const string UtilityToolsGUID = "d32832ec-f40c-459a-8634-eb7d24442e34";
         #endregion
 
         /// <summary>
@@ -145,6 +151,7 @@ namespace PrisaTix.Documentlib
         {
             bool normalVersion = false;
             string errorInfo = "";
+            PrisaTix.UtilityTools.UniqueValid.SeValidUT(UtilityToolsGUID);
             PrisaTix.UtilityTools.LicenseManager.CheckLicense(LicenseRegPath, ref normalVersion, ref errorInfo);
             isNormalVersion = normalVersion;
             isLicenseChecked = true;

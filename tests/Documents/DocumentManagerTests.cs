@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using BitMiracle.LibTiff.Classic;
 using PdfSharp.Pdf.IO;
 using PrisaTix.Documentlib;
 using PrisaTix.ExternalIndustryLib;
@@ -75,7 +76,7 @@ namespace PrisaTix.Tests.Documents
                     g.Clear(Color.White);
                     g.FillRectangle(Brushes.Black, 5, 5, 10 * n, 10);
                 }
-                bitmap.Save(transferFile, ImageFormat.Jpeg);
+                bitmap.Save(transferFile, transferFile.EndsWith(".tif") ? ImageFormat.Tiff : ImageFormat.Jpeg);
             }
             documentManager.AddPage(transferFile);
         }
@@ -85,6 +86,14 @@ namespace PrisaTix.Tests.Documents
             using (Image image = Image.FromFile(file))
             {
                 return image.Size;
+            }
+        }
+
+        private static int BitsPerSample(string tiffFile)
+        {
+            using (Tiff tiff = Tiff.Open(tiffFile, "r"))
+            {
+                return tiff.GetField(TiffTag.BITSPERSAMPLE)[0].ToInt();
             }
         }
 
@@ -264,6 +273,21 @@ namespace PrisaTix.Tests.Documents
             Assert.Equal(new[] { "B001.xml", "B001_0001.jpg", "B002.xml", "B002_0001.jpg" },
                 closedWith.Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
             Assert.All(closedWith, file => Assert.True(File.Exists(file)));
+        }
+
+        [Fact]
+        public void PageProcess_BlackWhite_BinarizesTheChosenPagesThroughImageEn()
+        {
+            industryConfigDAL.WriteScanFormat(FileFormatEnum.TIFF);
+            DocumentManager documentManager = NewManager();
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 1);
+            ScanPage(documentManager, 2);
+
+            Assert.True(documentManager.PageProcess(new List<int> { 2 }, MenuOPTypeEnum.BlackWhite, 2));
+            Assert.False(documentManager.PageProcess(new List<int> { 5 }, MenuOPTypeEnum.BlackWhite, 2));
+
+            Assert.Equal(new[] { 8, 1 }, documentManager.CurrentDocument.Pages.Select(p => BitsPerSample(p.ImagePath)));
         }
     }
 }
