@@ -9,7 +9,7 @@ using PrisaTix.XmlDocTypeExternal.DocTypeExternal;
 using PrisaTix.XmlDocTypeExternal.FieldExternal;
 using Xunit;
 
-namespace PrisaTix.Tests.DocType
+namespace PrisaTix.Tests.DocTypeFiles
 {
     public class DocTypeRequestTests : IDisposable
     {
