@@ -20,6 +20,21 @@ namespace PrisaTix.Documentlib
     {
         #region 页操作
         /// <summary>
+        /// 跳转到页 of the current document: pageNo is one-based; a number outside the document is
+        /// ignored.
+        /// </summary>
+        public void ChangPageNo(int pageNo)
+        {
+            XmlTypeDocument doc = CurrentDocument;
+            if (doc == null || pageNo < 1 || pageNo > doc.PageCount)
+            {
+                return;
+            }
+            doc.CurrentPageIndex = pageNo - 1;
+            RaiseDocPageChanged(doc, pageNo);
+        }
+
+        /// <summary>
         /// 添加页 at the end of the current document. A file in the document's folder (a scanned
         /// page) is moved to the next page name, a file from elsewhere (an import) is copied there.
         /// </summary>

@@ -102,7 +102,9 @@ namespace PrisaTix.Tests.Documents
         {
             DocumentManager documentManager = NewManager();
             int shownTotal = -1, shownIndex = -1;
+            int shownPage = -1;
             documentManager.DocumentChangedEvent += (doc, totalCount, docNo) => { shownTotal = totalCount; shownIndex = docNo; };
+            documentManager.DocPageChangedEvent += (doc, pageNo) => shownPage = pageNo;
 
             documentManager.CreateNewDocument();
             for (int n = 1; n <= 4; n++)
@@ -135,6 +137,9 @@ namespace PrisaTix.Tests.Documents
             Assert.Equal(1, documentManager.TotalDocCount);
             Assert.Equal(4, documentManager.CurrentDocument.PageCount);
             Assert.Equal(new Size(60, 130), ImageSize(documentManager.CurrentDocument.Pages[2].ImagePath));
+            documentManager.ChangPageNo(4);
+            documentManager.ChangPageNo(9);
+            Assert.Equal(4, shownPage);
 
             industryConfigDAL.WriteEnableFieldRule(true);
             industryConfigDAL.WriteCurrentSaveFormat(new List<FileFormatEnum> { FileFormatEnum.Mutli_Tiff, FileFormatEnum.PDF });
