@@ -294,5 +294,26 @@ namespace PrisaTix.Tests.Documents
 
             Assert.Equal(new[] { 8, 1 }, documentManager.CurrentDocument.Pages.Select(p => BitsPerSample(p.ImagePath)));
         }
+
+        [Fact]
+        public void TreeCutAndCopy_PutThePageAtTheDroppedPlaceOfTheOtherDocument()
+        {
+            DocumentManager documentManager = NewManager();
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 1);
+            ScanPage(documentManager, 2);
+            documentManager.CreateNewDocument();
+            ScanPage(documentManager, 3);
+
+            // As MainfrmCtrl's PageClip and PageCopy: tree documents are one-based, pages too;
+            // page 1 of the first document is cut before page 1 of the second, then page 2 of the
+            // second is copied to the end of the first.
+            documentManager.CropPage(0, 1, 1, 1);
+            documentManager.CopyPage(1, 0, 2, 2);
+
+            Assert.Equal(new[] { 120, 130 }, documentManager.DocumentLst[0].Pages.Select(p => ImageSize(p.ImagePath).Width));
+            Assert.Equal(new[] { 110, 130 }, documentManager.DocumentLst[1].Pages.Select(p => ImageSize(p.ImagePath).Width));
+            Assert.Equal(0, documentManager.CurrentDocIndex);
+        }
     }
 }
