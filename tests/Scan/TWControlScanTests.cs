@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using GDTWControlLib;
+using PrisaTix.Documentlib;
+using PrisaTix.ExternalIndustryLib;
+using PrisaTix.XmlDocTypeExternal;
+using Xunit;
+using BarcodeResult = BarcodeScanCore.BarcodeResult;
+using BarcodeResultPages = BarcodeScanCore.BarcodeResultPages;
+using ZXing;
+using ZXing.Common;
+
+namespace PrisaTix.Tests.Scan
+{
+    /// <summary>
+    /// Scans through TWControlCls from the folder-fed scanner of the imaging SDK stand-in (its
+    /// feeder is the folder named by TWAIN_FEEDER_DIR) into a DocumentManager, wired as the
+    /// scanning window (024 MainfrmCtrl) wires them. The feeder variable is process-wide, so these
+    /// tests stay in one class.
+    /// </summary>
+    public class TWControlScanTests : IDisposable
+    {
+        private readonly string tempDir = Path.Combine(Path.GetTempPath(), "ScanTests_" + Guid.NewGuid().ToString("N"));
+        private readonly string feederDir;
+        private readonly IndustryConfigDAL industryConfigDAL;
+        private readonly DocumentManager documentManager;
+        private readonly TWControlCls twControl;
+        private readonly List<int> splitValues = new List<int>();
+        private readonly List<BarcodeResultPages> barcodeXmls = new List<BarcodeResultPages>();
+        private int endTransfers;
+
+        public TWControlScanTests()
+        {
+            feederDir = Path.Combine(tempDir, "Feeder");
+            Directory.CreateDirectory(feederDir);
+            Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", feederDir);
+            string ini = Path.Combine(tempDir, "SystemConfig.ini");
+            File.Copy(Shipped("SystemConfig.ini"), ini);
+            industryConfigDAL = new IndustryConfigDAL(ini);
+            industryConfigDAL.ReadConfig();
+            industryConfigDAL.WriteScanPath(Path.Combine(tempDir, "Scan"));
+
+            documentManager = new DocumentManager();
+            documentManager.IndustryConfigDAL = industryConfigDAL;
+            documentManager.DocTypeRequest.LoadRequestXml(Shipped("DocType.xml"));
+            documentManager.InitDocuments2();
+
+            twControl = new TWControlCls();
+            twControl.Init(documentManager);
+            twControl.DoProcessMemoryAsFileData += DoProcessMemoryAsFileData;
+            twControl.OnEndTransfers += () => endTransfers++;
+        }
+
+        public void Dispose()
+        {
+            twControl.Dispose();
+            Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", null);
+            Directory.Delete(tempDir, true);
+        }
+
+        private static string Shipped(string name, [CallerFilePath] string sourceFile = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(sourceFile), "..", "..", "007_LorleRo", "Config", name);
+        }
+
+        #region the window's glue (024 MainfrmCtrl, scan mode)
+        /// <summary>PrepareScanOrImport: the file the first page is written to.</summary>
+        private void PrepareScanOrImport()
+        {
+            int currentPageNo = 1;
+            if (industryConfigDAL.AppendScan && documentManager.TotalDocCount > 0)
+            {
+                currentPageNo = documentManager.CurrentDocument.PageCount + 1;
+            }
+            else
+            {
+                documentManager.CreateNewDocument();
+            }
+            twControl.TransferFile = NextPageFile(currentPageNo);
+        }
+
+        private string NextPageFile(int pageNo)
+        {
+            return CommonPath.GetImagePagePath(documentManager.CurrentDocument.DocLocation, pageNo,
+                industryConfigDAL.PageLen, industryConfigDAL.GetScanImageFormat());
+        }
+
+        /// <summary>DoProcessMemoryAsFileData without the index panel, the tree and the split rules.</summary>
+        private void DoProcessMemoryAsFileData(string imageFile, string documentInfoXml, int isSplitDocument)
+        {
+            splitValues.Add(isSplitDocument);
+            if (File.Exists(documentInfoXml))
+            {
+                BarcodeResultPages resultPages = new BarcodeResultPages();
+                resultPages.LoadXML(documentInfoXml);
+                barcodeXmls.Add(resultPages);
+            }
+            if (documentManager.TotalDocCount == 0)
+            {
+                documentManager.CreateNewDocument();
+            }
+            if (isSplitDocument == 0 || isSplitDocument == 3 || isSplitDocument == 4)
+            {
+                documentManager.AddPage(imageFile);
+                twControl.TransferFile = NextPageFile(documentManager.CurrentDocument.PageCount + 1);
+                return;
+            }
+            documentManager.CreateNewDocument();
+            if (isSplitDocument == 2)
+            {
+                File.Delete(imageFile);
+            }
+            else
+            {
+                documentManager.AddPage(imageFile);
+            }
+            bool isValidDocument = false;
+            if (File.Exists(documentInfoXml))
+            {
+                isValidDocument = documentManager.SynsBarcodeXmlToDcument(documentInfoXml);
+            }
+            if (!isValidDocument && isSplitDocument != 2)
+            {
+                isValidDocument = documentManager.AutoIndexDocument();
+            }
+            if (!isValidDocument && isSplitDocument == -1)
+            {
+                documentManager.MergeDocument();
+            }
+            twControl.TransferFile = NextPageFile(documentManager.CurrentDocument.PageCount + 1);
+        }
+        #endregion
+
+        #region sheets
+        /// <summary>A sheet at 100 dpi, white, with what draw puts on it, saved as PNG.</summary>
+        private static void Sheet(string file, Action<Graphics> draw)
+        {
+            using (Bitmap bitmap = new Bitmap(850, 1100, PixelFormat.Format24bppRgb))
+            {
+                bitmap.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    draw(g);
+                }
+                bitmap.Save(file, ImageFormat.Png);
+            }
+        }
+
+        private static void TextSheet(string file)
+        {
+            Sheet(file, g =>
+            {
+                using (Font font = new Font(FontFamily.GenericSansSerif, 28))
+                {
+                    for (int line = 0; line < 8; line++)
+                    {
+                        g.DrawString("Delivery note line " + line, font, Brushes.Black, 80, 100 + 90 * line);
+                    }
+                }
+            });
+        }
+
+        private static void BarcodeSheet(string file, string code)
+        {
+            BarcodeWriter writer = new BarcodeWriter();
+            writer.Format = BarcodeFormat.CODE_128;
+            writer.Options = new EncodingOptions { Width = 500, Height = 150, Margin = 20 };
+            using (Bitmap barcode = writer.Write(code))
+            {
+                Sheet(file, g => g.DrawImage(barcode, 150, 120, barcode.Width, barcode.Height));
+            }
+        }
+        #endregion
+
+        [Fact]
+        public void Scan_BarcodeAndBlankSplit_GiveDocumentsAndIndex()
+        {
+            industryConfigDAL.WriteAppendScan(false);
+            industryConfigDAL.WriteNeedBarcodeSplit("1");
+            industryConfigDAL.WriteBlackPageSplit("1");
+            TextSheet(Path.Combine(feederDir, "01.png"));
+            BarcodeSheet(Path.Combine(feederDir, "02.png"), "INV-0001");
+            Sheet(Path.Combine(feederDir, "03.png"), g => { });
+
+            PrepareScanOrImport();
+            twControl.StartMemoryAcquisition(0);
+
+            // The text page opens the new document, the barcode page starts the next one, the
+            // blank page is dropped.
+            Assert.Equal(new[] { 0, 1 }, splitValues);
+            Assert.Equal(1, endTransfers);
+            Assert.Empty(Directory.GetFiles(feederDir));
+            Assert.Equal(new[] { 1, 1 }, documentManager.DocumentLst.Select(d => d.PageCount));
+            BarcodeResultPages barcodeXml = Assert.Single(barcodeXmls);
+            BarcodeResult barcode = barcodeXml.ItemByIndex(0).BarcodeResults.ItemByIndex(0);
+            Assert.Equal("CODE_128", barcode.BarcodeType);
+            Assert.Equal("INV-0001", barcode.BarcodeString);
+            Assert.Equal("INV-0001", documentManager.DocumentLst[1].Fields.Item("Invoice No").Content);
+            Assert.Equal("", documentManager.DocumentLst[0].Fields.Item("Invoice No").Content);
+            // Only pages are left in the document folders: the barcode xml is gone once read.
+            Assert.Equal(new[] { "0001.jpg", "DocumentInfo.xml" },
+                Directory.GetFiles(documentManager.DocumentLst[1].DocLocation).Select(Path.GetFileName).OrderBy(f => f));
+        }
+
+        [Fact]
+        public void ImportFiles_AddTwoPages()
+        {
+            string chosen = Path.Combine(tempDir, "Chosen");
+            Directory.CreateDirectory(chosen);
+            List<string> files = new List<string> { Path.Combine(chosen, "a.png"), Path.Combine(chosen, "b.png") };
+            TextSheet(files[0]);
+            TextSheet(files[1]);
+
+            PrepareScanOrImport();
+            twControl.ImportScan = 1;
+            twControl.StartImportFiles(1, files);
+
+            Assert.Equal(1, documentManager.TotalDocCount);
+            XmlTypeDocument doc = documentManager.CurrentDocument;
+            Assert.Equal(2, doc.PageCount);
+            Assert.Equal(new[] { "0001.jpg", "0002.jpg" }, doc.Pages.Select(p => Path.GetFileName(p.ImagePath)));
+            Assert.True(files.All(File.Exists));
+            Assert.Equal(1, endTransfers);
+        }
+
+        [Fact]
+        public void Scan_EmptyFeeder_EndsWithoutPage()
+        {
+            PrepareScanOrImport();
+            twControl.StartMemoryAcquisition(0);
+
+            Assert.Empty(splitValues);
+            Assert.Equal(1, endTransfers);
+            Assert.Equal(0, documentManager.CurrentDocument.PageCount);
+        }
+    }
+}
