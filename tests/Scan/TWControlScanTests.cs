@@ -6,8 +6,10 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using GDTWControlLib;
+using GdPicture9;
 using PrisaTix.Documentlib;
 using PrisaTix.ExternalIndustryLib;
+using PrisaTix.ScanProfileLib;
 using PrisaTix.XmlDocTypeExternal;
 using Xunit;
 using BarcodeResult = BarcodeScanCore.BarcodeResult;
@@ -137,12 +139,11 @@ namespace PrisaTix.Tests.Scan
         #endregion
 
         #region sheets
-        /// <summary>A sheet at 100 dpi, white, with what draw puts on it, saved as PNG.</summary>
+        /// <summary>A white sheet with what draw puts on it, saved as PNG.</summary>
         private static void Sheet(string file, Action<Graphics> draw)
         {
             using (Bitmap bitmap = new Bitmap(850, 1100, PixelFormat.Format24bppRgb))
             {
-                bitmap.SetResolution(100, 100);
                 using (Graphics g = Graphics.FromImage(bitmap))
                 {
                     g.Clear(Color.White);
@@ -176,6 +177,26 @@ namespace PrisaTix.Tests.Scan
                 Sheet(file, g => g.DrawImage(barcode, 150, 120, barcode.Width, barcode.Height));
             }
         }
+        /// <summary>Fills the feeder: T a text sheet, B a barcode sheet, W a blank sheet.</summary>
+        private void FillFeeder(string sheets)
+        {
+            for (int i = 0; i < sheets.Length; i++)
+            {
+                string file = Path.Combine(feederDir, (i + 1).ToString("00") + ".png");
+                switch (sheets[i])
+                {
+                    case 'T':
+                        TextSheet(file);
+                        break;
+                    case 'B':
+                        BarcodeSheet(file, "INV-000" + (i + 1));
+                        break;
+                    default:
+                        Sheet(file, g => { });
+                        break;
+                }
+            }
+        }
         #endregion
 
         [Fact]
@@ -184,9 +205,7 @@ namespace PrisaTix.Tests.Scan
             industryConfigDAL.WriteAppendScan(false);
             industryConfigDAL.WriteNeedBarcodeSplit("1");
             industryConfigDAL.WriteBlackPageSplit("1");
-            TextSheet(Path.Combine(feederDir, "01.png"));
-            BarcodeSheet(Path.Combine(feederDir, "02.png"), "INV-0001");
-            Sheet(Path.Combine(feederDir, "03.png"), g => { });
+            FillFeeder("TBW");
 
             PrepareScanOrImport();
             twControl.StartMemoryAcquisition(0);
@@ -200,8 +219,8 @@ namespace PrisaTix.Tests.Scan
             BarcodeResultPages barcodeXml = Assert.Single(barcodeXmls);
             BarcodeResult barcode = barcodeXml.ItemByIndex(0).BarcodeResults.ItemByIndex(0);
             Assert.Equal("CODE_128", barcode.BarcodeType);
-            Assert.Equal("INV-0001", barcode.BarcodeString);
-            Assert.Equal("INV-0001", documentManager.DocumentLst[1].Fields.Item("Invoice No").Content);
+            Assert.Equal("INV-0002", barcode.BarcodeString);
+            Assert.Equal("INV-0002", documentManager.DocumentLst[1].Fields.Item("Invoice No").Content);
             Assert.Equal("", documentManager.DocumentLst[0].Fields.Item("Invoice No").Content);
             // Only pages are left in the document folders: the barcode xml is gone once read.
             Assert.Equal(new[] { "0001.jpg", "DocumentInfo.xml" },
@@ -238,6 +257,76 @@ namespace PrisaTix.Tests.Scan
             Assert.Empty(splitValues);
             Assert.Equal(1, endTransfers);
             Assert.Equal(0, documentManager.CurrentDocument.PageCount);
+        }
+
+        /// <summary>
+        /// Page count split (a page that would have gone to the doc type's split rules, found
+        /// invalid, is merged back by the window), and a barcode sheet that is deleted. Blank pages
+        /// are kept when BlackPageSplit is off.
+        /// </summary>
+        [Theory]
+        [InlineData("TTT", "NeedPageSplit", new[] { 0, -1, 1 }, new[] { 2, 1 })]
+        [InlineData("TBT", "NeedDeleteBarcode", new[] { 0, 2, 0 }, new[] { 1, 1 })]
+        [InlineData("TWT", "", new[] { 0, -1, -1 }, new[] { 3 })]
+        public void Scan_SplitSettings(string sheets, string setting, int[] expectedSplits, int[] expectedPages)
+        {
+            industryConfigDAL.WriteNeedPageSplit(setting == "NeedPageSplit" ? "1" : "0");
+            industryConfigDAL.WriteSplitPage("2");
+            industryConfigDAL.WriteNeedBarcodeSplit(setting == "NeedDeleteBarcode" ? "1" : "0");
+            industryConfigDAL.WriteNeedDeleteBarcode(setting == "NeedDeleteBarcode" ? "1" : "0");
+            FillFeeder(sheets);
+
+            PrepareScanOrImport();
+            twControl.StartMemoryAcquisition(0);
+
+            Assert.Equal(expectedSplits, splitValues);
+            Assert.Equal(expectedPages, documentManager.DocumentLst.Select(d => d.PageCount));
+        }
+
+        [Fact]
+        public void Scan_DefaultTemplateOfSource_SetsResolution()
+        {
+            // Made as the template form (016 ScanProfileFrm) makes it, in the folder the control reads.
+            TwainSettingDAL twainSettingDAL = new TwainSettingDAL();
+            string sourceName;
+            using (GdPictureImaging imaging = new GdPictureImaging())
+            {
+                Assert.True(imaging.TwainOpenDefaultSource(IntPtr.Zero));
+                Assert.True(imaging.TwainSetResolution(300));
+                sourceName = imaging.TwainGetCurrentSourceName(IntPtr.Zero);
+                CommonPath.ensurePathExist(Path.Combine(twainSettingDAL.ConfigFilePath, sourceName));
+                Assert.True(imaging.TwainSaveConfiguration(twainSettingDAL.GetProfileFile(sourceName, "Fine")));
+            }
+            TwainSource twainSource = twainSettingDAL.TwainSources.AddNew();
+            twainSource.Name = sourceName;
+            twainSource.AddNew().Name = "Draft";
+            TwainSetting twainSetting = twainSource.AddNew();
+            twainSetting.Name = "Fine";
+            twainSetting.IsDefault = true;
+            twainSettingDAL.Save();
+            try
+            {
+                FillFeeder("T");
+                PrepareScanOrImport();
+                twControl.StartMemoryAcquisition(0);
+
+                using (GdPictureImaging imaging = new GdPictureImaging())
+                {
+                    int page = imaging.CreateGdPictureImageFromFile(documentManager.CurrentDocument.Pages[0].ImagePath);
+                    Assert.Equal(300, imaging.GetHorizontalResolution(page));
+                }
+                TwainSettingDAL reread = new TwainSettingDAL();
+                reread.Load();
+                TwainSource rereadSource = reread.TwainSources.Item(sourceName);
+                Assert.Equal(new[] { "Draft", "Fine" }, rereadSource.TwainSettings.Select(s => s.Name));
+                Assert.Equal("Fine", rereadSource.DefaultTwainSetting.Name);
+                rereadSource.Delete("Fine");
+                Assert.False(File.Exists(twainSettingDAL.GetProfileFile(sourceName, "Fine")));
+            }
+            finally
+            {
+                Directory.Delete(twainSettingDAL.ConfigFilePath, true);
+            }
         }
     }
 }
