@@ -6,6 +6,7 @@ using System.Linq;
 
 using GdPicture9;
 using IDRSZoneOCRLib;
+using ImageProcess;
 using ImgEnCom;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -34,6 +35,11 @@ namespace PrisaTix.Documentlib
         /// the licence and the image SDK codes are read through it.
         /// </summary>
         private const string UtilityToolsGUID = "d32832ec-f40c-459a-8634-eb7d24442e34";
+
+        /// <summary>
+        /// The caller check of ImageProcess for the searchable PDF (its SPDF caller GUID).
+        /// </summary>
+        private const string SearchablePdfGUID = "99e4c03c-8596-409d-bffa-a7d42798cacd";
         #endregion
 
         /// <summary>
@@ -482,6 +488,15 @@ namespace PrisaTix.Documentlib
                 List<string> pageFiles = GetOutputPages(doc, tempPath);
                 foreach (FileFormatEnum format in GetSaveFormatList().Distinct())
                 {
+                    if (format == FileFormatEnum.SearchablePDF)
+                    {
+                        // The text is read from the pages themselves; ImageProcess marks its own
+                        // evaluation output.
+                        string searchablePdfFile = Path.Combine(savePath, outputName + ".pdf");
+                        SaveSearchablePdf(doc.Pages.Select(page => page.ImagePath).ToList(), searchablePdfFile, tempPath);
+                        files.Add(searchablePdfFile);
+                        continue;
+                    }
                     files.AddRange(SaveAsFormat(pageFiles, savePath, outputName, format, tempPath));
                 }
                 if (industryConfigDAL.OutputXml)
@@ -540,7 +555,7 @@ namespace PrisaTix.Documentlib
 
         /// <summary>
         /// One format: JPEG, single-page TIFF and BMP give one file per page (name_0001.jpg),
-        /// multi-page TIFF and the PDFs one file for the document (name.tif, name.pdf).
+        /// multi-page TIFF and PDF one file for the document (name.tif, name.pdf).
         /// </summary>
         private List<string> SaveAsFormat(List<string> pageFiles, string savePath, string outputName, FileFormatEnum format, string tempPath)
         {
@@ -565,7 +580,6 @@ namespace PrisaTix.Documentlib
                     files.Add(tiffFile);
                     break;
                 case FileFormatEnum.PDF:
-                case FileFormatEnum.SearchablePDF:
                 case FileFormatEnum.PDFA:
                     string pdfFile = Path.Combine(savePath, outputName + ".pdf");
                     SavePdf(pageFiles, pdfFile, format == FileFormatEnum.PDFA, tempPath);
@@ -640,6 +654,41 @@ namespace PrisaTix.Documentlib
                     pdfDocument.SetPdfA();
                 }
                 pdfDocument.Save(pdfFile);
+            }
+        }
+
+        /// <summary>
+        /// 可搜索PDF: the pages, as TIFF, recognized by ImageProcess's OCR into one PDF whose text
+        /// layer holds their words, in the default OCR language of the settings.
+        /// </summary>
+        private void SaveSearchablePdf(List<string> pageFiles, string pdfFile, string tempPath)
+        {
+            List<string> tiffFiles = new List<string>();
+            bool isBitonal = true;
+            for (int i = 0; i < pageFiles.Count; i++)
+            {
+                string tiffFile = Path.Combine(tempPath, "ocrpage" + (i + 1).ToString() + ".tif");
+                SaveOutputPage(pageFiles[i], tiffFile);
+                using (GdPictureImaging imaging = new GdPictureImaging())
+                {
+                    int imageId = imaging.CreateGdPictureImageFromFile(tiffFile);
+                    isBitonal = isBitonal && imaging.IsBitonal(imageId);
+                    imaging.ReleaseGdPictureImage(imageId);
+                }
+                tiffFiles.Add(tiffFile);
+            }
+            ImageProcessCom imageProcessCom = new ImageProcessCom(SearchablePdfGUID);
+            try
+            {
+                if (!imageProcessCom.OutSearchablePdf(tiffFiles.ToArray(), ref pdfFile, AppDomain.CurrentDomain.BaseDirectory,
+                    industryConfigDAL.DefaultOCRLan, isBitonal ? 1 : 2))
+                {
+                    throw new IOException(imageProcessCom.ErrorInfo);
+                }
+            }
+            finally
+            {
+                imageProcessCom.Dispose();
             }
         }
         #endregion
