@@ -42,11 +42,6 @@ namespace PrisaTix.Documentlib
         private const string SearchablePdfGUID = "99e4c03c-8596-409d-bffa-a7d42798cacd";
         #endregion
 
-        /// <summary>
-        /// The files saved in this run of the program, by every manager (the save window works on
-        /// a manager of its own).
-        /// </summary>
-        private static List<string> outputFileList = new List<string>();
         private bool isNormalVersion = false;
         private bool isLicenseChecked = false;
 
@@ -59,8 +54,12 @@ namespace PrisaTix.Documentlib
         {
             if (SaveDocPopUI != null)
             {
+                bool hasDocument = documentLst.Count > 0;
                 SaveDocPopUI();
-                CloseAfterSave();
+                if (hasDocument)
+                {
+                    CloseAfterSave();
+                }
                 return;
             }
             XmlTypeDocument doc = CurrentDocument;
@@ -83,8 +82,12 @@ namespace PrisaTix.Documentlib
         {
             if (SaveDocPopUI != null)
             {
+                bool hasDocument = documentLst.Count > 0;
                 SaveDocPopUI();
-                CloseAfterSave();
+                if (hasDocument)
+                {
+                    CloseAfterSave();
+                }
                 return;
             }
             BatchSave(documentLst.Where(doc => doc.PageCount > 0).ToList());
@@ -125,19 +128,27 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// 输出文件列表: the files the saves of this run have written since ClearOutputPath
+        /// 输出文件列表: the files in the save folder, which ClearOutputPath empties before a run
+        /// whose output the host collects (the save window saves there too, through a manager of
+        /// its own).
         /// </summary>
         public string[] GetOutputFileList()
         {
-            return outputFileList.ToArray();
+            string savePath = GetSavePath();
+            if (string.IsNullOrEmpty(savePath) || !Directory.Exists(savePath))
+            {
+                return new string[0];
+            }
+            string[] files = Directory.GetFiles(savePath);
+            Array.Sort(files, StringComparer.Ordinal);
+            return files;
         }
 
         /// <summary>
-        /// 清空输出目录: the files of the save folder, before a run whose output the host collects
+        /// 清空输出目录: deletes the files of the save folder
         /// </summary>
         public void ClearOutputPath()
         {
-            outputFileList.Clear();
             string savePath = GetSavePath();
             if (string.IsNullOrEmpty(savePath) || !Directory.Exists(savePath))
             {
@@ -396,7 +407,7 @@ namespace PrisaTix.Documentlib
         /// </summary>
         private void CloseAfterSave()
         {
-            if (documentLst.Count == 0 && outputFileList.Count > 0 && industryConfigDAL.CloseAfterSave && CloseEvent != null)
+            if (documentLst.Count == 0 && industryConfigDAL.CloseAfterSave && CloseEvent != null)
             {
                 CloseEvent();
             }
@@ -518,7 +529,6 @@ namespace PrisaTix.Documentlib
                     Directory.Delete(tempPath, true);
                 }
             }
-            outputFileList.AddRange(files);
             return true;
         }
 

@@ -55,7 +55,7 @@ namespace PrisaTix.Tests.Documents
             documentManager.IndustryConfigDAL = industryConfigDAL;
             documentManager.DocTypeRequest.LoadRequestXml(Shipped("DocType.xml"));
             documentManager.InitDocuments2();
-            // As the window does before a run whose output it collects.
+            // As the window does (with CloseAfterSave) before a run whose output it collects.
             documentManager.ClearOutputPath();
             return documentManager;
         }
