@@ -495,7 +495,21 @@ namespace GDTWControlLib
             else
             {
                 RaiseProcessMemory(imageFile, barcodeXml, PageAppend);
+                return;
             }
+            // The new document took a copy of the page, which was written in the folder of the
+            // document before it: unless the page went back there, the transfer file is removed.
+            if (File.Exists(imageFile) && !IsDocumentPage(imageFile))
+            {
+                File.Delete(imageFile);
+            }
+        }
+
+        private bool IsDocumentPage(string imageFile)
+        {
+            string fullPath = Path.GetFullPath(imageFile);
+            return documentManager.DocumentLst.Any(doc => doc.Pages.Any(page =>
+                string.Equals(Path.GetFullPath(page.ImagePath), fullPath, StringComparison.Ordinal)));
         }
 
         /// <summary>

@@ -220,11 +220,13 @@ namespace PrisaTix.Tests.Scan
             BarcodeResult barcode = barcodeXml.ItemByIndex(0).BarcodeResults.ItemByIndex(0);
             Assert.Equal("CODE_128", barcode.BarcodeType);
             Assert.Equal("INV-0002", barcode.BarcodeString);
+            // Only its pages are left in each document folder: the barcode xml is gone once read,
+            // and so is the barcode page's transfer file in the first document's folder.
+            Assert.All(documentManager.DocumentLst, doc => Assert.Equal(new[] { "0001.jpg", "DocumentInfo.xml" },
+                Directory.GetFiles(doc.DocLocation).Select(Path.GetFileName).OrderBy(f => f)));
+            // The barcode indexes the document it starts.
             Assert.Equal("INV-0002", documentManager.DocumentLst[1].Fields.Item("Invoice No").Content);
             Assert.Equal("", documentManager.DocumentLst[0].Fields.Item("Invoice No").Content);
-            // Only pages are left in the document folders: the barcode xml is gone once read.
-            Assert.Equal(new[] { "0001.jpg", "DocumentInfo.xml" },
-                Directory.GetFiles(documentManager.DocumentLst[1].DocLocation).Select(Path.GetFileName).OrderBy(f => f));
         }
 
         [Fact]
