@@ -78,11 +78,12 @@ namespace SaveDocumentSI
                         // written the save folder and formats.
                         commonDocListCtrl.CollectData();
                         documentManager.BatchSaveAMSDocument();
-                        commonDocListCtrl.Init(documentManager);
                         if (documentManager.TotalDocCount == 0)
                         {
                             this.Close();
+                            break;
                         }
+                        commonDocListCtrl.Init(documentManager);
                         break;
                     }
             }

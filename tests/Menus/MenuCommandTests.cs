@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using PrisaTix.ExternalIndustryLib;
+using PrisaTix.SystemFunctionLib;
+using PrisaTix.ToolBarCtrl;
+using PrisaTix.UserMenuCtrl;
+using Xunit;
+
+namespace PrisaTix.Tests.Menus
+{
+    /// <summary>
+    /// The scanning window (024 MainfrmCtrl) wires the menu and the quick toolbar to its command
+    /// handler; the commands they raise are the cases it switches on.
+    /// </summary>
+    [Collection("Menus forms")]
+    public class MenuCommandTests : MenusSetup
+    {
+        [Fact]
+        public void QuickToolBarButtonsRaiseTheDocumentCommands()
+        {
+            QuickToolBarUserCtrl quickToolBar = Hosted(new QuickToolBarUserCtrl());
+            List<MenuOPTypeEnum> received = new List<MenuOPTypeEnum>();
+            quickToolBar.MenuItemClickEvent += received.Add;
+            quickToolBar.ShowCaption();
+            quickToolBar.RefreshDocumentNo(3, 1);
+
+            Find<Button>(quickToolBar, "nextDocBtn").PerformClick();
+            Find<Button>(quickToolBar, "firstDocBtn").PerformClick();
+
+            Assert.Equal(new[] { MenuOPTypeEnum.NextDocument, MenuOPTypeEnum.FirstDocument }, received.ToArray());
+            Assert.Equal("2/3", Find<Label>(quickToolBar, "docNoLbl").Text);
+        }
+
+        [Fact]
+        public void MenuItemsRaiseTheCommandsTheyAreNamedAfter()
+        {
+            UserMenuUserCtrl userMenu = Hosted(new UserMenuUserCtrl());
+            List<MenuOPTypeEnum> received = new List<MenuOPTypeEnum>();
+            userMenu.MenuItemClickEvent += received.Add;
+            userMenu.ShowCaption();
+
+            Item(userMenu, "StartScanMenuItem").PerformClick();
+            Item(userMenu, "SplitDocumentMenuItem").PerformClick();
+            Item(userMenu, "ScanInitSettingMenuItem").PerformClick();
+
+            Assert.Equal(new[] { MenuOPTypeEnum.StartScan, MenuOPTypeEnum.SplitDocument, MenuOPTypeEnum.ScanInitSetting }, received.ToArray());
+            // Texts come from the language file where it has them.
+            Assert.Equal("Scan", Item(userMenu, "StartScanMenuItem").Text);
+        }
+
+        [Fact]
+        public void InitShowsTheItemsTheSettingsAllow()
+        {
+            UserMenuUserCtrl userMenu = Hosted(new UserMenuUserCtrl());
+            IndustryConfigDAL industryConfigDAL = TestConfig();
+            industryConfigDAL.SaveOne = false;
+            industryConfigDAL.IsAMSScan = true;
+            industryConfigDAL.NormalScan = false;
+
+            userMenu.Init(industryConfigDAL);
+
+            Assert.False(Item(userMenu, "SaveDocumentMenuItem").Available);
+            Assert.True(Item(userMenu, "BatchSaveDocumentMenuItem").Available);
+            // Browsing saved documents needs both the browser and URL sign-in.
+            Assert.False(Item(userMenu, "LookupHistoryDocumentMenuItem").Available);
+            Assert.False(Item(userMenu, "ScanInitSettingMenuItem").Available);
+            Assert.True(Item(userMenu, "ScanInitSettingAMSMenuItem").Available);
+            Assert.True(Item(userMenu, "AdvancedScanMenuItem").Checked);
+
+            // The window calls Init again after it switched to simple scanning.
+            industryConfigDAL.NormalScan = true;
+            userMenu.Init(industryConfigDAL);
+            Assert.True(Item(userMenu, "NormalScanMenuItem").Checked);
+            Assert.False(Item(userMenu, "AdvancedScanMenuItem").Checked);
+        }
+
+        private static ToolStripMenuItem Item(UserMenuUserCtrl userMenu, string name)
+        {
+            MenuStrip menuStrip = Find<MenuStrip>(userMenu, "menuStrip");
+            ToolStripMenuItem found = menuStrip.Items.OfType<ToolStripMenuItem>()
+                .SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>())
+                .SingleOrDefault(item => item.Name == name);
+            Assert.NotNull(found);
+            return found;
+        }
+    }
+}
