@@ -26,12 +26,15 @@ namespace LorleRo
                 if (config.IsLocalSearchLorleRo && config.DefUserName.Length > 0 && config.DefPassword.Length > 0)
                 {
                     SystemLoginFrm loggin = new SystemLoginFrm();
-                    loggin.SystemLogin();
+                    bool bSucc = loggin.SystemLogin();
 
                     // The sign-in form is never shown, so it is disposed before the scanning
-                    // window becomes the main form.
+                    // window becomes the main form; a refused sign-in shows the sign-in form.
                     loggin.Dispose();
-                    Application.Run(new WebScanFrm());
+                    if (bSucc)
+                        Application.Run(new WebScanFrm());
+                    else
+                        Application.Run(new SystemLoginFrm());
                 }
                 else
                     Application.Run(new SystemLoginFrm());
