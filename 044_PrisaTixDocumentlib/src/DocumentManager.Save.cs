@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 
+using BarcodeScanCore;
 using GdPicture9;
 using IDRSZoneOCRLib;
 using ImageProcess;
@@ -192,9 +193,9 @@ namespace PrisaTix.Documentlib
 
         #region 索引
         /// <summary>
-        /// 同步条码信息到文档: the document info xml that the scanner wrote with a page (the shape
-        /// of XmlTypeDocument.OutPutToXml) gives its field values to the fields of the same names
-        /// in the current document. Returns true when at least one field got a value.
+        /// 同步条码信息到文档: the barcodes of the barcode result xml that the scanner wrote with a
+        /// page (BarcodeResultPages) go, in the order read, into the barcode fields of the current
+        /// document, in field order. Returns true when at least one field got a value.
         /// </summary>
         public bool SynsBarcodeXmlToDcument(string documentInfoXml)
         {
@@ -203,25 +204,38 @@ namespace PrisaTix.Documentlib
             {
                 return false;
             }
-            XmlTypeDocument barcodeDoc = new XmlTypeDocument();
+            BarcodeResultPages resultPages = new BarcodeResultPages();
             try
             {
-                barcodeDoc.LoadXML(documentInfoXml);
+                resultPages.LoadXML(documentInfoXml);
             }
             catch (Exception)
             {
                 return false;
             }
-            bool isSyns = false;
-            for (int i = 0; i < barcodeDoc.Fields.Count; i++)
+            List<string> barcodes = new List<string>();
+            for (int i = 0; i < resultPages.Count; i++)
             {
-                Field barcodeField = barcodeDoc.Fields.ItemByIndex(i);
-                Field field = doc.Fields.Item(barcodeField.FieldName);
-                if (field == null || string.IsNullOrEmpty(barcodeField.Content))
+                BarcodeResults results = resultPages.ItemByIndex(i).BarcodeResults;
+                for (int j = 0; j < results.Count; j++)
+                {
+                    if (!string.IsNullOrEmpty(results.ItemByIndex(j).BarcodeString))
+                    {
+                        barcodes.Add(results.ItemByIndex(j).BarcodeString);
+                    }
+                }
+            }
+            bool isSyns = false;
+            int next = 0;
+            for (int i = 0; i < doc.Fields.Count && next < barcodes.Count; i++)
+            {
+                Field field = doc.Fields.ItemByIndex(i);
+                if (field.BarcodeType != Field.FieldBarcodeType.BARCODE)
                 {
                     continue;
                 }
-                field.Content = barcodeField.Content;
+                field.Content = barcodes[next];
+                next++;
                 isSyns = true;
             }
             if (isSyns)

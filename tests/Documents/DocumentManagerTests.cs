@@ -315,5 +315,27 @@ namespace PrisaTix.Tests.Documents
             Assert.Equal(new[] { 110, 130 }, documentManager.DocumentLst[1].Pages.Select(p => ImageSize(p.ImagePath).Width));
             Assert.Equal(0, documentManager.CurrentDocIndex);
         }
+
+        [Fact]
+        public void SynsBarcodeXml_FillsTheBarcodeFieldsWithTheBarcodesRead()
+        {
+            DocumentManager documentManager = NewManager();
+            documentManager.CreateNewDocument();
+            string barcodeXml = Path.Combine(tempDir, "0001.xml");
+            File.WriteAllText(barcodeXml, "<BarcodeResultPages><BarcodeResultPage>"
+                + "<BarcodeResult BarcodeType=\"CODE_128\" BarcodeString=\"INV-0042\" /></BarcodeResultPage></BarcodeResultPages>");
+            File.WriteAllText(Path.Combine(tempDir, "none.xml"), "<BarcodeResultPages><BarcodeResultPage /></BarcodeResultPages>");
+
+            Assert.False(documentManager.SynsBarcodeXmlToDcument(Path.Combine(tempDir, "none.xml")));
+            Assert.True(documentManager.SynsBarcodeXmlToDcument(barcodeXml));
+
+            // Invoice No is the barcode field of the default type; Amount is read by OCR.
+            XmlTypeDocument doc = documentManager.CurrentDocument;
+            Assert.Equal("INV-0042", doc.Fields.Item("Invoice No").Content);
+            Assert.Equal("", doc.Fields.Item("Amount").Content);
+            XmlTypeDocument saved = new XmlTypeDocument();
+            saved.LoadXML(CommonPath.GetDocumentInfoPath(doc.DocLocation));
+            Assert.Equal("INV-0042", saved.Fields.Item("Invoice No").Content);
+        }
     }
 }
