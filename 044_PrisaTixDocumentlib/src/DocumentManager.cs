@@ -299,7 +299,7 @@ namespace PrisaTix.Documentlib
             {
                 return false;
             }
-            XmlTypeDocument newDoc = NewDocument();
+            XmlTypeDocument newDoc = NewDocument(Path.GetFileName(doc.DocLocation));
             List<Page> movePages = doc.Pages.GetRange(splitPageNo - 1, doc.PageCount - splitPageNo + 1);
             foreach (Page page in movePages)
             {
@@ -463,18 +463,24 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// A new document with its own folder under the scan folder (named by the time it was
-        /// made, so folders sort in the order made) and its document info xml.
+        /// A new document with its own folder under the scan folder and its document info xml. The
+        /// folder is named by the time it is made, so folders sort in the order made; a document
+        /// split off another is named after it (name_001), so it sorts right behind it.
         /// </summary>
         private XmlTypeDocument NewDocument()
+        {
+            return NewDocument(null);
+        }
+
+        private XmlTypeDocument NewDocument(string afterFolderName)
         {
             XmlTypeDocument doc = new XmlTypeDocument(GetCurrentDocType());
             string scanPath = GetScanPath();
             CommonPath.ensurePathExist(scanPath);
-            string name = DateTime.Now.ToString("yyyyMMddHHmmssfff");
-            string folder = Path.Combine(scanPath, name);
+            string name = afterFolderName ?? DateTime.Now.ToString("yyyyMMddHHmmssfff");
+            string folder = afterFolderName == null ? Path.Combine(scanPath, name) : null;
             int seq = 1;
-            while (Directory.Exists(folder))
+            while (folder == null || Directory.Exists(folder))
             {
                 folder = Path.Combine(scanPath, name + "_" + seq.ToString("000"));
                 seq++;

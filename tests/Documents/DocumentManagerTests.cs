@@ -210,12 +210,14 @@ namespace PrisaTix.Tests.Documents
             Assert.Equal(new[] { "0001.jpg", "0002.jpg" }, doc.Pages.Select(p => Path.GetFileName(p.ImagePath)));
             Assert.Equal(new[] { 120, 110 }, doc.Pages.Select(p => ImageSize(p.ImagePath).Width));
 
-            // After a restart the batch is read from the scan folder in the same order.
+            // After a restart the batch is read from the scan folder in the same order, a document
+            // split off another right behind it.
             documentManager.CreateNewDocument();
+            documentManager.ChangDocNo(1);
+            Assert.True(documentManager.SplitDocument(new List<int> { 2 }));
             DocumentManager restarted = NewManager();
-            Assert.Equal(2, restarted.TotalDocCount);
-            Assert.Equal(new[] { 120, 110 }, restarted.DocumentLst[0].Pages.Select(p => ImageSize(p.ImagePath).Width));
-            Assert.Equal(0, restarted.DocumentLst[1].PageCount);
+            Assert.Equal(new[] { 1, 1, 0 }, restarted.DocumentLst.Select(d => d.PageCount));
+            Assert.Equal(new[] { 120, 110 }, restarted.DocumentLst.Take(2).Select(d => ImageSize(d.Pages[0].ImagePath).Width));
         }
 
         [Fact]
