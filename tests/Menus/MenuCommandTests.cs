@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using System.IO;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.SystemFunctionLib;
+using PrisaTix.SystemScanUserCtrlLib;
 using PrisaTix.ToolBarCtrl;
 using PrisaTix.UserMenuCtrl;
 using Xunit;
@@ -73,6 +75,26 @@ namespace PrisaTix.Tests.Menus
             userMenu.Init(industryConfigDAL);
             Assert.True(Item(userMenu, "NormalScanMenuItem").Checked);
             Assert.False(Item(userMenu, "AdvancedScanMenuItem").Checked);
+        }
+
+        [Fact]
+        public void TheScanningWindowTakesTheCommandsOfItsMenuAndQuickToolBar()
+        {
+            // The window shows its initial settings first unless told not to.
+            IndustryConfigDAL programConfig = new IndustryConfigDAL(configIni);
+            programConfig.ReadConfig();
+            programConfig.WriteInitScan(true);
+            programConfig.WriteScanPath(Path.Combine(tempDir, "Scan"));
+            MainfrmCtrl mainfrm = Hosted(new MainfrmCtrl());
+            UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(mainfrm, "userMenu");
+            QuickToolBarUserCtrl quickToolBar = Find<QuickToolBarUserCtrl>(mainfrm, "quickToolBarUserCtrl");
+
+            Item(userMenu, "NewDocumentMenuItem").PerformClick();
+            Item(userMenu, "NewDocumentMenuItem").PerformClick();
+            Assert.Equal("2/2", Find<Label>(quickToolBar, "docNoLbl").Text);
+
+            Find<Button>(quickToolBar, "firstDocBtn").PerformClick();
+            Assert.Equal("1/2", Find<Label>(quickToolBar, "docNoLbl").Text);
         }
 
         private static ToolStripMenuItem Item(UserMenuUserCtrl userMenu, string name)
