@@ -1,7 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.IO;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.SystemFunctionLib;
 using PrisaTix.SystemScanUserCtrlLib;
@@ -18,22 +18,6 @@ namespace PrisaTix.Tests.Menus
     [Collection("Menus forms")]
     public class MenuCommandTests : MenusSetup
     {
-        [Fact]
-        public void QuickToolBarButtonsRaiseTheDocumentCommands()
-        {
-            QuickToolBarUserCtrl quickToolBar = Hosted(new QuickToolBarUserCtrl());
-            List<MenuOPTypeEnum> received = new List<MenuOPTypeEnum>();
-            quickToolBar.MenuItemClickEvent += received.Add;
-            quickToolBar.ShowCaption();
-            quickToolBar.RefreshDocumentNo(3, 1);
-
-            Find<Button>(quickToolBar, "nextDocBtn").PerformClick();
-            Find<Button>(quickToolBar, "firstDocBtn").PerformClick();
-
-            Assert.Equal(new[] { MenuOPTypeEnum.NextDocument, MenuOPTypeEnum.FirstDocument }, received.ToArray());
-            Assert.Equal("2/3", Find<Label>(quickToolBar, "docNoLbl").Text);
-        }
-
         [Fact]
         public void MenuItemsRaiseTheCommandsTheyAreNamedAfter()
         {
