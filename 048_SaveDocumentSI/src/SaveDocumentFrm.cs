@@ -91,7 +91,6 @@ namespace SaveDocumentSI
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1050, 536);
             this.Controls.Add(this.saveMainfrmCtrl);
-            this.KeyPreview = true;
             this.Name = "SaveDocumentFrm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "保存";
