@@ -72,6 +72,17 @@ namespace GDTWControlLib
         private const double BlankPageMargin = 0.03;
         private const double BlankPageInkRatio = 0.002;
         private const int DarkPixelLevel = 128;
+
+        /// <summary>
+        /// 条码类型 read on the pages: the symbologies of document separator and index sheets. The
+        /// short retail codes (UPC-E and the like) are left out, as lines of text read as them.
+        /// </summary>
+        private static readonly BarcodeFormat[] PageBarcodeFormats =
+        {
+            BarcodeFormat.CODE_128, BarcodeFormat.CODE_39, BarcodeFormat.CODE_93, BarcodeFormat.ITF,
+            BarcodeFormat.EAN_13, BarcodeFormat.EAN_8, BarcodeFormat.QR_CODE, BarcodeFormat.DATA_MATRIX,
+            BarcodeFormat.PDF_417
+        };
         #endregion
 
         #region 私有成员
@@ -629,6 +640,7 @@ namespace GDTWControlLib
             BarcodeReader reader = new BarcodeReader();
             reader.AutoRotate = true;
             reader.Options.TryHarder = true;
+            reader.Options.PossibleFormats = PageBarcodeFormats;
             Result[] results = reader.DecodeMultiple(rgbBitmap);
             if (results == null)
             {
