@@ -262,19 +262,20 @@ namespace PrisaTix.Tests.Scan
         }
 
         /// <summary>
-        /// Page count split (a page that would have gone to the doc type's split rules, found
-        /// invalid, is merged back by the window), and a barcode sheet that is deleted. Blank pages
-        /// are kept when BlackPageSplit is off.
+        /// Page count split (a page that goes to the doc type's split rules without index values
+        /// is merged back by the window); a deleted barcode sheet that still indexes the document
+        /// it starts; a barcode on the first page indexes the document it opens, and a blank page
+        /// is kept when BlackPageSplit is off.
         /// </summary>
         [Theory]
-        [InlineData("TTT", "NeedPageSplit", new[] { 0, -1, 1 }, new[] { 2, 1 })]
-        [InlineData("TBT", "NeedDeleteBarcode", new[] { 0, 2, 0 }, new[] { 1, 1 })]
-        [InlineData("TWT", "", new[] { 0, -1, -1 }, new[] { 3 })]
-        public void Scan_SplitSettings(string sheets, string setting, int[] expectedSplits, int[] expectedPages)
+        [InlineData("TTT", "NeedPageSplit", new[] { 0, -1, 1 }, new[] { 2, 1 }, ",")]
+        [InlineData("TBT", "NeedDeleteBarcode", new[] { 0, 2, 0 }, new[] { 1, 1 }, ",INV-0002")]
+        [InlineData("BTW", "NeedBarcodeSplit", new[] { 0, -1, -1 }, new[] { 3 }, "INV-0001")]
+        public void Scan_SplitSettings(string sheets, string setting, int[] expectedSplits, int[] expectedPages, string expectedInvoiceNos)
         {
             industryConfigDAL.WriteNeedPageSplit(setting == "NeedPageSplit" ? "1" : "0");
             industryConfigDAL.WriteSplitPage("2");
-            industryConfigDAL.WriteNeedBarcodeSplit(setting == "NeedDeleteBarcode" ? "1" : "0");
+            industryConfigDAL.WriteNeedBarcodeSplit(setting != "NeedPageSplit" ? "1" : "0");
             industryConfigDAL.WriteNeedDeleteBarcode(setting == "NeedDeleteBarcode" ? "1" : "0");
             FillFeeder(sheets);
 
@@ -283,6 +284,7 @@ namespace PrisaTix.Tests.Scan
 
             Assert.Equal(expectedSplits, splitValues);
             Assert.Equal(expectedPages, documentManager.DocumentLst.Select(d => d.PageCount));
+            Assert.Equal(expectedInvoiceNos, string.Join(",", documentManager.DocumentLst.Select(d => d.Fields.Item("Invoice No").Content)));
         }
 
         [Fact]
