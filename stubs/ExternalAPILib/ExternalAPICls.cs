@@ -1,8 +1,8 @@
 // Stands in for the sign-in service client ExternalAPILib.ExternalAPICls: SystemLogin checks the user and
-// password against the stand-in's own users file (ExternalAPIUsers.txt beside this assembly, user=password
-// lines) instead of asking the sign-in server, and writes the login result XML on one line into the
-// settings file as [Login] LoginResult, where the workstation reads it. Nothing is fetched from a network:
-// with doc-type synchronisation asked for, the local doc-type file stays as it is.
+// password against the stand-in's own users file (ExternalAPIUsers.txt in the program folder, beside this
+// assembly; user=password lines) instead of asking the sign-in server, and writes the login result XML on
+// one line into the settings file as [Login] LoginResult, where the workstation reads it. Nothing is
+// fetched from a network: with doc-type synchronisation asked for, the local doc-type file stays as it is.
 using System;
 using System.IO;
 using System.Security;
@@ -41,7 +41,7 @@ namespace ExternalAPILib
         /// </summary>
         private static string CheckUser(string userName, string password)
         {
-            string usersFile = Path.Combine(Path.GetDirectoryName(typeof(ExternalAPICls).Assembly.Location), UsersFileName);
+            string usersFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, UsersFileName);
             if (!File.Exists(usersFile))
             {
                 return "users file not found: " + usersFile;
