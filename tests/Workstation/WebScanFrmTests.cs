@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PrisaTix.ExternalIndustryLib;
+using PrisaTix.SystemScanUserCtrlLib;
 using PrisaTix.WinformScanCtrlLib;
 using Xunit;
 
@@ -298,6 +299,24 @@ namespace PrisaTix.Tests.Workstation
             industryConfigDAL.ReadConfig();
             Assert.Equal("admin", industryConfigDAL.UserName);
             Assert.Equal(32, industryConfigDAL.LoginToken.Length);
+        }
+
+        /// <summary>
+        /// A host page embeds the scanning control into a window of its own by handle.
+        /// </summary>
+        [Fact]
+        public void AppendToContainerControl_DocksTheScanningControlIntoTheHostWindow()
+        {
+            using (Form host = new Form())
+            using (MainfrmCtrl mainfrmCtrl = new MainfrmCtrl())
+            {
+                host.ClientSize = new Size(800, 600);
+                mainfrmCtrl.Dock = DockStyle.Fill;
+
+                Assert.True(mainfrmCtrl.AppendToContainerControl(host.Handle.ToInt32()));
+                Assert.Same(host, mainfrmCtrl.Parent);
+                Assert.Equal(new Rectangle(0, 0, 800, 600), mainfrmCtrl.Bounds);
+            }
         }
     }
 }
