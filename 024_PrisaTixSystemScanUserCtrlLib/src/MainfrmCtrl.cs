@@ -195,6 +195,7 @@ namespace PrisaTix.SystemScanUserCtrlLib
             twControl.Init(documentManager);
             indexShow.Init(documentManager);
             toolBar.Init(industryConfigDAL);
+            userMenu.Init(industryConfigDAL);
 
             // Offline, or without doc types, every split option is switched off and append
             // scanning is forced, so all pages go into one document.

@@ -358,6 +358,11 @@ namespace PrisaTix.Documentlib
             XmlTypeDocument doc = CurrentDocument;
             if (doc == null)
             {
+                // An emptied batch is announced too, so the index panel, tree and counter clear.
+                if (DocumentChangedEvent != null)
+                {
+                    DocumentChangedEvent(null, documentLst.Count, currentDocIndex);
+                }
                 if (CloseImageEvent != null)
                 {
                     CloseImageEvent();
