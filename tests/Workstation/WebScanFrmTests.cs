@@ -12,6 +12,7 @@ using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.SystemScanUserCtrlLib;
+using PrisaTix.UIXMlLib;
 using PrisaTix.WinformScanCtrlLib;
 using Xunit;
 
@@ -69,6 +70,8 @@ namespace PrisaTix.Tests.Workstation
             INIWriter.WriteValue(ini, "Save", "CloseAfterSave", "1");
             INIWriter.WriteValue(ini, "UI", "EnableEnterKey", "1");
             Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", feederDir);
+            // The texts are read once per process: read them again from the copied language file.
+            UIReadIO.LanguageFile = null;
         }
 
         public void Dispose()
