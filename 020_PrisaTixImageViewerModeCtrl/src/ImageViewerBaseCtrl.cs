@@ -1321,8 +1321,8 @@ namespace PrisaTix.ImageViewerModeCtrl
                 return;
             }
           
-            // Page N uses ImageArea entry N-1.
-            PageArea pageArea = fieldSetting.ImageArea.Item(PageNo() - 1);
+            // Page N uses the ImageArea entry of page index N, as the zone editor stores it.
+            PageArea pageArea = fieldSetting.ImageArea.Item(PageNo());
             if (pageArea == null)
             {
                 return;
