@@ -1,8 +1,8 @@
 // Stand-in for the vendor imaging SDK's imaging object (GdPicture9.GdPictureImaging): images held by
 // integer id, their size, resolution and pixel format, crop, rotate, brightness/contrast/saturation/
 // gamma, tags, and saving as TIFF, JPEG, BMP and PDF. The pixel work is done over System.Drawing; TIFF
-// and PDF files are written by TiffEncoder and PdfEncoder in this project, because Mono's libgdiplus
-// writes neither 1-bit nor compressed TIFF.
+// files are written through LibTiff.NET (TiffEncoder) and PDF files by PdfEncoder, because Mono's
+// libgdiplus writes neither 1-bit nor compressed TIFF.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -445,10 +445,7 @@ namespace GdPicture9
             {
                 using (FileStream stream = new FileStream(FilePath, FileMode.Create, FileAccess.Write))
                 {
-                    TiffEncoder encoder = new TiffEncoder(stream);
-                    GdPictureStatus status = encoder.AddPage(image.Bitmap, Compression, image.Tags);
-                    encoder.Close();
-                    return SetStatus(status);
+                    return SetStatus(TiffEncoder.Save(stream, image.Bitmap, Compression, image.Tags));
                 }
             }
             catch (IOException)

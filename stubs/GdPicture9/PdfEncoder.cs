@@ -27,7 +27,7 @@ namespace GdPicture9
             byte[] imageData;
             if (bitmap.PixelFormat == PixelFormat.Format1bppIndexed)
             {
-                imageData = CcittG4Encoder.Encode(TiffEncoder.BlackPixels(bitmap), width, height);
+                imageData = TiffEncoder.EncodeG4(bitmap);
                 imageDictionary = string.Format("/ColorSpace /DeviceGray /BitsPerComponent 1 /Filter /CCITTFaxDecode /DecodeParms << /K -1 /Columns {0} /Rows {1} >>", width, height);
             }
             else if (bitmap.PixelFormat == PixelFormat.Format8bppIndexed && PixelOps.HasGrayPalette(bitmap))

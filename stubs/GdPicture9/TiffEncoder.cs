@@ -1,14 +1,17 @@
 // Part of the stand-in for the vendor imaging SDK "GdPicture9": the TIFF writer behind
 // GdPictureImaging.SaveAsTIFF (uncompressed, LZW, CCITT group 4 and JPEG compression, 1-bit, 8-bit grey
-// and 24-bit pages, one or more pages, image tags with an EXIF sub-directory), and the small TIFF/JPEG/BMP
-// header readers used when an image file is loaded. Mono's libgdiplus cannot write 1-bit, 8-bit or
-// compressed TIFF, so the file is written here.
+// and 24-bit pages, image tags with an EXIF sub-directory), and the small TIFF/JPEG/BMP header readers used
+// when an image file is loaded. Mono's libgdiplus cannot write 1-bit, 8-bit or compressed TIFF: the page is
+// written through LibTiff.NET; the EXIF sub-directory, which LibTiff.NET does not write, and the EXIF
+// segment of saved JPEG files are written here.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Text;
+using BitMiracle.LibTiff.Classic;
 
 namespace GdPicture9
 {
@@ -26,21 +29,9 @@ namespace GdPicture9
             Value = value;
         }
 
-        public static TiffEntry Short(int tag, params int[] values)
-        {
-            return new TiffEntry(tag, TagType.TagTypeShort, values.SelectMany(v => BitConverter.GetBytes((ushort)v)).ToArray());
-        }
-
         public static TiffEntry Long(int tag, params long[] values)
         {
             return new TiffEntry(tag, TagType.TagTypeLong, values.SelectMany(v => BitConverter.GetBytes((uint)v)).ToArray());
-        }
-
-        public static TiffEntry Rational(int tag, double value)
-        {
-            uint denominator = 100;
-            uint numerator = (uint)Math.Round(value * denominator);
-            return new TiffEntry(tag, TagType.TagTypeRational, BitConverter.GetBytes(numerator).Concat(BitConverter.GetBytes(denominator)).ToArray());
         }
 
         public static int TypeSize(TagType type)
@@ -153,249 +144,149 @@ namespace GdPicture9
         }
     }
 
-    /// <summary>Writes the pages of one TIFF file.</summary>
-    internal class TiffEncoder
+    /// <summary>Writes one page as a TIFF file through LibTiff.NET.</summary>
+    internal static class TiffEncoder
     {
-        private readonly Stream m_Stream;
-        private long m_NextLinkPosition = 4;
-        private readonly MemoryStream m_Buffer = new MemoryStream();
-
-        public TiffEncoder(Stream stream)
-        {
-            m_Stream = stream;
-            TiffDirectoryWriter.WriteHeader(m_Buffer);
-        }
-
-        /// <summary>Adds one page. CCITT4 compression needs a 1-bit image; the other compressions take any image.</summary>
-        public GdPictureStatus AddPage(Bitmap bitmap, TiffCompression compression, IDictionary<int, KeyValuePair<TagType, byte[]>> tags)
+        /// <summary>Writes the page with its tags. CCITT4 compression needs a 1-bit image; the other compressions take any image.</summary>
+        public static GdPictureStatus Save(Stream stream, Bitmap bitmap, TiffCompression compression, IDictionary<int, KeyValuePair<TagType, byte[]>> tags)
         {
             bool oneBit = bitmap.PixelFormat == PixelFormat.Format1bppIndexed;
-            bool gray = !oneBit && bitmap.PixelFormat == PixelFormat.Format8bppIndexed && PixelOps.HasGrayPalette(bitmap);
             if (compression == TiffCompression.TiffCompressionAUTO)
                 compression = oneBit ? TiffCompression.TiffCompressionCCITT4 : TiffCompression.TiffCompressionLZW;
             if (compression == TiffCompression.TiffCompressionCCITT4 && !oneBit)
                 return GdPictureStatus.InvalidParameter;
 
-            int width = bitmap.Width, height = bitmap.Height;
-            List<TiffEntry> entries = new List<TiffEntry>();
-            byte[] data;
-            int photometric;
-            int[] bitsPerSample;
-            if (compression == TiffCompression.TiffCompressionJPEG)
+            // The file is assembled in memory so that a failed page leaves no half file behind. The EXIF
+            // directory of the tags goes after the 16 bytes that LibTiff.NET writes as its header; LibTiff
+            // appends the page behind it.
+            MemoryStream buffer = new MemoryStream();
+            buffer.Write(new byte[16], 0, 16);
+            List<TiffEntry> entries = TiffDirectoryWriter.TagEntries(buffer, tags);
+            using (Tiff tif = Tiff.ClientOpen("page", "wl", buffer, new TiffStream()))
             {
-                // A JPEG-compressed page is one complete JPEG stream in one strip, YCbCr as the JPEG encoder writes it.
-                data = PixelOps.EncodeJpeg(bitmap, 90);
-                int components, hSampling, vSampling;
-                JpegInfo.ReadFrame(data, out components, out hSampling, out vSampling);
-                if (components == 1)
+                // The main directory's tags are all text tags (LibTiff.NET writes them as ASCII).
+                foreach (TiffEntry entry in entries)
                 {
-                    photometric = 1;
-                    bitsPerSample = new int[] { 8 };
-                }
-                else
-                {
-                    photometric = 6;
-                    bitsPerSample = new int[] { 8, 8, 8 };
-                    entries.Add(TiffEntry.Short(530, hSampling, vSampling));
-                    entries.Add(new TiffEntry(532, TagType.TagTypeRational, new long[] { 0, 1, 255, 1, 128, 1, 255, 1, 128, 1, 255, 1 }.SelectMany(v => BitConverter.GetBytes((uint)v)).ToArray()));
-                }
-            }
-            else
-            {
-                byte[] raw;
-                if (oneBit)
-                {
-                    // WhiteIsZero: a set bit is black, as CCITT coding has it.
-                    photometric = 0;
-                    bitsPerSample = new int[] { 1 };
-                    bool[] black = BlackPixels(bitmap);
-                    if (compression == TiffCompression.TiffCompressionCCITT4)
-                    {
-                        data = CcittG4Encoder.Encode(black, width, height);
-                        entries.Add(TiffEntry.Long(293, 0));
-                        raw = null;
-                    }
+                    if (entry.Tag == TiffDirectoryWriter.ExifIfdTag)
+                        tif.SetField(TiffTag.EXIFIFD, BitConverter.ToUInt32(entry.Value, 0));
                     else
-                    {
-                        int rowBytes = (width + 7) / 8;
-                        raw = new byte[rowBytes * height];
-                        for (int y = 0; y < height; y++)
-                            for (int x = 0; x < width; x++)
-                                if (black[y * width + x])
-                                    raw[y * rowBytes + (x >> 3)] |= (byte)(0x80 >> (x & 7));
-                        data = null;
-                    }
+                        tif.SetField((TiffTag)entry.Tag, Encoding.ASCII.GetString(entry.Value).TrimEnd('\0'));
                 }
-                else if (gray)
-                {
-                    photometric = 1;
-                    bitsPerSample = new int[] { 8 };
-                    byte[] indexes = PixelOps.ReadIndexes(bitmap);
-                    Color[] palette = bitmap.Palette.Entries;
-                    raw = indexes.Select(i => palette[i].R).ToArray();
-                    data = null;
-                }
-                else
-                {
-                    photometric = 2;
-                    bitsPerSample = new int[] { 8, 8, 8 };
-                    using (Bitmap argb = PixelOps.ToArgb(bitmap))
-                    {
-                        int[] pixels = PixelOps.ReadArgb(argb);
-                        raw = new byte[pixels.Length * 3];
-                        for (int i = 0; i < pixels.Length; i++)
-                        {
-                            raw[i * 3] = (byte)(pixels[i] >> 16);
-                            raw[i * 3 + 1] = (byte)(pixels[i] >> 8);
-                            raw[i * 3 + 2] = (byte)pixels[i];
-                        }
-                    }
-                    data = null;
-                }
-                if (raw != null)
-                    data = compression == TiffCompression.TiffCompressionLZW ? TiffLzwEncoder.Encode(raw) : raw;
-                if (compression != TiffCompression.TiffCompressionLZW && compression != TiffCompression.TiffCompressionCCITT4)
-                    compression = TiffCompression.TiffCompressionNONE;
+                WritePage(tif, bitmap, compression);
+                tif.WriteDirectory();
             }
-
-            TiffDirectoryWriter.Align(m_Buffer);
-            long stripOffset = m_Buffer.Position;
-            m_Buffer.Write(data, 0, data.Length);
-
-            entries.AddRange(TiffDirectoryWriter.TagEntries(m_Buffer, tags));
-            entries.Add(TiffEntry.Long(254, 0));
-            entries.Add(TiffEntry.Long(256, width));
-            entries.Add(TiffEntry.Long(257, height));
-            entries.Add(TiffEntry.Short(258, bitsPerSample));
-            entries.Add(TiffEntry.Short(259, (int)compression));
-            entries.Add(TiffEntry.Short(262, photometric));
-            entries.Add(TiffEntry.Long(273, stripOffset));
-            entries.Add(TiffEntry.Short(277, bitsPerSample.Length));
-            entries.Add(TiffEntry.Long(278, height));
-            entries.Add(TiffEntry.Long(279, data.Length));
-            entries.Add(TiffEntry.Rational(282, bitmap.HorizontalResolution));
-            entries.Add(TiffEntry.Rational(283, bitmap.VerticalResolution));
-            entries.Add(TiffEntry.Short(284, 1));
-            entries.Add(TiffEntry.Short(296, 2));
-
-            long link;
-            long ifdOffset = TiffDirectoryWriter.WriteIfd(m_Buffer, entries, out link);
-            TiffDirectoryWriter.Patch(m_Buffer, m_NextLinkPosition, ifdOffset);
-            m_NextLinkPosition = link;
+            byte[] file = buffer.ToArray();
+            stream.Write(file, 0, file.Length);
+            stream.Flush();
             return GdPictureStatus.OK;
         }
 
-        /// <summary>Writes the file out. The pages are assembled in memory so that a failed page leaves no half file behind.</summary>
-        public void Close()
+        /// <summary>CCITT group 4 data of a 1-bit image (for a PDF page): the strip of a one-strip CCITT4 TIFF.</summary>
+        public static byte[] EncodeG4(Bitmap bitmap)
         {
-            m_Buffer.Position = 0;
-            m_Buffer.CopyTo(m_Stream);
-            m_Stream.Flush();
+            MemoryStream buffer = new MemoryStream();
+            using (Tiff tif = Tiff.ClientOpen("page", "wl", buffer, new TiffStream()))
+            {
+                WritePage(tif, bitmap, TiffCompression.TiffCompressionCCITT4);
+                tif.WriteDirectory();
+            }
+            using (Tiff tif = Tiff.ClientOpen("page", "r", new MemoryStream(buffer.ToArray()), new TiffStream()))
+            {
+                byte[] data = new byte[tif.RawStripSize(0)];
+                tif.ReadRawStrip(0, data, 0, data.Length);
+                return data;
+            }
         }
 
-        /// <summary>True for each black pixel of a 1-bit image (the palette says which index is black).</summary>
-        public static bool[] BlackPixels(Bitmap bitmap)
+        /// <summary>
+        /// Sets the page's fields and writes its pixels as one strip: 1-bit pages as 1 bit, grey 8-bit pages as
+        /// 8-bit grey, others as 24-bit colour; JPEG pages as colour (YCbCr) at quality 90.
+        /// </summary>
+        private static void WritePage(Tiff tif, Bitmap bitmap, TiffCompression compression)
+        {
+            bool oneBit = bitmap.PixelFormat == PixelFormat.Format1bppIndexed;
+            bool gray = !oneBit && bitmap.PixelFormat == PixelFormat.Format8bppIndexed && PixelOps.HasGrayPalette(bitmap);
+            tif.SetField(TiffTag.SUBFILETYPE, 0);
+            tif.SetField(TiffTag.IMAGEWIDTH, bitmap.Width);
+            tif.SetField(TiffTag.IMAGELENGTH, bitmap.Height);
+            tif.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+            tif.SetField(TiffTag.ROWSPERSTRIP, bitmap.Height);
+            tif.SetField(TiffTag.XRESOLUTION, bitmap.HorizontalResolution);
+            tif.SetField(TiffTag.YRESOLUTION, bitmap.VerticalResolution);
+            tif.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.INCH);
+            Compression tiffCompression = compression == TiffCompression.TiffCompressionCCITT4 ? Compression.CCITTFAX4
+                : compression == TiffCompression.TiffCompressionLZW ? Compression.LZW
+                : compression == TiffCompression.TiffCompressionJPEG ? Compression.JPEG : Compression.NONE;
+            tif.SetField(TiffTag.COMPRESSION, tiffCompression);
+            byte[] raw;
+            if (tiffCompression == Compression.JPEG)
+            {
+                tif.SetField(TiffTag.BITSPERSAMPLE, 8);
+                tif.SetField(TiffTag.SAMPLESPERPIXEL, 3);
+                tif.SetField(TiffTag.PHOTOMETRIC, Photometric.YCBCR);
+                tif.SetField(TiffTag.JPEGCOLORMODE, JpegColorMode.RGB);
+                tif.SetField(TiffTag.JPEGQUALITY, 90);
+                using (Bitmap rgb = PixelOps.ToRgb24(bitmap))
+                    raw = RgbBytes(rgb);
+            }
+            else if (oneBit)
+            {
+                // WhiteIsZero: a set bit is black, as CCITT coding has it.
+                tif.SetField(TiffTag.BITSPERSAMPLE, 1);
+                tif.SetField(TiffTag.SAMPLESPERPIXEL, 1);
+                tif.SetField(TiffTag.PHOTOMETRIC, Photometric.MINISWHITE);
+                if (tiffCompression == Compression.CCITTFAX4)
+                    tif.SetField(TiffTag.GROUP4OPTIONS, 0);
+                raw = BlackBits(bitmap);
+            }
+            else if (gray)
+            {
+                tif.SetField(TiffTag.BITSPERSAMPLE, 8);
+                tif.SetField(TiffTag.SAMPLESPERPIXEL, 1);
+                tif.SetField(TiffTag.PHOTOMETRIC, Photometric.MINISBLACK);
+                Color[] palette = bitmap.Palette.Entries;
+                raw = PixelOps.ReadIndexes(bitmap).Select(i => palette[i].R).ToArray();
+            }
+            else
+            {
+                tif.SetField(TiffTag.BITSPERSAMPLE, 8);
+                tif.SetField(TiffTag.SAMPLESPERPIXEL, 3);
+                tif.SetField(TiffTag.PHOTOMETRIC, Photometric.RGB);
+                raw = RgbBytes(bitmap);
+            }
+            tif.WriteEncodedStrip(0, raw, raw.Length);
+        }
+
+        private static byte[] RgbBytes(Bitmap bitmap)
+        {
+            using (Bitmap argb = PixelOps.ToArgb(bitmap))
+            {
+                int[] pixels = PixelOps.ReadArgb(argb);
+                byte[] raw = new byte[pixels.Length * 3];
+                for (int i = 0; i < pixels.Length; i++)
+                {
+                    raw[i * 3] = (byte)(pixels[i] >> 16);
+                    raw[i * 3 + 1] = (byte)(pixels[i] >> 8);
+                    raw[i * 3 + 2] = (byte)pixels[i];
+                }
+                return raw;
+            }
+        }
+
+        /// <summary>The rows of a 1-bit image with a set bit for each black pixel (the palette says which index is black).</summary>
+        private static byte[] BlackBits(Bitmap bitmap)
         {
             byte[] indexes = PixelOps.ReadIndexes(bitmap);
             Color[] palette = bitmap.Palette.Entries;
             bool[] isBlackIndex = new bool[2];
             for (int i = 0; i < 2; i++)
                 isBlackIndex[i] = i < palette.Length ? PixelOps.Luminance(palette[i].ToArgb()) < 128 : i == 0;
-            bool[] black = new bool[indexes.Length];
+            int width = bitmap.Width, rowBytes = (width + 7) / 8;
+            byte[] raw = new byte[rowBytes * bitmap.Height];
             for (int i = 0; i < indexes.Length; i++)
-                black[i] = isBlackIndex[indexes[i] & 1];
-            return black;
-        }
-    }
-
-    /// <summary>TIFF LZW (MSB-first codes, 9 to 12 bits, early change), as readers of TIFF expect it.</summary>
-    internal static class TiffLzwEncoder
-    {
-        private const int ClearCode = 256;
-        private const int EndCode = 257;
-
-        public static byte[] Encode(byte[] data)
-        {
-            BitWriter output = new BitWriter();
-            Dictionary<int, int> table = new Dictionary<int, int>();
-            int nextCode = 258;
-            int bits = 9;
-            output.Write(ClearCode, bits);
-            if (data.Length == 0)
-            {
-                output.Write(EndCode, bits);
-                return output.ToArray();
-            }
-            int current = data[0];
-            for (int i = 1; i < data.Length; i++)
-            {
-                int key = (current << 8) | data[i];
-                int code;
-                if (table.TryGetValue(key, out code))
-                {
-                    current = code;
-                    continue;
-                }
-                output.Write(current, bits);
-                table[key] = nextCode++;
-                current = data[i];
-                if (nextCode == 4094)
-                {
-                    output.Write(ClearCode, bits);
-                    table.Clear();
-                    nextCode = 258;
-                    bits = 9;
-                }
-                else if (nextCode > (1 << bits) - 1)
-                {
-                    bits++;
-                }
-            }
-            output.Write(current, bits);
-            nextCode++;
-            if (nextCode > (1 << bits) - 1 && bits < 12)
-                bits++;
-            output.Write(EndCode, bits);
-            return output.ToArray();
-        }
-    }
-
-    internal class BitWriter
-    {
-        private readonly List<byte> m_Bytes = new List<byte>();
-        private int m_Accumulator;
-        private int m_Count;
-
-        public void Write(int value, int bits)
-        {
-            for (int i = bits - 1; i >= 0; i--)
-            {
-                m_Accumulator = (m_Accumulator << 1) | ((value >> i) & 1);
-                if (++m_Count == 8)
-                {
-                    m_Bytes.Add((byte)m_Accumulator);
-                    m_Accumulator = 0;
-                    m_Count = 0;
-                }
-            }
-        }
-
-        /// <summary>Writes a code given as a string of 0 and 1.</summary>
-        public void Write(string code)
-        {
-            foreach (char c in code)
-                Write(c == '1' ? 1 : 0, 1);
-        }
-
-        public byte[] ToArray()
-        {
-            if (m_Count > 0)
-            {
-                m_Bytes.Add((byte)(m_Accumulator << (8 - m_Count)));
-                m_Accumulator = 0;
-                m_Count = 0;
-            }
-            return m_Bytes.ToArray();
+                if (isBlackIndex[indexes[i] & 1])
+                    raw[i / width * rowBytes + ((i % width) >> 3)] |= (byte)(0x80 >> (i % width & 7));
+            return raw;
         }
     }
 
