@@ -57,16 +57,6 @@ namespace GdPicture9
             return m_TwainState;
         }
 
-        public TwainResultCode TwainGetLastResultCode()
-        {
-            return m_TwainResult;
-        }
-
-        public TwainConditionCode TwainGetLastConditionCode()
-        {
-            return m_TwainCondition;
-        }
-
         /// <summary>Opens the default source: the folder-fed scanner, present when its feeder folder is set and exists.</summary>
         public bool TwainOpenDefaultSource(IntPtr HANDLE)
         {
@@ -101,38 +91,11 @@ namespace GdPicture9
             return m_TwainSourceSelected || m_TwainState >= TwainStatus.TWAIN_SOURCE_OPEN ? FeederSourceName : "";
         }
 
-        public string TwainGetDefaultSourceName(IntPtr HANDLE)
-        {
-            return FeederFolder != null ? FeederSourceName : "";
-        }
-
-        public int TwainGetAvailableSourceCount(IntPtr HANDLE)
-        {
-            return FeederFolder != null ? 1 : 0;
-        }
-
-        public string TwainGetAvailableSourceName(IntPtr HANDLE, int SourceNo)
-        {
-            return SourceNo == 1 && FeederFolder != null ? FeederSourceName : "";
-        }
-
         public bool TwainCloseSource()
         {
             if (m_TwainState < TwainStatus.TWAIN_SOURCE_OPEN)
                 return TwainResult(false, TwainConditionCode.TWCC_SEQERROR);
             m_TwainState = TwainStatus.TWAIN_SM_OPEN;
-            return TwainResult(true, TwainConditionCode.TWCC_SUCCESS);
-        }
-
-        public bool TwainCloseSourceManager(IntPtr HANDLE)
-        {
-            m_TwainState = TwainStatus.TWAIN_SM_LOADED;
-            return TwainResult(true, TwainConditionCode.TWCC_SUCCESS);
-        }
-
-        public bool TwainUnloadSourceManager(IntPtr HANDLE)
-        {
-            m_TwainState = TwainStatus.TWAIN_PRESESSION;
             return TwainResult(true, TwainConditionCode.TWCC_SUCCESS);
         }
 
@@ -193,19 +156,6 @@ namespace GdPicture9
                 return false;
             m_TwainAutoFeed = AutoFeed;
             return true;
-        }
-
-        public bool TwainHasFeeder()
-        {
-            return SourceOpen();
-        }
-
-        /// <summary>True while the feeder folder holds a sheet.</summary>
-        public bool TwainIsFeederLoaded()
-        {
-            if (!SourceOpen())
-                return false;
-            return NextSheet() != null;
         }
 
         /// <summary>The scanner's own settings dialog: pixel type and resolution. True when confirmed.</summary>

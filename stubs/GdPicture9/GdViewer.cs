@@ -184,16 +184,6 @@ namespace GdPicture9
             return GdPictureStatus.OK;
         }
 
-        /// <summary>Shows an image of GdPictureImaging, by its id.</summary>
-        public GdPictureStatus DisplayFromGdPictureImage(int ImageID)
-        {
-            GdImage image = ImageStore.Get(ImageID);
-            if (image == null)
-                return GdPictureStatus.InvalidImageID;
-            Show(PixelOps.ToArgb(image.Bitmap));
-            return GdPictureStatus.OK;
-        }
-
         private void Show(Bitmap page)
         {
             if (m_Page != null)
