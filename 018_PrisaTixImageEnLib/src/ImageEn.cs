@@ -15,7 +15,7 @@ namespace PrisaTix.ImageEnLib
 
         #region 常量
         private const string IMAGEENValidGuid = "YOUR-IMAGEEN-LICENSE-KEY";
-        private const string UtilityToolsGUID = "YOUR-UTILITYTOOLS-PRODUCT-GUID";
+        private const string UtilityToolsGUID = "d32832ec-f40c-459a-8634-eb7d24442e34";
 
         private const string IMAGEEBGUID = "YOUR-IMAGEEN-LICENSE-KEY";
 
@@ -662,6 +662,7 @@ namespace PrisaTix.ImageEnLib
             try
             {
                 this.InitEx();
+                UniqueValid.SeValidUT(UtilityToolsGUID);
                 if (sourceFiles == null || sourceFiles.Length <= 0)
                 {
                     return;
@@ -887,6 +888,7 @@ namespace PrisaTix.ImageEnLib
             try
             {
                 this.InitEx();
+                UniqueValid.SeValidUT(UtilityToolsGUID);
                 //一、判断输入参数
                 if (sourceFiles == null || sourceFiles.Length <= 0)
                 {

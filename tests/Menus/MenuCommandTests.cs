@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -79,6 +82,61 @@ namespace PrisaTix.Tests.Menus
 
             Find<Button>(quickToolBar, "firstDocBtn").PerformClick();
             Assert.Equal("1/2", Find<Label>(quickToolBar, "docNoLbl").Text);
+        }
+
+        [Fact]
+        public void ImageMenuBinarizeChangesEachChosenPageFile()
+        {
+            MainfrmCtrl mainfrm = ScannedWindow(2);
+            UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(mainfrm, "userMenu");
+            string[] pages = Directory.GetFiles(Path.Combine(tempDir, "Scan"), "*.jpg", SearchOption.AllDirectories).OrderBy(p => p).ToArray();
+            Assert.Equal(2, pages.Length);
+            byte[][] before = pages.Select(File.ReadAllBytes).ToArray();
+
+            Item(userMenu, "FirstPageMenuItem").PerformClick();
+            Item(userMenu, "BlackWhiteMenuItem").PerformClick();
+            Item(userMenu, "NextPageMenuItem").PerformClick();
+            Item(userMenu, "BlackWhiteMenuItem").PerformClick();
+
+            Assert.NotEqual(before[0], File.ReadAllBytes(pages[0]));
+            Assert.NotEqual(before[1], File.ReadAllBytes(pages[1]));
+        }
+
+        /// <summary>
+        /// The scanning window past its first-start settings, with one document scanned from a
+        /// feeder of grey sheets with a mark.
+        /// </summary>
+        private MainfrmCtrl ScannedWindow(int sheets)
+        {
+            IndustryConfigDAL programConfig = new IndustryConfigDAL(configIni);
+            programConfig.ReadConfig();
+            programConfig.WriteInitScan(true);
+            programConfig.WriteScanPath(Path.Combine(tempDir, "Scan"));
+            string feederDir = Directory.CreateDirectory(Path.Combine(tempDir, "Feeder")).FullName;
+            for (int i = 0; i < sheets; i++)
+            {
+                using (Bitmap bitmap = new Bitmap(300, 200, PixelFormat.Format24bppRgb))
+                {
+                    using (Graphics g = Graphics.FromImage(bitmap))
+                    {
+                        g.Clear(Color.Silver);
+                        g.FillRectangle(Brushes.Black, 40, 40, 120, 60);
+                    }
+                    bitmap.Save(Path.Combine(feederDir, "sheet" + i + ".png"), ImageFormat.Png);
+                }
+            }
+            Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", feederDir);
+            try
+            {
+                MainfrmCtrl mainfrm = Hosted(new MainfrmCtrl());
+                Item(Find<UserMenuUserCtrl>(mainfrm, "userMenu"), "StartScanMenuItem").PerformClick();
+                Application.DoEvents();
+                return mainfrm;
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", null);
+            }
         }
 
         private static ToolStripMenuItem Item(UserMenuUserCtrl userMenu, string name)
