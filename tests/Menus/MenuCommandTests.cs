@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PrisaTix.ExternalIndustryLib;
+using PrisaTix.ScanUISICtrlLib;
 using PrisaTix.SystemFunctionLib;
 using PrisaTix.SystemScanUserCtrlLib;
 using PrisaTix.ToolBarCtrl;
@@ -136,6 +137,44 @@ namespace PrisaTix.Tests.Menus
             finally
             {
                 Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", null);
+            }
+        }
+
+        [Fact]
+        public void TheLanguageChosenInTheScanningWindowShowsInItsMenu()
+        {
+            IndustryConfigDAL programConfig = new IndustryConfigDAL(configIni);
+            programConfig.ReadConfig();
+            programConfig.WriteInitScan(true);
+            programConfig.WriteScanPath(Path.Combine(tempDir, "Scan"));
+            UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(Hosted(new MainfrmCtrl()), "userMenu");
+
+            ChooseLanguage(userMenu, "chsChk");
+            Assert.Equal("扫描", Item(userMenu, "StartScanMenuItem").Text);
+            ChooseLanguage(userMenu, "englishChk");
+            Assert.Equal("Scan", Item(userMenu, "StartScanMenuItem").Text);
+        }
+
+        /// <summary>
+        /// Settings > Language: ticks the language in the dialog once it is open and clicks OK.
+        /// </summary>
+        private static void ChooseLanguage(UserMenuUserCtrl userMenu, string language)
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    MulLanForm mulLanForm = Application.OpenForms.OfType<MulLanForm>().FirstOrDefault();
+                    if (mulLanForm != null)
+                    {
+                        timer.Stop();
+                        Find<RadioButton>(mulLanForm, language).Checked = true;
+                        Find<Button>(mulLanForm, "okBtn").PerformClick();
+                    }
+                };
+                timer.Start();
+                Item(userMenu, "MultiLanguageMenuItem").PerformClick();
             }
         }
 

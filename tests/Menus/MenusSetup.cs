@@ -26,7 +26,7 @@ namespace PrisaTix.Tests.Menus
     /// </summary>
     public abstract class MenusSetup : IDisposable
     {
-        private static readonly string[] ConfigFiles = { "SystemConfig.ini", "DocType.xml", "Language.xml" };
+        private static readonly string[] ConfigFiles = { "SystemConfig.ini", "DocType.xml", "Language.xml", "Language_1.xml", "Language_2.xml" };
 
         protected readonly string tempDir = Path.Combine(Path.GetTempPath(), "Menus_" + Guid.NewGuid().ToString("N"));
         protected readonly string configIni = CommonPath.GetSystemConfigIni();
