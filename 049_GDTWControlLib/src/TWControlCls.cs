@@ -15,6 +15,7 @@ using PrisaTix.ExternalIndustryLib;
 using PrisaTix.GDTWControlProfileLib;
 using PrisaTix.ScanProfileLib;
 using PrisaTix.SystemFunctionLib;
+using PrisaTix.UIXMlLib;
 using PrisaTix.XmlDocTypeExternal;
 using ZXing;
 
@@ -363,7 +364,8 @@ namespace GDTWControlLib
 
         #region 采集
         /// <summary>
-        /// Takes sheets until the feeder is empty or the user stops. An empty feeder gives no page.
+        /// Takes sheets until the feeder is empty or the user stops. An empty feeder gives no page
+        /// and tells the user that there is no paper.
         /// </summary>
         private void AcquireSheets()
         {
@@ -372,6 +374,10 @@ namespace GDTWControlLib
                 int imageId = gdPictureImaging.TwainAcquireToGdPictureImage(this.Handle);
                 if (imageId == 0)
                 {
+                    if (gdPictureImaging.TwainGetLastConditionCode() == TwainConditionCode.TWCC_NOMEDIA)
+                    {
+                        MessageBox.Show(UIReadIO.ReadValue("CORE_000732"));
+                    }
                     break;
                 }
                 try

@@ -57,6 +57,11 @@ namespace GdPicture9
             return m_TwainState;
         }
 
+        public TwainConditionCode TwainGetLastConditionCode()
+        {
+            return m_TwainCondition;
+        }
+
         /// <summary>Opens the default source: the folder-fed scanner, present when its feeder folder is set and exists.</summary>
         public bool TwainOpenDefaultSource(IntPtr HANDLE)
         {

@@ -4,11 +4,13 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.ScanUISICtrlLib;
 using PrisaTix.SystemFunctionLib;
 using PrisaTix.SystemScanUserCtrlLib;
+using PrisaTix.Tests.Workstation;
 using PrisaTix.ToolBarCtrl;
 using PrisaTix.UserMenuCtrl;
 using Xunit;
@@ -176,6 +178,22 @@ namespace PrisaTix.Tests.Menus
                 timer.Start();
                 Item(userMenu, "MultiLanguageMenuItem").PerformClick();
             }
+        }
+
+        [Fact]
+        public void ScanWithAnEmptyFeederTellsThatThereIsNoPaper()
+        {
+            string message = null;
+            using (WebScanFrmTests.WhenOpen(f => f.GetType().Name == "MessageBoxForm", messageBox =>
+            {
+                message = (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(messageBox);
+                messageBox.Close();
+            }))
+            {
+                ScannedWindow(0);
+            }
+
+            Assert.Equal("There is no paper in the feeder.", message);
         }
 
         private static ToolStripMenuItem Item(UserMenuUserCtrl userMenu, string name)

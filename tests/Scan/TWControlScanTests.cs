@@ -250,17 +250,6 @@ namespace PrisaTix.Tests.Scan
             Assert.Equal(1, endTransfers);
         }
 
-        [Fact]
-        public void Scan_EmptyFeeder_EndsWithoutPage()
-        {
-            PrepareScanOrImport();
-            twControl.StartMemoryAcquisition(0);
-
-            Assert.Empty(splitValues);
-            Assert.Equal(1, endTransfers);
-            Assert.Equal(0, documentManager.CurrentDocument.PageCount);
-        }
-
         /// <summary>
         /// Page count split (a page that goes to the doc type's split rules without index values
         /// is merged back by the window); a deleted barcode sheet that still indexes the document

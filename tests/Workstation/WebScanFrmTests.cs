@@ -181,7 +181,7 @@ namespace PrisaTix.Tests.Workstation
         /// Calls act on the first open form that match chooses, once it is open (a modal window
         /// opened by a command).
         /// </summary>
-        private static System.Windows.Forms.Timer WhenOpen(Func<Form, bool> match, Action<Form> act)
+        internal static System.Windows.Forms.Timer WhenOpen(Func<Form, bool> match, Action<Form> act)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 200;
