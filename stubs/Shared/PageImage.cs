@@ -294,7 +294,8 @@ namespace StandIn.Imaging
             using (Bitmap bmp = ToBitmap())
             using (Bitmap rgb = new Bitmap(Width, Height, PixelFormat.Format24bppRgb))
             {
-                rgb.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
+                if (XResolution > 0 && YResolution > 0)
+                    rgb.SetResolution(XResolution, YResolution);
                 using (Graphics g = Graphics.FromImage(rgb))
                 {
                     g.Clear(Color.White);

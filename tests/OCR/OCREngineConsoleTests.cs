@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Xml;
+using BitMiracle.LibTiff.Classic;
 using Xunit;
 using ZXing;
 using ZXing.Common;
@@ -57,6 +58,35 @@ namespace PrisaTix.Tests.OCR
             string text = File.ReadAllText(xml.SelectSingleNode("/OCREngine/Files/File").InnerText);
             Assert.Contains("INVOICE NUMBER 4711", text);
             Assert.Contains("PAYMENT RECEIVED", text);
+        }
+
+        [Fact]
+        public void Mode1_RecognizesAGreyTiffWithNoResolutionTag()
+        {
+            OCRTestSetup.SetEngine(OCRTestSetup.EngineAddon, "English");
+            string folder = OCRTestSetup.NewFolder();
+            string image = Path.Combine(folder, "Letter.tif");
+            // 8-bit grey with no resolution tag, as ImageMagick converts a picture to TIFF.
+            using (Bitmap page = new Bitmap(OCRTestSetup.DrawText(folder, "Letter.png", "INVOICE NUMBER 4711")))
+            using (Tiff tif = Tiff.Open(image, "w"))
+            {
+                tif.SetField(TiffTag.IMAGEWIDTH, page.Width);
+                tif.SetField(TiffTag.IMAGELENGTH, page.Height);
+                tif.SetField(TiffTag.BITSPERSAMPLE, 8);
+                tif.SetField(TiffTag.PHOTOMETRIC, Photometric.MINISBLACK);
+                byte[] row = new byte[page.Width];
+                for (int y = 0; y < page.Height; y++)
+                {
+                    for (int x = 0; x < page.Width; x++)
+                        row[x] = page.GetPixel(x, y).G;
+                    tif.WriteScanline(row, y);
+                }
+            }
+
+            XmlDocument xml = OCRTestSetup.RunConsole(folder, "1", image, "English", "TXT");
+
+            Assert.Equal("1", xml.SelectSingleNode("/OCREngine/Success").InnerText);
+            Assert.Contains("INVOICE NUMBER 4711", File.ReadAllText(xml.SelectSingleNode("/OCREngine/Files/File").InnerText));
         }
 
         [Fact]
