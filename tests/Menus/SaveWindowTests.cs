@@ -3,7 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using PrisaTix.Documentlib;
 using PrisaTix.ExternalIndustryLib;
-using PrisaTix.XmlDocTypeExternal;
+using PrisaTix.ScanUISICtrlLib;
+using PrisaTix.SystemScanUserCtrlLib;
 using SaveDocumentSI;
 using Xunit;
 
@@ -68,38 +69,69 @@ namespace PrisaTix.Tests.Menus
         }
 
         [Fact]
-        public void AmsSaveWindow_SavesTheAuditedDocumentsWithTheirCatalogueAndCloses()
+        public void AmsScanning_ChosenCategoryIsScannedCataloguedAuditedAndOutput()
         {
-            // AMS scanning with the full catalogue; the documents carry the archive fields.
-            string ini = Path.Combine(tempDir, "SystemConfig.ini");
-            File.WriteAllText(ini, File.ReadAllText(ini).Replace("IsAMSScan=0", "IsAMSScan=1"));
-            DocumentManager documentManager = NewBatch(industryConfigDAL, 100, 120);
-            foreach (XmlTypeDocument doc in documentManager.DocumentLst)
+            // The program's own settings: AMS scanning past the first-start settings, one sheet in
+            // the scanner's feeder.
+            IndustryConfigDAL programConfig = new IndustryConfigDAL(configIni);
+            programConfig.ReadConfig();
+            programConfig.WriteInitScan(true);
+            programConfig.WriteScanPath(Path.Combine(tempDir, "Scan"));
+            programConfig.WriteSavePath(savePath);
+            INIWriter.WriteValue(configIni, "System", "IsAMSScan", "1");
+            string feederDir = Directory.CreateDirectory(Path.Combine(tempDir, "Feeder")).FullName;
+            using (System.Drawing.Bitmap sheet = new System.Drawing.Bitmap(100, 60))
             {
-                foreach (string fieldName in new[] { "档号", "数字化时间", "水平分辨率", "垂直分辨率" })
-                {
-                    Field field = new Field();
-                    field.FieldName = fieldName;
-                    doc.Fields.Add(field);
-                }
+                sheet.Save(Path.Combine(feederDir, "sheet.png"));
             }
-            DocumentManager saveDocumentManager = new DocumentManager();
-            saveDocumentManager.IndustryConfigDAL = industryConfigDAL;
-            documentManager.DocumentLst.ForEach(item => saveDocumentManager.DocumentLst.Add(item));
-            SaveDocumentFrm saveDocument = new SaveDocumentFrm();
-            saveDocument.Init(saveDocumentManager);
-            Shown(saveDocument);
+            System.Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", feederDir);
+            try
+            {
+                // The archive category is asked for as the window starts: 文书档案 - 传统.
+                WhenOpen<ScanTypeFrm>(scanType => Find<Button>(scanType, "selecDocType01Btn").PerformClick());
+                MainfrmCtrl mainfrm = Hosted(new MainfrmCtrl());
+                Find<Button>(mainfrm, "ScanBtn").PerformClick();
 
-            // The archive number typed into the catalogue of the document shown (the first).
-            DataGridView fieldGrid = Find<DataGridView>(saveDocument, "fieldGrid");
-            fieldGrid.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells["FieldNameCol"].Value == "档号")
-                .Cells["ContentCol"].Value = "A-0001";
-            Find<Button>(saveDocument, "auditAllDocumentBtn").PerformClick();
-            Find<Button>(saveDocument, "saveDocumentBtn").PerformClick();
+                // The save window: the archive number typed into the catalogue, all audited, output.
+                WhenOpen<SaveDocumentFrm>(saveDocument =>
+                {
+                    Find<DataGridView>(saveDocument, "fieldGrid").Rows.Cast<DataGridViewRow>()
+                        .Single(row => (string)row.Cells["FieldNameCol"].Value == "档号").Cells["ContentCol"].Value = "A-0001";
+                    Find<Button>(saveDocument, "auditAllDocumentBtn").PerformClick();
+                    Find<Button>(saveDocument, "saveDocumentBtn").PerformClick();
+                    Assert.False(saveDocument.Visible);
+                });
+                Find<Button>(mainfrm, "uploadBtn").PerformClick();
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("TWAIN_FEEDER_DIR", null);
+            }
 
-            Assert.Equal(new[] { 100, 120 }, Directory.GetFiles(savePath, "*.jpg").Select(ImageWidth).OrderBy(w => w));
-            Assert.Single(Directory.GetFiles(savePath, "*.xml").Where(file => File.ReadAllText(file).Contains("A-0001")));
-            Assert.True(saveDocument.IsDisposed || !saveDocument.Visible);
+            Assert.Single(Directory.GetFiles(savePath, "*.jpg"));
+            string savedXml = File.ReadAllText(Directory.GetFiles(savePath, "*.xml").Single());
+            Assert.Contains("DFB577FF-38B1-448E-9DAF-C263E71D290D", savedXml);
+            Assert.Contains("<Content>A-0001</Content>", savedXml);
+        }
+
+        /// <summary>
+        /// Acts on the window of that kind once a command has opened it (modal, so the command
+        /// returns only after act has closed it).
+        /// </summary>
+        private static void WhenOpen<T>(System.Action<T> act) where T : Form
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form != null)
+                {
+                    timer.Dispose();
+                    act(form);
+                }
+            };
+            timer.Start();
         }
 
         private static int ImageWidth(string file)
