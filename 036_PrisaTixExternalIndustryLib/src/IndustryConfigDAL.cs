@@ -548,11 +548,17 @@ namespace PrisaTix.ExternalIndustryLib
         }
 
         /// <summary>
-        /// 检查压缩率: a whole number from 1 to 100
+        /// 检查压缩率: a ratio 1:N as the AMS settings window offers it (1:20), or a whole number N,
+        /// N from 1 to 100
         /// </summary>
         public bool CheckSaveCompressRate(string rate)
         {
             int value;
+            rate = rate.Trim();
+            if (rate.StartsWith("1:"))
+            {
+                rate = rate.Substring(2);
+            }
             if (!int.TryParse(rate.Trim(), out value))
             {
                 return false;

@@ -89,6 +89,10 @@ namespace PrisaTix.Tests.Settings
             Assert.False(dal.CheckSaveCompressRate("0"));
             Assert.False(dal.CheckSaveCompressRate("101"));
             Assert.False(dal.CheckSaveCompressRate("high"));
+            // The ratio form of the AMS settings window.
+            Assert.True(dal.CheckSaveCompressRate("1:20"));
+            Assert.False(dal.CheckSaveCompressRate("1:0"));
+            Assert.False(dal.CheckSaveCompressRate("2:20"));
         }
 
         [Fact]
