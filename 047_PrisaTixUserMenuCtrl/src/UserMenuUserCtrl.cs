@@ -203,6 +203,7 @@ namespace PrisaTix.UserMenuCtrl
             AddItem(this.scanMenu, "SelectSource", "40001_00064", "选择扫描仪");
             AddItem(this.scanMenu, "ScannerSetup", "40001_00065", "扫描仪设置");
             AddItem(this.scanMenu, "EditScanProfile", "CORE_000665", "扫描模板");
+            AddItem(this.scanMenu, "IndexZoomOFF", "40001_00080", "区域模板");
             AddSeparator(this.scanMenu);
             AddItem(this.scanMenu, "NormalScan", "40001_00066", "简单扫描");
             AddItem(this.scanMenu, "AdvancedScan", "CORE_000631", "高级扫描");

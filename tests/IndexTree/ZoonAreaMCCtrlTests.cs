@@ -37,7 +37,7 @@ namespace PrisaTix.Tests.IndexTree
             }
         }
 
-        private static void Mouse(Control control, string method, MouseButtons button, int x, int y)
+        internal static void Mouse(Control control, string method, MouseButtons button, int x, int y)
         {
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });

@@ -9,7 +9,9 @@ using System.Windows.Forms;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.ScanUISICtrlLib;
 using PrisaTix.SystemFunctionLib;
+using PrisaTix.SystemAdminUserCtrl;
 using PrisaTix.SystemScanUserCtrlLib;
+using PrisaTix.Tests.IndexTree;
 using PrisaTix.Tests.Workstation;
 using PrisaTix.ToolBarCtrl;
 using PrisaTix.UserMenuCtrl;
@@ -103,6 +105,38 @@ namespace PrisaTix.Tests.Menus
 
             Assert.NotEqual(before[0], File.ReadAllBytes(pages[0]));
             Assert.NotEqual(before[1], File.ReadAllBytes(pages[1]));
+        }
+
+        [Fact]
+        public void ZoneTemplatesMenuEditsTheZonesOfTheCurrentDocumentAndShowsThemAgain()
+        {
+            UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(ScannedWindow(1), "userMenu");
+            Assert.Equal("Zone Templates", Item(userMenu, "IndexZoomOFFMenuItem").Text);
+            string drawn = null, shownAgain = null;
+            using (WebScanFrmTests.WhenOpen(f => f is ZoomAreaMCFrm, frm =>
+            {
+                PrisaTix.DrawUserCtrl.ImageViewerCtrl viewer = Find<PrisaTix.DrawUserCtrl.ImageViewerCtrl>(frm, "imageViewerCtrl");
+                viewer.ImageViewerCtrl_FieldNameSelector(viewer.selDocType.Fields.Item("Invoice No"));
+                Control canvas = Find<Control>(viewer, "zoonCanvas");
+                ZoonAreaMCCtrlTests.Mouse(canvas, "OnMouseDown", MouseButtons.Left, canvas.Width / 4, canvas.Height / 4);
+                ZoonAreaMCCtrlTests.Mouse(canvas, "OnMouseUp", MouseButtons.Left, canvas.Width / 2, canvas.Height / 2);
+                drawn = viewer.selDocType.Fields.Item("Invoice No").Content;
+                Find<Button>(frm, "saveBtn").PerformClick();
+            }))
+            {
+                Item(userMenu, "IndexZoomOFFMenuItem").PerformClick();
+            }
+            using (WebScanFrmTests.WhenOpen(f => f is ZoomAreaMCFrm, frm =>
+            {
+                shownAgain = Find<PrisaTix.DrawUserCtrl.ImageViewerCtrl>(frm, "imageViewerCtrl").selDocType.Fields.Item("Invoice No").Content;
+                frm.Close();
+            }))
+            {
+                Item(userMenu, "IndexZoomOFFMenuItem").PerformClick();
+            }
+
+            Assert.Equal(4, drawn.Split(',').Length);
+            Assert.Equal(drawn, shownAgain);
         }
 
         /// <summary>
