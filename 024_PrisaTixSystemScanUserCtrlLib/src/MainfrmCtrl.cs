@@ -879,6 +879,8 @@ namespace PrisaTix.SystemScanUserCtrlLib
                     }
                 case MenuOPTypeEnum.EditDocumnetIndex:
                     {
+                        // A menu click leaves the focus in the field being typed: its value is taken first.
+                        indexShow.CollectData();
                         documentManager.EditDocumentBatch();
                         break;
                     }
@@ -1583,6 +1585,18 @@ namespace PrisaTix.SystemScanUserCtrlLib
                             && imageViewer.ViewMode != (int)PageNoViewModeTypic.Single)
                         {
                             PrepareSelectPage(menuType);
+                            break;
+                        }
+                        // The viewer has no negative and no command for every page: the document
+                        // manager does them, on the shown page or on all pages of the document.
+                        if (menuType == MenuOPTypeEnum.Negative || menuType == MenuOPTypeEnum.BatchRotationClockWise90
+                            || menuType == MenuOPTypeEnum.BatchImageRemoveImageBorder)
+                        {
+                            if (documentManager.PageProcess(menuType == MenuOPTypeEnum.Negative ? imageViewer.GetDisplayPageNo()
+                                : documentManager.CurrentDocument.GetPageNoList(), menuType, imageViewer.PageNo))
+                            {
+                                ResetFunctionEx();
+                            }
                             break;
                         }
                         imageViewer.ExecuteOp(menuType);

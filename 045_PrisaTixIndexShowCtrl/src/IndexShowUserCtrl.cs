@@ -424,7 +424,7 @@ namespace PrisaTix.IndexShowCtrl
         /// <summary>
         /// 采集数据: every editor's value into its field
         /// </summary>
-        private void CollectData()
+        public void CollectData()
         {
             foreach (KeyValuePair<Field, Control> fieldEditor in fieldEditors)
             {

@@ -108,6 +108,45 @@ namespace PrisaTix.Tests.Menus
         }
 
         [Fact]
+        public void ImageMenuNegativeAndRotateAllChangeThePagesWithTheShippedImageMode()
+        {
+            MainfrmCtrl mainfrm = ScannedWindow(2);
+            UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(mainfrm, "userMenu");
+            string[] pages = Directory.GetFiles(Path.Combine(tempDir, "Scan"), "*.jpg", SearchOption.AllDirectories).OrderBy(p => p).ToArray();
+            byte[] secondPage = File.ReadAllBytes(pages[1]);
+
+            Item(userMenu, "FirstPageMenuItem").PerformClick();
+            Item(userMenu, "NegativeMenuItem").PerformClick();
+            using (Bitmap negative = new Bitmap(pages[0]))
+            {
+                Assert.True(negative.GetPixel(5, 5).GetBrightness() < 0.5f, "the silver sheet turns dark");
+            }
+            Assert.Equal(secondPage, File.ReadAllBytes(pages[1]));
+
+            Item(userMenu, "BatchRotationClockWise90MenuItem").PerformClick();
+            foreach (string page in pages)
+            {
+                using (Bitmap rotated = new Bitmap(page))
+                {
+                    Assert.True(rotated.Height > rotated.Width, page);
+                }
+            }
+        }
+
+        [Fact]
+        public void FileEditTakesTheValueBeingTyped()
+        {
+            MainfrmCtrl mainfrm = ScannedWindow(1);
+            Find<TextBox>(mainfrm, "fieldEditor0").Text = "INV-0815";
+
+            Item(Find<UserMenuUserCtrl>(mainfrm, "userMenu"), "EditDocumnetIndexMenuItem").PerformClick();
+
+            Assert.Equal("INV-0815", Find<TextBox>(mainfrm, "fieldEditor0").Text);
+            string info = Directory.GetFiles(Path.Combine(tempDir, "Scan"), "*.xml", SearchOption.AllDirectories).Single();
+            Assert.Contains("INV-0815", File.ReadAllText(info));
+        }
+
+        [Fact]
         public void ZoneTemplatesMenuEditsTheZonesOfTheCurrentDocumentAndShowsThemAgain()
         {
             UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(ScannedWindow(1), "userMenu");
