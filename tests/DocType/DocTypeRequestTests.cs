@@ -46,7 +46,7 @@ namespace PrisaTix.Tests.DocTypeFiles
         {
             DocTypeRequest request = LoadShipped();
 
-            Assert.Equal(4, request.TotalDocType());
+            Assert.Equal(5, request.TotalDocType());
             Assert.Equal(0, request.CurrentDocTypeIndex);
             Assert.Equal("Invoice", request.DMSDocType.DefaultDocType.Name.NameEng);
 
@@ -136,7 +136,7 @@ namespace PrisaTix.Tests.DocTypeFiles
             reread.LoadRequestXml();
 
             Assert.Equal(0, reread.LastErrorCode);
-            Assert.Equal(4, reread.TotalDocType());
+            Assert.Equal(5, reread.TotalDocType());
             // Marking Contract default took the mark off Invoice.
             Assert.Equal(1, reread.CurrentDocTypeIndex);
             Assert.False(reread.DMSDocType.DocTypeName("Invoice").IsDefault);
