@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using PrisaTix.DocTypeMC;
 using PrisaTix.Documentlib;
 using PrisaTix.ExternalIndustryLib;
+using PrisaTix.IndexValidAddonLib;
 using PrisaTix.SystemFunctionLib;
 using PrisaTix.XmlDocTypeExternal;
 
@@ -75,6 +76,8 @@ namespace PrisaTix.IndexShowCtrl
         private Dictionary<Field, Control> fieldEditors = new Dictionary<Field, Control>();
         //避免触发事件
         private bool preventChangeEvent = false;
+        //索引校验插件 (IsEnableIndexValidAddon), below the fields
+        private IndexValidUserCtrl indexValid;
         #endregion
 
         /// <summary>
@@ -96,6 +99,17 @@ namespace PrisaTix.IndexShowCtrl
             this.documentManager = documentManager;
             this.industryConfigDAL = documentManager.IndustryConfigDAL;
             this.docTypeRequest = documentManager.DocTypeRequest;
+            if (industryConfigDAL.IsEnableIndexValidAddon && indexValid == null)
+            {
+                indexValid = new IndexValidUserCtrl();
+                indexValid.IsShow = true;
+                indexValid.Dock = DockStyle.Bottom;
+                indexValid.RefreshDataEvent += new RefreshData(ExecuteIndexValid);
+                indexValid.UpdateExceptionEvent += new UpdateException(indexValid_UpdateExceptionEvent);
+                this.Controls.Add(indexValid);
+                // Adding it scales it to the panel's font; it keeps the height it is made for.
+                indexValid.Height = indexValid.ControlHeight;
+            }
             try
             {
                 preventChangeEvent = true;
@@ -294,6 +308,7 @@ namespace PrisaTix.IndexShowCtrl
                 }
             }
             fieldPanl.ResumeLayout();
+            ExecuteIndexValid();
         }
 
         private Control CreateEditor(Field field)
@@ -457,6 +472,37 @@ namespace PrisaTix.IndexShowCtrl
                 return;
             }
             field.Content = value;
+            SaveDocumentInfo();
+            ExecuteIndexValid();
+            if (UpdateFieldValueEvent != null)
+            {
+                UpdateFieldValueEvent();
+            }
+        }
+
+        /// <summary>
+        /// 索引校验: the add-on checks the document shown and shows its result
+        /// </summary>
+        private void ExecuteIndexValid()
+        {
+            if (indexValid != null)
+            {
+                indexValid.Execute(currentDoc, industryConfigDAL);
+            }
+        }
+
+        /// <summary>
+        /// The add-on wrote the exception chosen in its list into the field: its editor shows it
+        /// and the document info xml is written, as for a value typed.
+        /// </summary>
+        private void indexValid_UpdateExceptionEvent()
+        {
+            Field field = currentDoc.Fields.Item(IndexValidUserCtrl.ExceptionFieldName);
+            Control editor;
+            if (field != null && fieldEditors.TryGetValue(field, out editor))
+            {
+                SetEditorValue(field, editor, field.Content);
+            }
             SaveDocumentInfo();
             if (UpdateFieldValueEvent != null)
             {

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using PrisaTix.Documentlib;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.ScanUISICtrlLib;
 using PrisaTix.SystemFunctionLib;
@@ -15,6 +16,7 @@ using PrisaTix.Tests.IndexTree;
 using PrisaTix.Tests.Workstation;
 using PrisaTix.ToolBarCtrl;
 using PrisaTix.UserMenuCtrl;
+using SaveDocumentSI;
 using Xunit;
 
 namespace PrisaTix.Tests.Menus
@@ -267,6 +269,51 @@ namespace PrisaTix.Tests.Menus
             }
 
             Assert.Equal("There is no paper in the feeder.", message);
+        }
+
+        [Fact]
+        public void TheIndexCheckAddonRefusesAWrongPageCountUntilAnExceptionIsChosen()
+        {
+            File.WriteAllText(configIni, File.ReadAllText(configIni).Replace("IsEnableIndexValidAddon=0", "IsEnableIndexValidAddon=1"));
+            string savePath = Directory.CreateDirectory(Path.Combine(tempDir, "Output")).FullName;
+            IndustryConfigDAL programConfig = new IndustryConfigDAL(configIni);
+            programConfig.ReadConfig();
+            programConfig.WriteInitScan(true);
+            programConfig.WriteScanPath(Path.Combine(tempDir, "Scan"));
+            programConfig.WriteSavePath(savePath);
+            // A two-page Law Exam Record said to have three pages, lying in the scan folder.
+            programConfig.WriteCurrentDocTypeGuid("6E0A3F52-3C1B-4F7A-9B11-2D8C5E7A1005");
+            DocumentManager batch = NewBatch(programConfig, 100, 120);
+            batch.DocumentLst[0].Fields.Item("No of Pages").Content = "3";
+            batch.MergeDocument();
+            MainfrmCtrl mainfrm = Hosted(new MainfrmCtrl());
+            UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(mainfrm, "userMenu");
+
+            SaveInTheSaveWindow(userMenu);
+            Assert.Empty(Directory.GetFiles(savePath));
+            Assert.True(Find<Label>(mainfrm, "pageMatchLbl").Visible);
+            Assert.Equal("Page Not Match", Find<Label>(mainfrm, "pageMatchLbl").Text);
+
+            Find<ComboBox>(mainfrm, "exceptionLst").SelectedIndex = 0;
+            Assert.Contains("Page missing", File.ReadAllText(CommonPath.GetDocumentInfoPath(batch.DocumentLst[0].DocLocation)));
+            SaveInTheSaveWindow(userMenu);
+            Assert.Equal(2, Directory.GetFiles(savePath, "*.jpg").Length);
+        }
+
+        /// <summary>
+        /// File > Save opens the save window as a dialog: its Save is clicked once it shows, and
+        /// it is closed when it kept the document.
+        /// </summary>
+        private static void SaveInTheSaveWindow(UserMenuUserCtrl userMenu)
+        {
+            using (WebScanFrmTests.WhenOpen(form => form is CommonSaveDocumentFrm && form.Visible, saveWindow =>
+            {
+                Find<Button>(saveWindow, "saveDocumentBtn").PerformClick();
+                saveWindow.Close();
+            }))
+            {
+                Item(userMenu, "SaveDocumentMenuItem").PerformClick();
+            }
         }
 
         private static ToolStripMenuItem Item(UserMenuUserCtrl userMenu, string name)
