@@ -46,22 +46,11 @@ namespace PrisaTix.Tests.IndexTree
         /// <summary>Answers the template name dialog when it opens.</summary>
         private static void AnswerTemplateName(string name)
         {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
+            Workstation.WebScanFrmTests.WhenOpen(form => form is InputTemplateNameFrm, open =>
             {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open is InputTemplateNameFrm)
-                    {
-                        timer.Stop();
-                        Find<ComboBox>(open, "templateNameLst").Text = name;
-                        Find<Button>(open, "okBtn").PerformClick();
-                        return;
-                    }
-                }
-            };
-            timer.Start();
+                Find<ComboBox>(open, "templateNameLst").Text = name;
+                Find<Button>(open, "okBtn").PerformClick();
+            });
         }
 
         [Fact]

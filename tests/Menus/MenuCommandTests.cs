@@ -237,20 +237,12 @@ namespace PrisaTix.Tests.Menus
         /// </summary>
         private static void ChooseLanguage(UserMenuUserCtrl userMenu, string language)
         {
-            using (Timer timer = new Timer())
+            using (WebScanFrmTests.WhenOpen(form => form is MulLanForm, mulLanForm =>
             {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    MulLanForm mulLanForm = Application.OpenForms.OfType<MulLanForm>().FirstOrDefault();
-                    if (mulLanForm != null)
-                    {
-                        timer.Stop();
-                        Find<RadioButton>(mulLanForm, language).Checked = true;
-                        Find<Button>(mulLanForm, "okBtn").PerformClick();
-                    }
-                };
-                timer.Start();
+                Find<RadioButton>(mulLanForm, language).Checked = true;
+                Find<Button>(mulLanForm, "okBtn").PerformClick();
+            }))
+            {
                 Item(userMenu, "MultiLanguageMenuItem").PerformClick();
             }
         }

@@ -5,6 +5,7 @@ using PrisaTix.Documentlib;
 using PrisaTix.ExternalIndustryLib;
 using PrisaTix.ScanUISICtrlLib;
 using PrisaTix.SystemScanUserCtrlLib;
+using PrisaTix.Tests.Workstation;
 using SaveDocumentSI;
 using Xunit;
 
@@ -88,20 +89,25 @@ namespace PrisaTix.Tests.Menus
             try
             {
                 // The archive category is asked for as the window starts: 文书档案 - 传统.
-                WhenOpen<ScanTypeFrm>(scanType => Find<Button>(scanType, "selecDocType01Btn").PerformClick());
-                MainfrmCtrl mainfrm = Hosted(new MainfrmCtrl());
+                MainfrmCtrl mainfrm;
+                using (WebScanFrmTests.WhenOpen(form => form is ScanTypeFrm, scanType => Find<Button>(scanType, "selecDocType01Btn").PerformClick()))
+                {
+                    mainfrm = Hosted(new MainfrmCtrl());
+                }
                 Find<Button>(mainfrm, "ScanBtn").PerformClick();
 
                 // The save window: the archive number typed into the catalogue, all audited, output.
-                WhenOpen<SaveDocumentFrm>(saveDocument =>
+                using (WebScanFrmTests.WhenOpen(form => form is SaveDocumentFrm, saveDocument =>
                 {
                     Find<DataGridView>(saveDocument, "fieldGrid").Rows.Cast<DataGridViewRow>()
                         .Single(row => (string)row.Cells["FieldNameCol"].Value == "档号").Cells["ContentCol"].Value = "A-0001";
                     Find<Button>(saveDocument, "auditAllDocumentBtn").PerformClick();
                     Find<Button>(saveDocument, "saveDocumentBtn").PerformClick();
                     Assert.False(saveDocument.Visible);
-                });
-                Find<Button>(mainfrm, "uploadBtn").PerformClick();
+                }))
+                {
+                    Find<Button>(mainfrm, "uploadBtn").PerformClick();
+                }
             }
             finally
             {
@@ -112,26 +118,6 @@ namespace PrisaTix.Tests.Menus
             string savedXml = File.ReadAllText(Directory.GetFiles(savePath, "*.xml").Single());
             Assert.Contains("DFB577FF-38B1-448E-9DAF-C263E71D290D", savedXml);
             Assert.Contains("<Content>A-0001</Content>", savedXml);
-        }
-
-        /// <summary>
-        /// Acts on the window of that kind once a command has opened it (modal, so the command
-        /// returns only after act has closed it).
-        /// </summary>
-        private static void WhenOpen<T>(System.Action<T> act) where T : Form
-        {
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (sender, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form != null)
-                {
-                    timer.Dispose();
-                    act(form);
-                }
-            };
-            timer.Start();
         }
 
         private static int ImageWidth(string file)
