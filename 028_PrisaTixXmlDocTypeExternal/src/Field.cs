@@ -260,6 +260,9 @@ namespace PrisaTix.XmlDocTypeExternal
 								this.OptionValues.Add(this.OptionValues.Count + 1, optionNode.InnerText);
 							}
 							break;
+						case "FieldSetting":
+							this.FieldSetting.LoadXML(subNode);
+							break;
 						default:
 							break;
 					}
@@ -332,6 +335,8 @@ namespace PrisaTix.XmlDocTypeExternal
 				subnode1.AppendChild(subnode2);
 			}
 			itemnode.AppendChild(subnode1);
+
+			itemnode.AppendChild(this.FieldSetting.WriteXML(xmlDoc));
 
 			return itemnode;
 		}

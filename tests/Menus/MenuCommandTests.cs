@@ -16,6 +16,7 @@ using PrisaTix.Tests.IndexTree;
 using PrisaTix.Tests.Workstation;
 using PrisaTix.ToolBarCtrl;
 using PrisaTix.UserMenuCtrl;
+using PrisaTix.XmlDocTypeExternal;
 using SaveDocumentSI;
 using Xunit;
 
@@ -178,6 +179,9 @@ namespace PrisaTix.Tests.Menus
 
             Assert.Equal(4, drawn.Split(',').Length);
             Assert.Equal(drawn, shownAgain);
+            XmlTypeDocument reloaded = new XmlTypeDocument();
+            reloaded.LoadXML(Directory.GetFiles(Path.Combine(tempDir, "Scan"), "*.xml", SearchOption.AllDirectories).Single());
+            Assert.Equal(drawn, reloaded.Fields.Item("Invoice No").FieldSetting.ImageArea.ItemByIndex(0).AutoZoomArea);
         }
 
         /// <summary>
