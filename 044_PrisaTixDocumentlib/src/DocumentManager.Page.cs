@@ -220,13 +220,13 @@ namespace PrisaTix.Documentlib
             {
                 case MenuOPTypeEnum.RotationClockWise90:
                 case MenuOPTypeEnum.BatchRotationClockWise90:
-                    files.ForEach(file => RotateImage(file, RotateFlipType.Rotate90FlipNone));
+                    files.ForEach(file => ChangeImage(file, (imaging, imageId) => imaging.Rotate(imageId, RotateFlipType.Rotate90FlipNone)));
                     break;
                 case MenuOPTypeEnum.RotationAnticlockWise90:
-                    files.ForEach(file => RotateImage(file, RotateFlipType.Rotate270FlipNone));
+                    files.ForEach(file => ChangeImage(file, (imaging, imageId) => imaging.Rotate(imageId, RotateFlipType.Rotate270FlipNone)));
                     break;
                 case MenuOPTypeEnum.RotationFlip:
-                    files.ForEach(file => RotateImage(file, RotateFlipType.Rotate180FlipNone));
+                    files.ForEach(file => ChangeImage(file, (imaging, imageId) => imaging.Rotate(imageId, RotateFlipType.Rotate180FlipNone)));
                     break;
                 default:
                     if (!EnhanceImages(files.ToArray(), menuType))
@@ -238,6 +238,11 @@ namespace PrisaTix.Documentlib
             if (currentPageNo >= 1 && currentPageNo <= doc.PageCount)
             {
                 doc.CurrentPageIndex = currentPageNo - 1;
+            }
+            // The page shown is closed first, so the viewer loads it again from its changed file.
+            if (CloseImageEvent != null)
+            {
+                CloseImageEvent();
             }
             ShowCurrentDocument();
             return true;
@@ -372,10 +377,11 @@ namespace PrisaTix.Documentlib
         }
 
         /// <summary>
-        /// Turns an image file on disk, keeping its format: TIFF with the compression the settings
-        /// give (CCITT4 for black and white), JPEG at the settings' quality, BMP as it is.
+        /// Changes an image file on disk (turns it, inverts it), keeping its format and resolution:
+        /// TIFF with the compression the settings give (CCITT4 for black and white), JPEG at the
+        /// settings' quality, BMP as it is.
         /// </summary>
-        private void RotateImage(string imageFile, RotateFlipType rotateFlipType)
+        private void ChangeImage(string imageFile, Func<GdPictureImaging, int, GdPictureStatus> change)
         {
             using (GdPictureImaging imaging = new GdPictureImaging())
             {
@@ -386,7 +392,7 @@ namespace PrisaTix.Documentlib
                 }
                 try
                 {
-                    imaging.Rotate(imageId, rotateFlipType);
+                    change(imaging, imageId);
                     SaveImage(imaging, imageId, imageFile);
                 }
                 finally
@@ -442,7 +448,7 @@ namespace PrisaTix.Documentlib
             {
                 foreach (string file in files)
                 {
-                    NegativeImage(file);
+                    ChangeImage(file, (imaging, imageId) => imaging.FxNegative(imageId));
                 }
                 return true;
             }
@@ -473,49 +479,6 @@ namespace PrisaTix.Documentlib
                     return false;
             }
             return true;
-        }
-
-        /// <summary>
-        /// 反色: the page's colours inverted, saved back in its own format and resolution.
-        /// </summary>
-        private static void NegativeImage(string imageFile)
-        {
-            Bitmap negative;
-            using (Image image = Image.FromFile(imageFile))
-            {
-                negative = new Bitmap(image.Width, image.Height, PixelFormat.Format24bppRgb);
-                negative.SetResolution(image.HorizontalResolution, image.VerticalResolution);
-                ColorMatrix matrix = new ColorMatrix(new float[][]
-                {
-                    new float[] { -1, 0, 0, 0, 0 },
-                    new float[] { 0, -1, 0, 0, 0 },
-                    new float[] { 0, 0, -1, 0, 0 },
-                    new float[] { 0, 0, 0, 1, 0 },
-                    new float[] { 1, 1, 1, 0, 1 }
-                });
-                using (ImageAttributes attributes = new ImageAttributes())
-                using (Graphics g = Graphics.FromImage(negative))
-                {
-                    attributes.SetColorMatrix(matrix);
-                    g.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
-                }
-            }
-            using (negative)
-            {
-                switch (Path.GetExtension(imageFile).ToUpper())
-                {
-                    case ".JPG":
-                    case ".JPEG":
-                        negative.Save(imageFile, ImageFormat.Jpeg);
-                        break;
-                    case ".BMP":
-                        negative.Save(imageFile, ImageFormat.Bmp);
-                        break;
-                    default:
-                        negative.Save(imageFile, ImageFormat.Tiff);
-                        break;
-                }
-            }
         }
         #endregion
     }

@@ -1,6 +1,7 @@
 // Stand-in for the vendor imaging SDK Accusoft.ImagXpressSdk: ImageX, one image in memory (1 bit,
 // 8 bit grey or 24 bit colour), read from and written to files. TIFF goes through LibTiff so that
-// 1 bit (CCITT G4) and 8 bit pages keep their depth; JPEG and BMP go through System.Drawing.
+// 1 bit (CCITT G4) and 8 bit pages keep their depth; JPEG and BMP go through System.Drawing, and a
+// JPEG gets its resolution in its JFIF header (JpegInfo).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,6 +9,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
 using BitMiracle.LibTiff.Classic;
+using StandIn.Imaging;
 
 namespace Accusoft.ImagXpressSdk
 {
@@ -283,7 +285,17 @@ namespace Accusoft.ImagXpressSdk
                     Marshal.Copy(row, 0, new IntPtr(data.Scan0.ToInt64() + (long)y * data.Stride), data.Stride);
                 }
                 bmp.UnlockBits(data);
-                bmp.Save(fileName, options.Format == ImageXFormat.Bmp ? ImageFormat.Bmp : ImageFormat.Jpeg);
+                if (options.Format == ImageXFormat.Bmp)
+                {
+                    bmp.Save(fileName, ImageFormat.Bmp);
+                    return;
+                }
+                // Mono's JPEG encoder writes no resolution: it goes into the JFIF header.
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    bmp.Save(stream, ImageFormat.Jpeg);
+                    File.WriteAllBytes(fileName, JpegInfo.SetDensity(stream.ToArray(), bmp.HorizontalResolution, bmp.VerticalResolution));
+                }
             }
         }
 

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using StandIn.Imaging;
 
 namespace GdPicture9
 {
@@ -337,6 +338,16 @@ namespace GdPicture9
             if (Math.Abs(Brightness) > 100 || Math.Abs(Contrast) > 100 || Math.Abs(Saturation) > 100 || Math.Abs(Gamma) > 100)
                 return SetStatus(GdPictureStatus.InvalidParameter);
             ImageStore.Replace(image, PixelOps.SetBCSG(image.Bitmap, Brightness, Contrast, Saturation, Gamma));
+            return SetStatus(GdPictureStatus.OK);
+        }
+
+        /// <summary>Inverts the colours of the image; its format and resolution stay.</summary>
+        public GdPictureStatus FxNegative(int ImageID)
+        {
+            GdImage image = Find(ImageID);
+            if (image == null)
+                return GdPictureStatus.InvalidImageID;
+            ImageStore.Replace(image, PixelOps.Negative(image.Bitmap));
             return SetStatus(GdPictureStatus.OK);
         }
 

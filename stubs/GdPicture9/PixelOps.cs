@@ -334,6 +334,18 @@ namespace GdPicture9
             }
         }
 
+        public static Bitmap Negative(Bitmap source)
+        {
+            using (Bitmap argb = ToArgb(source))
+            {
+                int[] pixels = ReadArgb(argb);
+                for (int i = 0; i < pixels.Length; i++)
+                    pixels[i] ^= 0x00FFFFFF;
+                WriteArgb(argb, pixels);
+                return FromArgb(argb, source);
+            }
+        }
+
         private static double Clamp(double v)
         {
             return v < 0 ? 0 : (v > 255 ? 255 : Math.Round(v));

@@ -93,7 +93,7 @@ namespace PrisaTix.Tests.Menus
         }
 
         [Fact]
-        public void ImageMenuBinarizeChangesEachChosenPageFile()
+        public void ImageMenuBinarizeChangesEachChosenPageFileAndNegativeInvertsItKeepingItsResolution()
         {
             MainfrmCtrl mainfrm = ScannedWindow(2);
             UserMenuUserCtrl userMenu = Find<UserMenuUserCtrl>(mainfrm, "userMenu");
@@ -108,6 +108,13 @@ namespace PrisaTix.Tests.Menus
 
             Assert.NotEqual(before[0], File.ReadAllBytes(pages[0]));
             Assert.NotEqual(before[1], File.ReadAllBytes(pages[1]));
+
+            Item(userMenu, "NegativeMenuItem").PerformClick();
+            using (Bitmap negative = new Bitmap(pages[1]))
+            {
+                Assert.True(negative.GetPixel(5, 5).GetBrightness() < 0.5f, "the white page turns dark");
+                Assert.Equal(200, negative.HorizontalResolution, 0);
+            }
         }
 
         [Fact]
@@ -134,6 +141,8 @@ namespace PrisaTix.Tests.Menus
                     Assert.True(rotated.Height > rotated.Width, page);
                 }
             }
+            GdPicture9.GdViewer shown = mainfrm.Controls.Find("imageViewer", true).OfType<GdPicture9.GdViewer>().Single(viewer => viewer.Visible);
+            Assert.True(shown.PageHeight > shown.PageWidth, "page 1 is shown turned");
         }
 
         [Fact]
