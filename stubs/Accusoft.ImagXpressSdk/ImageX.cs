@@ -288,13 +288,10 @@ namespace Accusoft.ImagXpressSdk
                 if (options.Format == ImageXFormat.Bmp)
                 {
                     bmp.Save(fileName, ImageFormat.Bmp);
-                    return;
                 }
-                // Mono's JPEG encoder writes no resolution: it goes into the JFIF header.
-                using (MemoryStream stream = new MemoryStream())
+                else
                 {
-                    bmp.Save(stream, ImageFormat.Jpeg);
-                    File.WriteAllBytes(fileName, JpegInfo.SetDensity(stream.ToArray(), bmp.HorizontalResolution, bmp.VerticalResolution));
+                    JpegInfo.Save(bmp, fileName);
                 }
             }
         }

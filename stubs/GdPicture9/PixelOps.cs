@@ -313,34 +313,33 @@ namespace GdPicture9
                 table[i] = (byte)Clamp(v);
             }
             double saturationFactor = 1.0 + saturation / 100.0;
-            using (Bitmap argb = ToArgb(source))
+            return MapPixels(source, p =>
             {
-                int[] pixels = ReadArgb(argb);
-                for (int i = 0; i < pixels.Length; i++)
+                int r = (p >> 16) & 0xFF, g = (p >> 8) & 0xFF, b = p & 0xFF;
+                if (saturation != 0)
                 {
-                    int p = pixels[i];
-                    int r = (p >> 16) & 0xFF, g = (p >> 8) & 0xFF, b = p & 0xFF;
-                    if (saturation != 0)
-                    {
-                        double lum = 0.299 * r + 0.587 * g + 0.114 * b;
-                        r = (int)Clamp(lum + (r - lum) * saturationFactor);
-                        g = (int)Clamp(lum + (g - lum) * saturationFactor);
-                        b = (int)Clamp(lum + (b - lum) * saturationFactor);
-                    }
-                    pixels[i] = (p & unchecked((int)0xFF000000)) | (table[r] << 16) | (table[g] << 8) | table[b];
+                    double lum = 0.299 * r + 0.587 * g + 0.114 * b;
+                    r = (int)Clamp(lum + (r - lum) * saturationFactor);
+                    g = (int)Clamp(lum + (g - lum) * saturationFactor);
+                    b = (int)Clamp(lum + (b - lum) * saturationFactor);
                 }
-                WriteArgb(argb, pixels);
-                return FromArgb(argb, source);
-            }
+                return (p & unchecked((int)0xFF000000)) | (table[r] << 16) | (table[g] << 8) | table[b];
+            });
         }
 
         public static Bitmap Negative(Bitmap source)
+        {
+            return MapPixels(source, p => p ^ 0x00FFFFFF);
+        }
+
+        /// <summary>Each ARGB pixel through the map, back in the kind of format of the source.</summary>
+        private static Bitmap MapPixels(Bitmap source, Func<int, int> map)
         {
             using (Bitmap argb = ToArgb(source))
             {
                 int[] pixels = ReadArgb(argb);
                 for (int i = 0; i < pixels.Length; i++)
-                    pixels[i] ^= 0x00FFFFFF;
+                    pixels[i] = map(pixels[i]);
                 WriteArgb(argb, pixels);
                 return FromArgb(argb, source);
             }

@@ -1,13 +1,26 @@
 // Shared by the stand-ins for the imaging SDKs GdPicture9 and Accusoft.ImagXpressSdk and by 040 ImgEnCom
-// (each links this file): the frame header and the JFIF resolution of a JPEG, which Mono's JPEG encoder
-// does not write.
+// (each links this file): the frame header and the JFIF resolution of a JPEG, and a JPEG file written
+// with its resolution, which Mono's JPEG encoder does not write.
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 
 namespace StandIn.Imaging
 {
     internal static class JpegInfo
     {
+        /// <summary>Writes the bitmap as a JPEG file that carries the bitmap's resolution.</summary>
+        public static void Save(Bitmap bitmap, string fileName)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Jpeg);
+                File.WriteAllBytes(fileName, SetDensity(stream.ToArray(), bitmap.HorizontalResolution, bitmap.VerticalResolution));
+            }
+        }
+
         /// <summary>Components and the first component's sampling factors from a JPEG's frame header.</summary>
         public static void ReadFrame(byte[] jpeg, out int components, out int hSampling, out int vSampling)
         {
