@@ -61,7 +61,7 @@ namespace FCEngine {
         ///<param name="Pos">Позиция, в которую необходимо вставить текст.</param>
         [DispId(4)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void Insert([In] [MarshalAs(UnmanagedType.Interface)] FCEngine.IText Text, [In()] int Pos);
+        void Insert([In()] [MarshalAs(UnmanagedType.BStr)] string Text, [In()] int Pos);
         
         /// <summary>
         ///Удаляет текст в заданном диапазоне позиций.
