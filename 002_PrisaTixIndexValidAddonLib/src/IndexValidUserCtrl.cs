@@ -95,7 +95,7 @@ namespace PrisaTix.IndexValidAddonLib
                 return;
             }
 
-            if (documentInfo.Fields.Item(ExceptionFieldName) != null && documentInfo.Fields.Item(ExceptionFieldName).Content != null
+            if (documentInfo.Fields.Item(ExceptionFieldName) != null
                 && documentInfo.Fields.Item(ExceptionFieldName).OptionValues != null
                 && documentInfo.Fields.Item(ExceptionFieldName).OptionValues.Count > 0)
             {
