@@ -471,8 +471,8 @@ namespace AVScanInstaller
 
                 foreach (XmlNode node in localSettingNode.ChildNodes)
                 {
-                    // Entries without a ProfileName child are skipped here. In the per-user pass
-                    // below they are not skipped, and would throw there.
+                    // Entries without a ProfileName child are skipped here, and also in the
+                    // per-user pass below.
                     ScanningProfilesNode = node.SelectSingleNode("ProfileName");
 
                     if (ScanningProfilesNode != null)
@@ -527,6 +527,8 @@ namespace AVScanInstaller
                     foreach (XmlNode node in localSettingNode.ChildNodes)
                     {
                         ScanningProfilesNode = node.SelectSingleNode("ProfileName");
+                        if (ScanningProfilesNode == null)
+                            continue;
                         strPfileName = ScanningProfilesNode.InnerText;
                         blIsfind = false;
                         // myArrFileName and myArraPfileName were filled in the same loop, so the
