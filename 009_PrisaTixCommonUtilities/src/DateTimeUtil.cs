@@ -11,11 +11,8 @@ namespace PrisaTix.Common.Utilities
 		public static int dateToSec(DateTime dtValue){
 			// Calculate the second value of the date-time input variable
 
-			// get different year.
-			int yearDiff = dtValue.Year-2000;
-
 			// Total = sec/day * diff day
-			int secVal = (yearDiff*365 + (dtValue.DayOfYear-1))*24*60*60;
+			int secVal = (dtValue.Date - new DateTime(2000, 1, 1)).Days*24*60*60;
 
 			// Total add 
 			secVal += dtValue.Hour*3600;
