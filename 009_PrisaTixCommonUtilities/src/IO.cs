@@ -59,6 +59,9 @@ namespace PrisaTix.Common.Utilities
 				}
 				else{
 					// local drive
+					if(!Directory.Exists(_curPath)){
+						Directory.CreateDirectory(_curPath);
+					}
 					for(int i=1; i<_path.Length; i++){
 						_curPath = _curPath + "\\" +_path[i];
 						// 2. Check directory existed or not.
@@ -100,7 +103,7 @@ namespace PrisaTix.Common.Utilities
 						// get the parent directory
 						if(!force){
 							// if the folder is empty => delete
-							if ( Directory.GetFiles(_curPath).Length == 0 ){
+							if ( Directory.GetFileSystemEntries(_curPath).Length == 0 ){
 								string _parentDir = Directory.GetParent(_curPath).FullName;
 								Directory.Delete(_curPath, true);
 								_tmp ++;
