@@ -105,9 +105,9 @@ namespace PrisaTix.Common.Utilities
 				/////////////////////////////////////////////////////////////////
 
 				xmlNewNode = xmlDoc.CreateElement("Value");
-				// Throws NullReferenceException when the value is null, as it is after a failed
-				// XML read or on a new instance.
-				xmlNewNode.InnerText = this.mobjValue.ToString();
+				// A null value, as after a failed XML read or on a new instance, is written as
+				// empty text.
+				xmlNewNode.InnerText = Convert.ToString(this.mobjValue);
 				xmlNode.AppendChild(xmlNewNode);
 				/////////////////////////////////////////////////////////////////
 
@@ -136,8 +136,8 @@ namespace PrisaTix.Common.Utilities
 					this.mstrKey = xmlNewNode.InnerText;
 
 					xmlNewNode = xmlNode.SelectSingleNode("Value");
-					// The value is read back as a string whatever the type tag says, so a long
-					// written out comes back as text.
+					// The value is read as text here and converted to the type named by the tag
+					// once the tag has been read.
 					this.mobjValue = xmlNewNode.InnerText;
 
 					xmlNewNode = xmlNode.SelectSingleNode("DataType");
@@ -166,6 +166,7 @@ namespace PrisaTix.Common.Utilities
 							this.mobjDatatype = enParamDatatype.PARAM_DT_OTHERS;
 							break;
 					}
+					this.mobjValue = this.ConvertValue((string) this.mobjValue);
 				}
 				catch
 				{
@@ -176,6 +177,27 @@ namespace PrisaTix.Common.Utilities
 					this.mobjValue = null;
 					this.mobjDatatype = enParamDatatype.PARAM_DT_STRING;
 				}
+			}
+		}
+
+		private object ConvertValue(string strText)
+		{
+			if (this.mobjDatatype == enParamDatatype.PARAM_DT_STRING ||
+				this.mobjDatatype == enParamDatatype.PARAM_DT_OTHERS)
+				return strText;
+			if (strText.Length == 0)
+				return null;
+			switch (this.mobjDatatype) {
+				case enParamDatatype.PARAM_DT_LONG:
+					return Convert.ToInt64(strText);
+				case enParamDatatype.PARAM_DT_FLOAT:
+					return Convert.ToDouble(strText);
+				case enParamDatatype.PARAM_DT_DATETIME:
+				case enParamDatatype.PARAM_DT_DATE:
+				case enParamDatatype.PARAM_DT_TIME:
+					return Convert.ToDateTime(strText);
+				default:
+					return strText;
 			}
 		}
 

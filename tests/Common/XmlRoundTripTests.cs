@@ -21,8 +21,7 @@ namespace PrisaTix.Tests.Common
             Assert.Equal("Invoice", copy.Item(1).Value);
             Assert.Equal("Pages", copy.ItembyIndex(1).Key);
             Assert.Equal(enParamDatatype.PARAM_DT_LONG, copy.Item(2).DataType);
-            // Values come back as text whatever their type.
-            Assert.Equal("12", copy.Item(2).Value);
+            Assert.Equal(12L, copy.Item(2).Value);
             Assert.Equal(source.XML.OuterXml, copy.XML.OuterXml);
         }
 
