@@ -243,8 +243,7 @@ namespace PrisaTix.Common.Utilities
 				{
 					XmlNode xmlTempNode = value;
 					// Items are appended to the current contents without clearing them, and
-					// mColKey is not filled here, which leaves the key list shorter than the
-					// items.
+					// mColKey is filled alongside them.
 					XmlNodeList xmlMemberNodes = xmlTempNode.SelectNodes("ParamVariable");			
 					ParamVariable objParamVariable;
 
@@ -253,6 +252,7 @@ namespace PrisaTix.Common.Utilities
 						objParamVariable = new ParamVariable();
 						objParamVariable.XML = xmlChildNode;
 						mColItem.Add(objParamVariable);
+						mColKey.Add(objParamVariable.Key);
 					}
 				}
 				catch{;}
