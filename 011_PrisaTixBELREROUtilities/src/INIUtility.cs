@@ -70,7 +70,7 @@ namespace PrisaTix.BELRERO.Utilities
                         {
                             // 判断是否已经读取了Section内容, 如果是, 则把Section行定义到Section
                             // 定义表中
-                            if (mcolSectionName.Count > 0)
+                            if (mcolSectionName.Count > mcolSection.Count)
                                 mcolSection.Add(htSection);
                             // 取出Section内容
                             strSection = strLine.Substring(1, strLine.Length - 2);
@@ -80,6 +80,8 @@ namespace PrisaTix.BELRERO.Utilities
                             // 如果是已经加载的Section的话则不加载了。
                             if (mcolSectionName.Contains(strSection) == false)
                                 mcolSectionName.Add(strSection);
+                            else
+                                htSection = mcolSection[mcolSectionName.IndexOf(strSection)];
                         }
                         else if (strLine.Length > 0)
                         {
@@ -114,8 +116,8 @@ namespace PrisaTix.BELRERO.Utilities
                     }
 
                     // Stores the last section's table, which the header branch only adds when the
-                    // next header appears. A repeated section name gets no new name entry but
-                    // still adds a table, which then breaks the index pairing with
+                    // next header appears. A repeated section name reuses the table already
+                    // stored for that name, which keeps the index pairing with
                     // mcolSectionName.
                     if (mcolSectionName.Count > mcolSection.Count)
                         mcolSection.Add(htSection);
