@@ -409,22 +409,23 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
 
             string strOp_Barcode = "", strOp_Checksum = "";
             uint idrsLayout = 0;
+            uint nBarcodeTypes = 0;
 
             for (int i = 0; i < BarcodeTypes.Count; i++)
             {
                 objBarcodeType = BarcodeTypes[i];
 
-                // Code128_SC entries are left out of the type and checksum lists, but
-                // BarcodeTypes.Count is still passed as the number of types. The ';' separator is
-                // keyed on i > 0, so a skipped first entry leaves a leading ';'.
+                // Code128_SC entries are left out of the type and checksum lists, and only the
+                // listed types are counted. The ';' separator goes before every entry but the first.
                 if (objBarcodeType.TypeName != enBarcodeType.Code128_SC)
                 {
-                    if (i > 0)
+                    if (strOp_Barcode.Length > 0)
                     {
                         strOp_Barcode += ";";
                         strOp_Checksum += ";";
                     }
                     strOp_Barcode += ((uint)objBarcodeType.TypeName).ToString();
+                    nBarcodeTypes++;
 
                     // The checksum flag list stays aligned with the type list, one '1' or '0' per
                     // type code.
@@ -463,7 +464,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                 // Quality is inverted before it is passed to the SDK, so a Quality of 80 is sent
                 // as 20. It must be between 0 and 100, or the byte cast wraps.
                 fRetVal = mobjWrapper.Barcode(IN, OUT, (byte)(100 - Quality), true,
-                    (uint)BarcodeTypes.Count, strOp_Barcode, strOp_Checksum, (uint)MinLength, (uint)MaxLength, idrsLayout);
+                    nBarcodeTypes, strOp_Barcode, strOp_Checksum, (uint)MinLength, (uint)MaxLength, idrsLayout);
             }
             catch (Exception ex)
             {
@@ -486,6 +487,8 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                     this.WriteDebugLog("Error for barcode: " + ex.Message);
                 }
             }
+
+            Environment.CurrentDirectory = currentPath;
 
             if (fRetVal == true)
             {
@@ -639,6 +642,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                 catch (Exception ex)
                 {
                     this.WriteDebugLog("Error in getting frame count. Reason:" + ex.Message);
+                    Environment.CurrentDirectory = currentPath;
                     return false;
                 }
 
@@ -728,6 +732,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                 }catch (Exception e) {
                     this.WriteDebugLog("Error Message: " + e.Message);
                     this.WriteDebugLog("Stack Trace" + e.StackTrace);
+                    Environment.CurrentDirectory = currentPath;
                     return false;
                 }
                 
@@ -871,6 +876,8 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                     strErrorMessage = oe.Message;
                 }
             }
+            Environment.CurrentDirectory = currentPath;
+
             if (fRetVal == true)
             {
                 this.WriteDebugLog("OCR Success.1");
