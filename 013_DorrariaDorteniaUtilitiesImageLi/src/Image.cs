@@ -30,8 +30,14 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
             }
 
             // Ordinal-style CompareTo is case sensitive, so "a.tif" and "A.TIF" are different
-            // images. GetHashCode is not overridden alongside this.
+            // images. GetHashCode is overridden alongside this.
             return objImage.ImageFilename.CompareTo(this.ImageFilename) == 0 && objImage.PageIndex == this.PageIndex;
+        }
+
+        public override int GetHashCode()
+        {
+            int iFilenameHash = this.ImageFilename == null ? 0 : StringComparer.CurrentCulture.GetHashCode(this.ImageFilename);
+            return iFilenameHash ^ this.PageIndex.GetHashCode();
         }
         //-Declare member variables--------------------------------------------------
         private String mstrImageFilename = "";
