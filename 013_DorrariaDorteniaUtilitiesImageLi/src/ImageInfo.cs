@@ -280,30 +280,38 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 								iDataLen = (int)oField.lCount;
 								break;
 							case 2 :
-								iDataLen = (int)oField.lCount * 2;
+								iDataLen = (int)oField.lCount;
 								break;
 							case 3 :
-								iDataLen = (int)oField.lCount * 4;
+								iDataLen = (int)oField.lCount * 2;
 								break;
 							case 4 :
-								iDataLen = (int)oField.lCount * 8;
+								iDataLen = (int)oField.lCount * 4;
 								break;
 							case 5 :
-								iDataLen = (int)oField.lCount * 16;
+								iDataLen = (int)oField.lCount * 8;
 								break;
 						}
 
-						// Clamps the read to the bytes left after the value offset, so a bad
-						// offset or count gives a shorter read.
-						lAvailable = oBR.BaseStream.Length - oField.lValueOffset;
-						if (iDataLen > lAvailable)
-							iDataLen = (int)Math.Max(0, lAvailable);
-
-						// Tag data is read at its offset, then the position goes back to the next
-						// 12-byte entry.
+						// Tag data of up to 4 bytes is taken from the entry itself; longer data is
+						// read at its offset, then the position goes back to the next 12-byte entry.
 						lSavePos = oBR.BaseStream.Position;
-						oBR.BaseStream.Position = oField.lValueOffset;
-						biData = oBR.ReadBytes(iDataLen);
+						if (iDataLen <= 4)
+						{
+							biData = new byte[iDataLen];
+							Array.Copy(biBuffer12, 8, biData, 0, iDataLen);
+						}
+						else
+						{
+							// Clamps the read to the bytes left after the value offset, so a bad
+							// offset or count gives a shorter read.
+							lAvailable = oBR.BaseStream.Length - oField.lValueOffset;
+							if (iDataLen > lAvailable)
+								iDataLen = (int)Math.Max(0, lAvailable);
+
+							oBR.BaseStream.Position = oField.lValueOffset;
+							biData = oBR.ReadBytes(iDataLen);
+						}
 						try
 						{
 							// A tag that repeats within one IFD throws on Add and is skipped.
@@ -511,8 +519,8 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 				return oXMLDoc.FirstChild;
 			}
 			// Expects the Filename, Format and ImageInfoPages children. Assigning the private
-			// field leaves the file unread. On any failure the page collection is set to null, so
-			// later use of ImageInfoPages must check for null.
+			// field leaves the file unread. On any failure the page collection is reset to an
+			// empty collection.
 			set
 			{
 				try
@@ -530,7 +538,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 				{
 					mstrFilename = "";
 					mobjFormat = enImageFormat.IF_UNKNOWN;
-					mobjImageInfoPages = null;
+					mobjImageInfoPages = new ImageInfoPages();
 				}
 			}
 		}
