@@ -213,12 +213,12 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
                     this.mobjCompression = (enImageCompression)System.Convert.ToInt64(xmlElement.InnerText);
 
                     xmlElement = xmlNode.SelectSingleNode("XResolution");
-                    // Parsed as an integer, so a fractional resolution such as "72.5" or one with
-                    // a decimal comma fails and triggers the full reset.
-                    this.msXResolution = (float)System.Convert.ToInt64(xmlElement.InnerText);
+                    // Parsed with the current culture's float format, matching how the getter
+                    // writes it.
+                    this.msXResolution = System.Convert.ToSingle(xmlElement.InnerText);
 
                     xmlElement = xmlNode.SelectSingleNode("YResolution");
-                    this.msYResolution = (float)System.Convert.ToInt64(xmlElement.InnerText);
+                    this.msYResolution = System.Convert.ToSingle(xmlElement.InnerText);
 
                     xmlElement = xmlNode.SelectSingleNode("WidthInPixel");
                     this.mlWidthInPixel = System.Convert.ToInt64(xmlElement.InnerText);
