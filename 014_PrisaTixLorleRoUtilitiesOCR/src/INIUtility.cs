@@ -40,7 +40,7 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
                         if (strLineText.StartsWith("[") && strLineText.EndsWith("]") == true && strLineText.Length > 2)
                         {
                             // store the previous section first
-                            if (mcolSectionName.Count > 0)
+                            if (mcolSectionName.Count > mcolSection.Count)
                             {
                                 // Each section's table is stored when the next header starts,
                                 // keeping mcolSection in step with mcolSectionName by index.
