@@ -72,7 +72,7 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
                 // The default value of HKCR\<ProgID>\shell\<Action>\command is the command line,
                 // with "%1" standing for the file.
                 strCmd = RegUtility.ReadReg(Registry.ClassesRoot, strID + "\\shell\\" + Action + "\\command", "");
-                if (strCmd != null)
+                if (strCmd != null && strCmd.Length > 0)
                 {
                     if (strCmd.IndexOf("%1") < 0)
                     {
