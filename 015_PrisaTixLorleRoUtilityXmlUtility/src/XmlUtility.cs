@@ -94,9 +94,9 @@ namespace PrisaTix.LorleRo.Utility.XmlUtility
             {
                 string everyoneAccount = "Everyone";
                 System.Security.AccessControl.DirectorySecurity newDirectorySecurity = new System.Security.AccessControl.DirectorySecurity();
-                newDirectorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(everyoneAccount, System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.InheritanceFlags.ObjectInherit, System.Security.AccessControl.PropagationFlags.InheritOnly, System.Security.AccessControl.AccessControlType.Allow));
-                newDirectorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(everyoneAccount, System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.InheritanceFlags.None, System.Security.AccessControl.PropagationFlags.InheritOnly, System.Security.AccessControl.AccessControlType.Allow));
-                newDirectorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(everyoneAccount, System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.InheritanceFlags.ContainerInherit, System.Security.AccessControl.PropagationFlags.InheritOnly, System.Security.AccessControl.AccessControlType.Allow));
+                newDirectorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(everyoneAccount, System.Security.AccessControl.FileSystemRights.Modify, System.Security.AccessControl.InheritanceFlags.ObjectInherit, System.Security.AccessControl.PropagationFlags.InheritOnly, System.Security.AccessControl.AccessControlType.Allow));
+                newDirectorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(everyoneAccount, System.Security.AccessControl.FileSystemRights.Modify, System.Security.AccessControl.InheritanceFlags.None, System.Security.AccessControl.PropagationFlags.InheritOnly, System.Security.AccessControl.AccessControlType.Allow));
+                newDirectorySecurity.AddAccessRule(new System.Security.AccessControl.FileSystemAccessRule(everyoneAccount, System.Security.AccessControl.FileSystemRights.Modify, System.Security.AccessControl.InheritanceFlags.ContainerInherit, System.Security.AccessControl.PropagationFlags.InheritOnly, System.Security.AccessControl.AccessControlType.Allow));
                 System.IO.Directory.SetAccessControl(path, newDirectorySecurity);
             }
             catch
