@@ -248,6 +248,11 @@ namespace PrisaTix.GDTWControlProfileLib
             // Cancelling the rename keeps the old name, but the settings are still saved again.
             if (input.ShowDialog() == DialogResult.OK)
             {
+                if (input.TemplateName != oldName && twainSettingDAL.TwainSource.TwainSettingItem(input.TemplateName) != null)
+                {
+                    MessageBox.Show(UIXMlLib.UIReadIO.ReadValue("CORE_000664"));
+                    return;
+                }
                 templateName = input.TemplateName;
             }
             else
