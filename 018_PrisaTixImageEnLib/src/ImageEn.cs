@@ -446,7 +446,9 @@ namespace PrisaTix.ImageEnLib
                     using (Processor processor = new Processor(imagXpress1, image))
                     {
                         processor.ApplyGrayscaleTransform(0, 0);
-                        return processor.Image;
+                        ImageX result = processor.Image;
+                        processor.Image = null;
+                        return result;
                     }
                 }
 
@@ -871,6 +873,7 @@ namespace PrisaTix.ImageEnLib
                 if (process != null)
                 {
                     process.Dispose();
+                    process = null;
                 }
             }
         }
@@ -950,6 +953,7 @@ namespace PrisaTix.ImageEnLib
                 if (process != null)
                 {
                     process.Dispose();
+                    process = null;
                 }
             }
         }
