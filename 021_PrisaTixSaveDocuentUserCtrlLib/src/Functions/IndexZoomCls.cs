@@ -17,6 +17,7 @@ namespace PrisaTix.SaveDocuentUserCtrlLib.Functions
         public static void Process(XmlTypeDocument documentInfo)
         {
             List<string> tmpFileNames=new List<string>();
+            List<string> tmpReservedNames=new List<string>();
             try
             {
                 ZoomAreaMCFrm frm = new ZoomAreaMCFrm();
@@ -28,6 +29,7 @@ namespace PrisaTix.SaveDocuentUserCtrlLib.Functions
                 {
                     string tmpImagePath=tmpDocumentInfo.Pages[i].ImagePath;
                     string tmpFileName = Path.GetTempFileName();
+                    tmpReservedNames.Add(tmpFileName);
                     // Appending the page's file name keeps its extension on the copy and gives
                     // each page its own path.
                     string tmpFileterFile=tmpFileName+Path.GetFileName(tmpImagePath);
@@ -51,11 +53,16 @@ namespace PrisaTix.SaveDocuentUserCtrlLib.Functions
             }
             catch(Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Runs even after a failure, removing every copy made so far.
                 foreach (string str in tmpFileNames)
+                {
+                    File.Delete(str);
+                }
+                foreach (string str in tmpReservedNames)
                 {
                     File.Delete(str);
                 }
