@@ -385,7 +385,7 @@ namespace PrisaTix.SaveDocuentUserCtrlLib
             //显示控制页码
             documentManager.ShowCurrentDocument();
             // Exactly one of the two AMS index controls is visible. The refresh handlers below
-            // choose the control by Visible, while the menu operations choose it by IsSimpleAMS.
+            // and the menu operations choose the control by IsSimpleAMS.
             amsIndexCtrl.Visible = industryConfigDAL.IsSimpleAMS;
             amsIndexCtrl2.Visible = !industryConfigDAL.IsSimpleAMS;
         }
@@ -1149,27 +1149,27 @@ namespace PrisaTix.SaveDocuentUserCtrlLib
         }
 
         /// <summary>
-        /// This copies document info into whichever AMS index control is visible. StartRefresh does
+        /// This copies document info into whichever AMS index control Init made visible. StartRefresh does
         /// the reverse before the refresh begins.
         /// </summary>
         private void indexShow_RefreshFieldValueEvent()
         {
-            if (amsIndexCtrl.Visible)
+            if (industryConfigDAL.IsSimpleAMS)
             {
                 this.amsIndexCtrl.SynsDocInfoToUIEx();
             }
-            if (amsIndexCtrl2.Visible)
+            if (!industryConfigDAL.IsSimpleAMS)
             {
                 this.amsIndexCtrl2.SynsDocInfoToUIEx();
             }
         }
         private void indexShow_StartRefreshFieldValueEvent()
         {
-                if (amsIndexCtrl.Visible)
+                if (industryConfigDAL.IsSimpleAMS)
                 {
                     this.amsIndexCtrl.SynsUIToDocInfoEx();
                 }
-                if (amsIndexCtrl2.Visible)
+                if (!industryConfigDAL.IsSimpleAMS)
                 {
                     this.amsIndexCtrl2.SynsUIToDocInfoEx();
                 }
