@@ -41,8 +41,8 @@ namespace PrisaTix.ScanUISICtrlLib
                     this.docTypeRequest = new DocTypeRequest();
                 }
                 this.docTypeRequest.LoadRequestXml();
-                // If there are no fields, the list stays empty and fields is not assigned. okBtn
-                // and the selection handler need it to be assigned.
+                // If there are no fields, the list stays empty and fields is not assigned. The
+                // selection handler needs it to be assigned; okBtn checks for it.
                 if (
                     null == this.docTypeRequest.DMSDocType ||
                     null == this.docTypeRequest.DMSDocType.DefaultDocType ||
@@ -61,8 +61,11 @@ namespace PrisaTix.ScanUISICtrlLib
                         this.metaDataList.Items.Add(this.fieldInfo.FieldName);
                     }
                 }
-                // At least one field must pass the filter above; with an empty list, setting index
-                // 0 throws.
+                // With an empty list, setting index 0 throws, so nothing is selected then.
+                if (this.metaDataList.Items.Count <= 0)
+                {
+                    return;
+                }
                 this.metaDataList.SelectedIndex = 0;
                 // The list holds FieldName values, so the selected text finds the field by name.
                 this.fieldInfo = this.fields.Item(this.metaDataList.Text);
@@ -104,6 +107,10 @@ namespace PrisaTix.ScanUISICtrlLib
         {
             // Resolves the field from the current selection. The caller should read both
             // properties only after DialogResult.OK.
+            if (null == this.fields || this.metaDataList.SelectedIndex < 0)
+            {
+                return;
+            }
             this.fieldInfo = this.fields.Item(this.metaDataList.Text);
             this.BatchUpdateFieldName = this.fieldInfo.FieldName;
             this.BatchUpdateValue = this.metaDataValueTxt.Text;
