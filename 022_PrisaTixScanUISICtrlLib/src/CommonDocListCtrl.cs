@@ -38,7 +38,8 @@ namespace PrisaTix.ScanUISICtrlLib
                     return;
                 }
                 // Adding Count rows at once keeps grid row i paired with DocumentLst[i].
-                docListGrid.Rows.Add(documentManager.DocumentLst.Count);
+                if (documentManager.DocumentLst.Count > 0)
+                    docListGrid.Rows.Add(documentManager.DocumentLst.Count);
                 for (int i = 0; i < docListGrid.Rows.Count; i++)
                 {
                     XmlTypeDocument doc = documentManager.DocumentLst[i];
@@ -81,7 +82,8 @@ namespace PrisaTix.ScanUISICtrlLib
                 {
                     return;
                 }
-                docListGrid.Rows.Add(documentManager.DocumentLst.Count);
+                if (documentManager.DocumentLst.Count > 0)
+                    docListGrid.Rows.Add(documentManager.DocumentLst.Count);
                 for (int i = 0; i < docListGrid.Rows.Count; i++)
                 {
                     XmlTypeDocument doc = documentManager.DocumentLst[i];
