@@ -64,7 +64,10 @@ namespace PrisaTix.ScanUISICtrlLib
 
                 // Adds all empty rows in one call. The loop then runs over the grid's row count,
                 // which equals the record count because AllowUserToAddRows is false.
-                docListGrid.Rows.Add(documentManager.DocumentLst.Count);
+                if (documentManager.DocumentLst.Count > 0)
+                {
+                    docListGrid.Rows.Add(documentManager.DocumentLst.Count);
+                }
                 for (Int32 i = 0; i < docListGrid.Rows.Count; i++)
                 {
                     XmlTypeDocument doc = documentManager.DocumentLst[i];
@@ -181,7 +184,10 @@ namespace PrisaTix.ScanUISICtrlLib
             // Fills in missing fields before the row's archive number and review state are
             // refreshed from the record.
             GetDocumentInfo(doc);
-            docListGrid.Rows[rowIndex].Cells[DocNo.Name].Value = doc.Fields.Item("档号").Content;
+            if (doc.Fields.Item("档号") != null)
+            {
+                docListGrid.Rows[rowIndex].Cells[DocNo.Name].Value = doc.Fields.Item("档号").Content;
+            }
             docListGrid.Rows[rowIndex].Cells[IsAudit.Name].Value = doc.IsAudit;
 
             // The index must be set before ShowCurrentDocument, which shows the record at that
