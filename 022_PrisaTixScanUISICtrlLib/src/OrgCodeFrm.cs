@@ -124,6 +124,8 @@ namespace PrisaTix.ScanUISICtrlLib
                     {
                         // Options past the current count are added with key i + i. For example,
                         // row 3 becomes key 6.
+                        for (int j = field_Code.OptionValues.Count; j < i; j++)
+                            field_Code.OptionValues.Add(j + j, string.Empty);
                         field_Code.OptionValues.Add(i + i, this.orgProblemCodeGrd.Rows[i].Cells[0].Value);
                     }
 
