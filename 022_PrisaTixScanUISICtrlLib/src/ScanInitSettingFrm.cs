@@ -883,7 +883,7 @@ namespace PrisaTix.ScanUISICtrlLib
             List<FileFormatEnum> list = new List<FileFormatEnum>();
             // If no format is ticked, JPEG is forced on so the saved list is never empty. The box
             // itself is ticked too, so the user sees it if the dialog stays open.
-            if (!jpegChkBox.Checked && !tiffChkBox.Checked && !mutltiTiffChkBox.Checked && !pdfChk.Checked && !searchablePDFchk.Checked && !pdfAChk.Checked)
+            if (!jpegChkBox.Checked && !tiffChkBox.Checked && !bmpTiffChk.Checked && !mutltiTiffChkBox.Checked && !pdfChk.Checked && !searchablePDFchk.Checked && !pdfAChk.Checked)
             {
                 jpegChkBox.Checked = true;
             }
