@@ -85,6 +85,7 @@ namespace PrisaTix.ScanUISICtrlLib
                 industryConfigDAL.WriteIsSimpleAMS("0");
                 docTypeRequest.DMSDocType.Item("DFB577FF-38B1-448E-9DAF-C263E71D290D").IsDefault = true;
             }
+            docTypeRequest.DMSDocType.OutPutToXml(docTypeRequest.DocTypeRequestXml);
             this.DialogResult = DialogResult.OK;
         }
     }
