@@ -16,6 +16,7 @@ namespace PrisaTix.SystemScanUserCtrlLib.Functions
         public static void Process(XmlTypeDocument documentInfo)
         {
             var fileList = new List<string>();
+            var tempNameList = new List<string>();
             try
             {
                 //生成临时文件
@@ -28,6 +29,7 @@ namespace PrisaTix.SystemScanUserCtrlLib.Functions
                 {
                     var fileName = clonedDoc.Pages[idx].ImagePath;
                     var fileName1 = Path.GetTempFileName();
+                    tempNameList.Add(fileName1);
                     // Appending the original file name to the unique temp name keeps each copy
                     // distinct and keeps the original extension.
                     var fileName2 = fileName1 + Path.GetFileName(fileName);
@@ -48,15 +50,20 @@ namespace PrisaTix.SystemScanUserCtrlLib.Functions
                     documentInfo.OutPutToXml(CommonPath.GetDocumentInfoPath(documentInfo.DocLocation));
                 }
             }
-            catch 
+            catch (System.Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
                 // Every copied image is removed whether the dialog was confirmed, cancelled or an
                 // exception was thrown.
                 foreach (var file in fileList)
+                {
+                    File.Delete(file);
+                }
+
+                foreach (var file in tempNameList)
                 {
                     File.Delete(file);
                 }
