@@ -1504,7 +1504,10 @@ namespace PrisaTix.SystemScanUserCtrlLib
                         SaveUIMode();
                         if (industryConfigDAL.CloseAfterSave)
                         {
-                            SaveCloseEvent(GetOutputFileList());
+                            if (SaveCloseEvent != null)
+                            {
+                                SaveCloseEvent(GetOutputFileList());
+                            }
                         }
                         else
                         {
@@ -1750,7 +1753,10 @@ namespace PrisaTix.SystemScanUserCtrlLib
                         SaveUIMode();
                         if (industryConfigDAL.CloseAfterSave)
                         {
-                            SaveCloseEvent(GetOutputFileList());
+                            if (SaveCloseEvent != null)
+                            {
+                                SaveCloseEvent(GetOutputFileList());
+                            }
                         }
                         else
                         {
@@ -2172,7 +2178,7 @@ namespace PrisaTix.SystemScanUserCtrlLib
                                         industryConfigDAL.GetScanImageFormat());
                                     break;
                                 case ScanModeReScan:
-                                    if (imageViewer.GetSelectPageNos().Count <= 0)
+                                    if (imageViewer.GetSelectPageNos().Count <= insertReScanCount)
                                     {
                                         break;
                                     }
