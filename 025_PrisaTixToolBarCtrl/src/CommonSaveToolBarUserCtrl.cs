@@ -55,7 +55,7 @@ namespace PrisaTix.ToolBarCtrl
             this.industryConfigDAL = industryConfigDAL;
             if (industryConfigDAL == null)
             {
-                industryConfigDAL = new IndustryConfigDAL();
+                industryConfigDAL = this.industryConfigDAL = new IndustryConfigDAL();
             }
             // The stored settings are read before any control is filled, so the label and boxes
             // show what was saved. The label shows SavePath, not CurrentSavePath.
