@@ -42,7 +42,7 @@ namespace PrisaTix.ToolBarCtrl
             this.industryConfigDAL = industryConfigDAL;
             if(industryConfigDAL==null)
             {
-                industryConfigDAL = new IndustryConfigDAL();
+                industryConfigDAL = this.industryConfigDAL = new IndustryConfigDAL();
             }
             industryConfigDAL.ReadConfig();
             this.savePathTxt.Text = industryConfigDAL.SavePath;
