@@ -26,7 +26,7 @@ namespace PrisaTix.ToolBarCtrl
         private bool IsSubtractScanParamPanlSize;
         public void Init(IndustryConfigDAL industryConfigDAL)
         {
-            this.scanParamPanl.Left = this.scanImportGroup.Left;
+            this.scanParamPanl.Left = 0;
             // A null argument gets a fresh config that is read just like a supplied one.
             if (industryConfigDAL == null) { industryConfigDAL = new IndustryConfigDAL(); }
             // The field must be set before the lists are filled. Setting SelectedIndex below
