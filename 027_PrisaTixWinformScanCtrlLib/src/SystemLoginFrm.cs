@@ -200,7 +200,8 @@ namespace PrisaTix.WinformScanCtrlLib
 			if( industryConfigDAL.IsLocalSearchLorleRo && industryConfigDAL.LoginByURL )
 			{
 				industryConfigDAL.WriteUserName(industryConfigDAL.DefUserName);
-				industryConfigDAL.WriteLoginToken(industryConfigDAL.DefPassword);
+				if (!industryConfigDAL.IsSynsDocType)
+					industryConfigDAL.WriteLoginToken(industryConfigDAL.DefPassword);
 				docTypeRequest.LoadRequestXml();
 				documentManager.UpdateDocTypeToConfig(docTypeRequest.DMSDocType.ItemByIndex(docTypeRequest.CurrentDocTypeIndex));
 				return true;
