@@ -61,8 +61,11 @@ namespace PrisaTix.WinformScanCtrlLib
 					System.IO.File.Copy(outFileListArr[1],xmlFilePath,true);
 				}
 			}
-			catch
-			{}
+			catch (Exception ex)
+			{
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			Close();
 		
 		}
