@@ -161,7 +161,7 @@ namespace PrisaTix.XmlDocTypeExternal.DocTypeExternal
 		}
 		/// <summary>
 		/// Returns the first setting marked default. If none is marked, the first setting is marked
-		/// default but null is still returned, so a second call returns it.
+		/// default and returned.
 		/// </summary>
 		public DocTypeSetting DefaultTemplate()
 		{
@@ -176,6 +176,7 @@ namespace PrisaTix.XmlDocTypeExternal.DocTypeExternal
 			{
 				objReturn = (DocTypeSetting)mcolDocTypeSetting[0];
 				objReturn.IsDefault = true;
+				return objReturn;
 			}
 			return null;
 		}
