@@ -88,8 +88,8 @@ namespace ImageProcess
 		{
 			if (src != null)
 			{
-				// The copy leaves out image size, ImageEnProfile, the MulTiff flag and the
-				// text-OCR flag, so those fall back to defaults in the copy.
+				// The copy takes every field of the source, including image size, ImageEnProfile,
+				// the MulTiff flag and the text-OCR flag.
 				localSourceInfo = src.localSourceInfo;
 				localInputFile = src.localInputFile;
 				localOutputFile = src.localOutputFile;
@@ -101,6 +101,11 @@ namespace ImageProcess
                 localOutputText = src.localOutputText;
                 localNeedOCRText = src.localNeedOCRText;
 				localOutputAsText = src.localOutputAsText;
+				localOutputAsMulTiff = src.localOutputAsMulTiff;
+				localTextOCR = src.localTextOCR;
+				imageWidth = src.imageWidth;
+				imageHeight = src.imageHeight;
+				imageEnProfile = src.imageEnProfile;
 			}
 			else
 			{
