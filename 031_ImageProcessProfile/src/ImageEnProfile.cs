@@ -44,7 +44,7 @@ namespace ImageProcessProfile
         private double pageWidthA3; //A3纸对应数值
         private double pageHeightA3; //A3纸对应数值
         /// <summary>
-        /// ReadParam loads this from "IsNoResetSize", but SaveParam never writes that key.
+        /// ReadParam loads this from "IsNoResetSize", and SaveParam writes that key.
         /// </summary>
         private bool isNoResetSize; //是否设置不变换纸张大小
         /// <summary>
@@ -830,15 +830,11 @@ namespace ImageProcessProfile
             {
                 RegUtilityAdapter.WriteReg("IsReSizeByResoResolution", isReSizeByResoResolution ? "1" : "0");
                 RegUtilityAdapter.WriteReg("IsSetA4", isSetA4 ? "1" : "0");
-                // The key is spelled with a lower-case "i" here, while ReadParam reads "IsSetA3".
-                // The two match only if the store compares key names without regard to case.
-                RegUtilityAdapter.WriteReg("isSetA3", isSetA3 ? "1" : "0");
+                RegUtilityAdapter.WriteReg("IsSetA3", isSetA3 ? "1" : "0");
                 RegUtilityAdapter.WriteReg("IsSetA4Ver", isSetA4Ver ? "1" : "0");
-                // The key is spelled with a lower-case "i" here, while ReadParam reads
-                // "IsSetA3Ver". The two match only if the store compares key names without regard
-                // to case.
-                RegUtilityAdapter.WriteReg("isSetA3Ver", isSetA3Ver ? "1" : "0");
+                RegUtilityAdapter.WriteReg("IsSetA3Ver", isSetA3Ver ? "1" : "0");
                 RegUtilityAdapter.WriteReg("IsSetCustomSize", isSetCustomSize ? "1" : "0");
+                RegUtilityAdapter.WriteReg("IsNoResetSize", isNoResetSize ? "1" : "0");
 
                 // double.ToString uses the current culture, and ReadParam parses with that same
                 // culture.
