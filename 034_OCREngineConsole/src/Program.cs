@@ -349,9 +349,8 @@ namespace OCREngineConsole
 
             objLanguages.Add(PrisaTix.LorleRo.OCREngine.enOCRLanguage.Default);
 
-            // A missing registry value makes strLanguages null, and this Split then throws.
-            // Because this runs before the mode switch, the whole run then reports an Error.
-            arrayOCRLang = strLanguages.Split(split);
+            // A missing registry value is treated as empty, so only Default is accepted.
+            arrayOCRLang = (strLanguages ?? string.Empty).Split(split);
 
             foreach (string strOCRLanguage in arrayOCRLang)
             {
