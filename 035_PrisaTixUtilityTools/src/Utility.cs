@@ -95,11 +95,11 @@ namespace PrisaTix.UtilityTools
                     {
                         if (!force)
                         {
-                            if (Directory.GetFiles(parent).Length == 0)
+                            if (isEmptyDirectoryEx(parent))
                             {
                                 //取得上层目录
                                 string strTemp = System.IO.Directory.GetParent(parent).FullName;
-                                Directory.Delete(path, true);
+                                Directory.Delete(parent, true);
                                 cur_dir++;
                                 parent = strTemp;
                             }
@@ -112,7 +112,7 @@ namespace PrisaTix.UtilityTools
                         {
                             //取得上层目录
                             string strTemp = System.IO.Directory.GetParent(parent).FullName;
-                            Directory.Delete(path, true);
+                            Directory.Delete(parent, true);
                             cur_dir++;
                             parent = strTemp;
                         }
@@ -215,6 +215,8 @@ namespace PrisaTix.UtilityTools
                 }
                 else
                 {
+                    if (!Directory.Exists(strTemp))
+                        Directory.CreateDirectory(strTemp);
                     for (int i = 1; i < strNodes.Length; i++)
                     {
                         strTemp = strTemp + @"\" + strNodes[i];
@@ -363,11 +365,14 @@ namespace PrisaTix.UtilityTools
                     return false;
                 }
                 FileInfo files = new FileInfo(sourceFile);
-                if (File.Exists(destFile))
+                using (FileStream srcCheck = files.Open(FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
-                    File.Delete(destFile);
+                    if (File.Exists(destFile))
+                    {
+                        File.Delete(destFile);
+                    }
+                    files.CopyTo(destFile, true);
                 }
-                files.CopyTo(destFile, true);
                 return true;
             }
             catch (Exception ex)
