@@ -51,6 +51,13 @@ namespace PrisaTix.Tests.Menus
             reread.ReadConfig();
             Assert.Equal(new List<FileFormatEnum> { FileFormatEnum.JPEG }, reread.SaveFormatList);
             Assert.True(Find<CheckBox>(scanInitSettingFrm, "jpegChkBox").Checked);
+
+            // BMP alone is a format ticked: no JPEG is added to it.
+            Find<CheckBox>(scanInitSettingFrm, "jpegChkBox").Checked = false;
+            Find<CheckBox>(scanInitSettingFrm, "bmpTiffChk").Checked = true;
+            Find<Button>(scanInitSettingFrm, "okBtn").PerformClick();
+            reread.ReadConfig();
+            Assert.Equal(new List<FileFormatEnum> { FileFormatEnum.BmpTiff }, reread.SaveFormatList);
         }
 
         [Fact]

@@ -5,7 +5,9 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using GDTWControlLib;
+using PrisaTix.GDTWControlProfileLib;
 using GdPicture9;
 using PrisaTix.Documentlib;
 using PrisaTix.ExternalIndustryLib;
@@ -320,6 +322,63 @@ namespace PrisaTix.Tests.Scan
             {
                 Directory.Delete(twainSettingDAL.ConfigFilePath, true);
             }
+        }
+
+        /// <summary>
+        /// Scan > Template settings: a template renamed to the name of another template of the
+        /// scanner is refused, and both keep their files.
+        /// </summary>
+        [Fact]
+        public void TemplateForm_RefusesRenamingATemplateToAnotherTemplatesName()
+        {
+            string configFilePath = new TwainSettingDAL().ConfigFilePath;
+            string[] names = null;
+            bool refused = false;
+            try
+            {
+                using (Workstation.WebScanFrmTests.WhenOpen(f => f is ScanProfileFrm, profileForm =>
+                {
+                    NameTemplate(() => Find<Button>(profileForm, "addBtn").PerformClick(), "Draft");
+                    NameTemplate(() => Find<Button>(profileForm, "addBtn").PerformClick(), "Fine");
+                    Workstation.WebScanFrmTests.WhenOpen(f => f.GetType().Name == "MessageBoxForm", messageBox =>
+                    {
+                        refused = true;
+                        messageBox.Close();
+                    });
+                    NameTemplate(() => Find<Button>(profileForm, "btnUpdate").PerformClick(), "Draft");
+                    names = Find<ListBox>(profileForm, "profileList").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                    profileForm.Close();
+                }))
+                {
+                    twControl.TwainProfileSet();
+                }
+
+                Assert.True(refused);
+                Assert.Equal(new[] { "Draft", "Fine" }, names);
+                string sourceFolder = Directory.GetDirectories(configFilePath).Single();
+                Assert.True(File.Exists(Path.Combine(sourceFolder, "Fine.CDD")));
+            }
+            finally
+            {
+                Directory.Delete(configFilePath, true);
+            }
+        }
+
+        /// <summary>Confirms the scanner's setup dialog and names the template when asked.</summary>
+        private static void NameTemplate(Action command, string name)
+        {
+            Workstation.WebScanFrmTests.WhenOpen(f => f.GetType() == typeof(Form), setup => setup.AcceptButton.PerformClick());
+            Workstation.WebScanFrmTests.WhenOpen(f => f is InputTemplateInfo, input =>
+            {
+                Find<TextBox>(input, "templateNameTxt").Text = name;
+                Find<Button>(input, "okBtn").PerformClick();
+            });
+            command();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().Single();
         }
     }
 }

@@ -305,6 +305,30 @@ namespace PrisaTix.Tests.Workstation
         }
 
         /// <summary>
+        /// At start the program signs in silently with the stored account; with the doc types
+        /// taken from the server the token it gets is kept, not the stored password.
+        /// </summary>
+        [Fact]
+        public void SilentSignIn_KeepsTheTokenTheServerGave()
+        {
+            IndustryConfigDAL industryConfigDAL = new IndustryConfigDAL(ini);
+            industryConfigDAL.WriteLoginByURL("1");
+            industryConfigDAL.WriteIsLocalSearchLorleRo(true);
+            industryConfigDAL.WriteIsSynsDocType(true);
+            industryConfigDAL.WriteDefUserName("admin");
+            industryConfigDAL.WriteDefPassword("admin");
+
+            using (SystemLoginFrm loginFrm = new SystemLoginFrm())
+            {
+                Assert.True(loginFrm.SystemLogin());
+            }
+
+            industryConfigDAL.ReadConfig();
+            Assert.Equal("admin", industryConfigDAL.UserName);
+            Assert.Equal(32, industryConfigDAL.LoginToken.Length);
+        }
+
+        /// <summary>
         /// A host page embeds the scanning control into a window of its own by handle.
         /// </summary>
         [Fact]
