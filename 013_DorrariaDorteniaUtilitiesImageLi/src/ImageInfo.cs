@@ -134,7 +134,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 		private void fReadJPEG(string strJPG)
 		{
 			System.Drawing.Image	oImage;
-			FrameDimension		oResolution;
+			FrameDimension		oFrameDimension;
 			ImageInfoPage		oImageInfoPage;
 
 			try
@@ -142,7 +142,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 				oImage = System.Drawing.Image.FromFile(strJPG);
 
 				// Only the first frame dimension is read; multi-frame files still yield one page.
-				oResolution = new FrameDimension(oImage.FrameDimensionsList[0]);
+				oFrameDimension = new FrameDimension(oImage.FrameDimensionsList[0]);
 
 				oImageInfoPage = new ImageInfoPage();
 				try
@@ -203,7 +203,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 			int				iPhotoInterp = 0;
 			byte[]			biBuffer = new byte[8];
 			int				iDataLen = 0;
-			long			lTotalPages = 0;
+			long			lEntryIndex = 0;
 			BinaryReader	oBR;
 			ImageInfoPage	oImageInfoPage;
 			byte[]			biData;
@@ -264,12 +264,12 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 					lCount = fByteArrayToInt(ref biBuffer2, 0);
 
 					iIfdAddr += 2;
-					for (lTotalPages = 0; lTotalPages <= (lCount - 1); lTotalPages++)
+					for (lEntryIndex = 0; lEntryIndex <= (lCount - 1); lEntryIndex++)
 					{
 						biBuffer12 = oBR.ReadBytes(TIFF_FIELD_LENGTH);
 
-						oField.iTag = (int)fByteArrayToInt(ref biBuffer12, 0);
-						oField.iFieldType = (int)fByteArrayToInt(ref biBuffer12, 2);
+						oField.iTag = fByteArrayToInt(ref biBuffer12, 0);
+						oField.iFieldType = fByteArrayToInt(ref biBuffer12, 2);
 						oField.lCount = fByteArrayToLong(ref biBuffer12, 4);
 						oField.lValueOffset = fByteArrayToLong(ref biBuffer12, 8);
 						// iDataLen is not reset between entries; a field type outside 1-5 keeps
@@ -343,7 +343,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 									// Returns to the next entry: iIfdAddr still points at the
 									// current one-based entry, so plus 12 minus 1 is the next
 									// entry's stream position.
-									oBR.BaseStream.Position = iIfdAddr + 12 - 1;
+									oBR.BaseStream.Position = iIfdAddr + TIFF_FIELD_LENGTH - 1;
 								}
 								else 
 								{
@@ -424,7 +424,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 								biBuffer = oBR.ReadBytes(8);
 								oImageInfoPage.XResolution = (float)fByteArrayToDouble(ref biBuffer, 0);
 
-								oBR.BaseStream.Position = iIfdAddr + 12 - 1;
+								oBR.BaseStream.Position = iIfdAddr + TIFF_FIELD_LENGTH - 1;
 								break;
 							case enImagePropertyTag.IPT_YResolution :
 								lSavePos = oField.lValueOffset;
@@ -432,7 +432,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 								biBuffer = oBR.ReadBytes(8);
 								oImageInfoPage.YResolution = (float)fByteArrayToDouble(ref biBuffer, 0);
 
-								oBR.BaseStream.Position = iIfdAddr + 12 - 1;
+								oBR.BaseStream.Position = iIfdAddr + TIFF_FIELD_LENGTH - 1;
 								break;
 							// Centimetre units are divided by 2.54, e.g. 118 per cm gives about
 							// 46.5. This relies on the resolution tags coming before the unit tag.
@@ -452,7 +452,7 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
 								break;
 						}
 
-						iIfdAddr += 12;
+						iIfdAddr += TIFF_FIELD_LENGTH;
 					}
 
 					// A missing or zero resolution defaults to 100.

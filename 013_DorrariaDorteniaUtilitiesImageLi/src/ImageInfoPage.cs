@@ -130,7 +130,6 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
                 System.Xml.XmlNode xmlChild;
                 System.Xml.XmlNode xmlChildItem;
                 System.Xml.XmlNode xmlItem;
-                enImagePropertyTag objImagePropertyTag;
                 byte[] bytBuffer;
 
                 xmlNode = objXml.CreateElement("ImageInfoPage");
@@ -168,9 +167,8 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
                 {
                     xmlChild = objXml.CreateElement("PropertyTag");
 
-                    objImagePropertyTag = key;
                     xmlChildItem = objXml.CreateElement("ID");
-                    xmlChildItem.InnerText = ((int)objImagePropertyTag).ToString();
+                    xmlChildItem.InnerText = ((int)key).ToString();
                     xmlChild.AppendChild(xmlChildItem);
 
                     xmlChildItem = objXml.CreateElement("Length");

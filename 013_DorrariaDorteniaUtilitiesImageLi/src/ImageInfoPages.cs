@@ -153,12 +153,10 @@ namespace Dorraria.Dortenia.Utilities.ImageLibrary
                     // Pages are appended to those already present; loading twice duplicates them.
                     foreach (XmlNode aXMLNode in xmlNode.SelectNodes("ImageInfoPage"))
                     {
-                        XmlNode objElement;
                         ImageInfoPage objImageInfoPage;
 
-                        objElement = aXMLNode;
                         objImageInfoPage = new ImageInfoPage();
-                        objImageInfoPage.XML = objElement;
+                        objImageInfoPage.XML = aXMLNode;
                         this.mcolImageInfoPage.Add(objImageInfoPage);
                     }
                 }
