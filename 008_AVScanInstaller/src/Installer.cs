@@ -233,12 +233,12 @@ namespace AVScanInstaller
             // ngen.exe is appended directly. Any quotes inside Args are stripped and the whole
             // value is wrapped in one pair of quotes, so it reaches ngen as a single argument. A
             // null Args becomes an empty quoted argument.
-            ProcessStartInfo firstProcessInstallATLPkes = new System.Diagnostics.ProcessStartInfo(value.ToString() + "ngen.exe", "\"" + (args == null ? "" : args.Replace("\"", "")) + "\"");
-            firstProcessInstallATLPkes.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+            ProcessStartInfo ngenStartInfo = new System.Diagnostics.ProcessStartInfo(value.ToString() + "ngen.exe", "\"" + (args == null ? "" : args.Replace("\"", "")) + "\"");
+            ngenStartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             try
             {
-                Process firstProcessInstallATLPkeExe = System.Diagnostics.Process.Start(firstProcessInstallATLPkes);
-                firstProcessInstallATLPkeExe.WaitForExit();
+                Process ngenProcess = System.Diagnostics.Process.Start(ngenStartInfo);
+                ngenProcess.WaitForExit();
             }
             catch (Exception ex)
             {
@@ -501,7 +501,7 @@ namespace AVScanInstaller
             DirectoryInfo strMyFolder = strAppFolder.Parent.Parent;
             DirectoryInfo strAppTmpFolder = null;
 
-            bool isRemovedUserSettingXML = false;
+            bool isUserSettingChanged = false;
             bool blIsfind = false;
             strUserSettingPath = "Dorraria Ltd\\AVScan\\4.2.0.0";
             ShowMessage("clearOldLanguage7");
@@ -512,7 +512,7 @@ namespace AVScanInstaller
                 strAppTmpFolder = new DirectoryInfo(subMyFiler.FullName + "\\Application Data\\" + strUserSettingPath);
                 if (File.Exists(strAppTmpFolder.FullName + "\\AVScanUserSetting.xml"))
                 {
-                    isRemovedUserSettingXML = false;
+                    isUserSettingChanged = false;
                     myXMLDocument = new XmlDocument();
                     myXMLDocument.XmlResolver = null;
 
@@ -558,7 +558,7 @@ namespace AVScanInstaller
                                         if (revIndex < myArratmpPfileName.Count)
                                         {
                                             ScanningProfilesNode.InnerText = (string)myArratmpPfileName[revIndex];
-                                            isRemovedUserSettingXML = true;
+                                            isUserSettingChanged = true;
                                             blIsfind = true;
                                             revIndex++;
                                             break;
@@ -573,7 +573,7 @@ namespace AVScanInstaller
                     ShowMessage("clearOldLanguage7");
                     // The file is rewritten only when at least one profile name changed, and it is
                     // saved as UTF-8.
-                    if (isRemovedUserSettingXML)
+                    if (isUserSettingChanged)
                     {
                         XmlTextWriter xmlWriter = new XmlTextWriter(strAppTmpFolder.FullName + "\\AVScanUserSetting.xml", System.Text.Encoding.UTF8);
                         myXMLDocument.WriteTo(xmlWriter);
@@ -709,15 +709,15 @@ namespace AVScanInstaller
             {
                 if (File.Exists(strInstallationFolder))
                 {
-                    ProcessStartInfo firstProcessInstallDJV = new System.Diagnostics.ProcessStartInfo(strInstallationFolder);
-                    Process firstProcessIstallDJVExe = new System.Diagnostics.Process();
-                    firstProcessIstallDJVExe.StartInfo = firstProcessInstallDJV;
+                    ProcessStartInfo dongleDriverStartInfo = new System.Diagnostics.ProcessStartInfo(strInstallationFolder);
+                    Process dongleDriverProcess = new System.Diagnostics.Process();
+                    dongleDriverProcess.StartInfo = dongleDriverStartInfo;
 
                     OperatingSystem os = Environment.OSVersion;
                     if (os.Version.Major < 6)
                     {
-                        firstProcessIstallDJVExe.Start();
-                        firstProcessIstallDJVExe.WaitForExit();
+                        dongleDriverProcess.Start();
+                        dongleDriverProcess.WaitForExit();
                     }
                 }
             }
@@ -946,18 +946,18 @@ namespace AVScanInstaller
                 blFileNewer = false;
                 if (Directory.Exists(strInstallationFolder) && Directory.Exists(dotNetUrlFolder220) && File.Exists(strInstallUrl))
                 {
-                    FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                    FileInfo strInstallFile = new FileInfo(strInstallUrl);
                     if (File.Exists(strDotNetUrl))
                     {
-                        FileInfo strInstallFile = new FileInfo(strDotNetUrl);
-                        if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                        FileInfo strDotNetFile = new FileInfo(strDotNetUrl);
+                        if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                         {
                             // The backup name carries only the month and day. Example:
                             // "av220.dll.bak.3_7". If a backup with the same name exists, the old
                             // file is not moved and is simply overwritten by the copy.
                             bakFileName = strDotNetUrl + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                             if (!File.Exists(bakFileName))
-                                strInstallFile.MoveTo(bakFileName);
+                                strDotNetFile.MoveTo(bakFileName);
 
                         }
                         else
@@ -978,15 +978,15 @@ namespace AVScanInstaller
                 // the av220.dll source, not av220c2.dll.
                 if (Directory.Exists(strInstallationFolder) && Directory.Exists(dotNetUrlFolder220C2) && File.Exists(strInstallUrl))
                 {
-                    FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                    FileInfo strInstallFile = new FileInfo(strInstallUrl);
                     if (File.Exists(strDotNetUrlToolBar))
                     {
-                        FileInfo strInstallFile = new FileInfo(strDotNetUrlToolBar);
-                        if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                        FileInfo strDotNetFile = new FileInfo(strDotNetUrlToolBar);
+                        if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                         {
                             bakFileName = strDotNetUrlToolBar + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                             if (!File.Exists(bakFileName))
-                                strInstallFile.MoveTo(bakFileName);
+                                strDotNetFile.MoveTo(bakFileName);
                         }
                         else
                             blFileNewer = true;
@@ -1005,15 +1005,15 @@ namespace AVScanInstaller
                 //AV3300
                 if (Directory.Exists(strInstallationFolder) && Directory.Exists(dotNetUrlFolder3300) && File.Exists(strInstallUrl))
                 {
-                    FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                    FileInfo strInstallFile = new FileInfo(strInstallUrl);
                     if (File.Exists(strDotNetUrlScannerAPA))
                     {
-                        FileInfo strInstallFile = new FileInfo(strDotNetUrlScannerAPA);
-                        if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                        FileInfo strDotNetFile = new FileInfo(strDotNetUrlScannerAPA);
+                        if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                         {
                             bakFileName = strDotNetUrlScannerAPA + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                             if (!File.Exists(bakFileName))
-                                strInstallFile.MoveTo(bakFileName);
+                                strDotNetFile.MoveTo(bakFileName);
                         }
                         else
                             blFileNewer = true;
@@ -1032,15 +1032,15 @@ namespace AVScanInstaller
                 //AV122
                 if (Directory.Exists(strInstallationFolder) && Directory.Exists(dotNetUrlFolder122) && File.Exists(strInstallUrl))
                 {
-                    FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                    FileInfo strInstallFile = new FileInfo(strInstallUrl);
                     if (File.Exists(strInstallUrlScannerAPA))
                     {
-                        FileInfo strInstallFile = new FileInfo(strInstallUrlScannerAPA);
-                        if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                        FileInfo strDotNetFile = new FileInfo(strInstallUrlScannerAPA);
+                        if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                         {
                             bakFileName = strInstallUrlScannerAPA + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                             if (!File.Exists(bakFileName))
-                                strInstallFile.MoveTo(bakFileName);
+                                strDotNetFile.MoveTo(bakFileName);
                         }
                         else
                             blFileNewer = true;
@@ -1074,15 +1074,15 @@ namespace AVScanInstaller
                 blFileNewer = false;
                 if (Directory.Exists(strInstallationFolder) && Directory.Exists(dotNetUrlFolder3850) && File.Exists(strInstallUrl))
                 {
-                    FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                    FileInfo strInstallFile = new FileInfo(strInstallUrl);
                     if (File.Exists(strDotNetUrl))
                     {
-                        FileInfo strInstallFile = new FileInfo(strDotNetUrl);
-                        if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                        FileInfo strDotNetFile = new FileInfo(strDotNetUrl);
+                        if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                         {
                             bakFileName = strDotNetUrl + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                             if (!File.Exists(bakFileName))
-                                strInstallFile.MoveTo(bakFileName);
+                                strDotNetFile.MoveTo(bakFileName);
                         }
                         else
                             blFileNewer = true;
@@ -1124,16 +1124,16 @@ namespace AVScanInstaller
                 blFileNewer = false;
                 if (Directory.Exists(strInstallationFolder) && Directory.Exists(dotNetUrlFolderScannerAPA) && File.Exists(strInstallUrl))
                 {
-                    FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                    FileInfo strInstallFile = new FileInfo(strInstallUrl);
                     blFileNewer = false;
                     if (File.Exists(strDotNetUrlAvaspi))
                     {
-                        FileInfo strInstallFile = new FileInfo(strDotNetUrlAvaspi);
-                        if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                        FileInfo strDotNetFile = new FileInfo(strDotNetUrlAvaspi);
+                        if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                         {
                             bakFileName = strDotNetUrlAvaspi + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                             if (!File.Exists(bakFileName))
-                                strInstallFile.MoveTo(bakFileName);
+                                strDotNetFile.MoveTo(bakFileName);
                         }
                         else
                             blFileNewer = true;
@@ -1160,15 +1160,15 @@ namespace AVScanInstaller
                     // which was not checked for existence in the condition above. If it is
                     // missing, its FileInfo time reads as a default value and File.Copy throws,
                     // and the catch below ends the whole method.
-                    strDotNetFile = new FileInfo(strInstallUrl);
+                    strInstallFile = new FileInfo(strInstallUrl);
                     if (File.Exists(strDotNetUrlCanonUI))
                     {
-                        FileInfo strInstallFile = new FileInfo(strDotNetUrlCanonUI);
-                        if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                        FileInfo strDotNetFile = new FileInfo(strDotNetUrlCanonUI);
+                        if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                         {
                             bakFileName = strDotNetUrlCanonUI + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                             if (!File.Exists(bakFileName))
-                                strInstallFile.MoveTo(bakFileName);
+                                strDotNetFile.MoveTo(bakFileName);
                         }
                         else
                             blFileNewer = true;
@@ -1199,16 +1199,16 @@ namespace AVScanInstaller
                 {
                     if (Directory.Exists(dotNetUrlFolder8300) && File.Exists(strInstallUrl))
                     {
-                        FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                        FileInfo strInstallFile = new FileInfo(strInstallUrl);
                         blFileNewer = false;
                         if (File.Exists(strDotNetUrl))
                         {
-                            FileInfo strInstallFile = new FileInfo(strDotNetUrl);
-                            if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                            FileInfo strDotNetFile = new FileInfo(strDotNetUrl);
+                            if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                             {
                                 bakFileName = strDotNetUrl + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                                 if (!File.Exists(bakFileName))
-                                    strInstallFile.MoveTo(bakFileName);
+                                    strDotNetFile.MoveTo(bakFileName);
                             }
                             else
                                 blFileNewer = true;
@@ -1227,15 +1227,15 @@ namespace AVScanInstaller
                     // copy.
                     if (Directory.Exists(dotNetUrlFolder8300Plus) && File.Exists(strInstallUrl))
                     {
-                        FileInfo strDotNetFile = new FileInfo(strInstallUrl);
+                        FileInfo strInstallFile = new FileInfo(strInstallUrl);
                         if (File.Exists(strDotNetUrlScannerAPA))
                         {
-                            FileInfo strInstallFile = new FileInfo(strDotNetUrlScannerAPA);
-                            if (strInstallFile.LastWriteTime <= strDotNetFile.LastWriteTime)
+                            FileInfo strDotNetFile = new FileInfo(strDotNetUrlScannerAPA);
+                            if (strDotNetFile.LastWriteTime <= strInstallFile.LastWriteTime)
                             {
                                 bakFileName = strDotNetUrlScannerAPA + ".bak." + DateTime.Now.Month.ToString() + "_" + DateTime.Now.Day.ToString();
                                 if (!File.Exists(bakFileName))
-                                    strInstallFile.MoveTo(bakFileName);
+                                    strDotNetFile.MoveTo(bakFileName);
                             }
                             else
                                 return;
