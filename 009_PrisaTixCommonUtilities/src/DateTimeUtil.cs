@@ -28,9 +28,7 @@ namespace PrisaTix.Common.Utilities
 			DateTime datetotal=DateTime.Now;
 			IFormatProvider culture=new CultureInfo("en-US", true);
 
-			string[] datetime_formats;
-			string[] format = {datetime_format};
-			datetime_formats = format;
+			string[] datetime_formats = { datetime_format };
 
 			try
 			{

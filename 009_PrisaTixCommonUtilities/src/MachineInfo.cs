@@ -17,8 +17,6 @@ namespace PrisaTix.Common.Utilities
 
 		public MachineInfo()
 		{
-			ASCIIEncoding objASCIIEncoding = new ASCIIEncoding();
-
 			IPHostEntry objIPHostEntry = null;
 
 			mstrMachineName = Environment.MachineName;

@@ -148,7 +148,6 @@ namespace PrisaTix.Common.Utilities
 				return null;
 
 			Errors objErrors = new Errors();
-			Error objError = new Error();
 			objErrors.Add(enStatusCode.STATUS_GENERIC_FAILURE, "Lotus Notes not installed!");
 			return objErrors;
 		}

@@ -29,15 +29,14 @@ namespace PrisaTix.Common.Utilities
 		{
 			mcolAttachment = new ArrayList();
 
-			object[] iTemp = new object[1];
-			iTemp[0] = (object)"MAPI";
+			object[] namespaceArgs = { "MAPI" };
 			// Creating the object throws when Outlook is not registered, so the null check below
 			// never sees a failed activation.
 			OLApp = new COMObject("Outlook.Application");
 			if(OLApp != null)
 			{
 				// "MAPI" is the namespace type passed to GetNamespace.
-				OLNamespace = new COMObject(OLApp.CallFunction("GetNamespace", true, iTemp));
+				OLNamespace = new COMObject(OLApp.CallFunction("GetNamespace", true, namespaceArgs));
 			}
 		}
 

@@ -144,8 +144,7 @@ namespace PrisaTix.Common.Utilities
 			// A negative index passes this check and throws in the cast access below.
 			if(mColItem != null && _index<mColItem.Count)
 			{
-				ParamVariable oVariable = (ParamVariable)mColItem[(int)_index];
-				return oVariable;
+				return (ParamVariable)mColItem[(int)_index];
 			}
 			else 
 				return null;

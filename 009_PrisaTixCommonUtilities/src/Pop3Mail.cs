@@ -48,7 +48,7 @@ namespace PrisaTix.Common.Utilities
 			bool bSendByOutlook;
 			FileInfo objFileInfo;
 
-			bool bLogonUI;
+			bool bNewSession;
 			
 			Pop3MailFrm objPop3MailFrm = new Pop3MailFrm();
 			AxMSMAPI.AxMAPISession objSession = objPop3MailFrm.SessionObj;
@@ -56,10 +56,10 @@ namespace PrisaTix.Common.Utilities
 
 			// A session already marked new is reused as is; only otherwise is a sign-on attempted
 			// or the existing session id taken over.
-			bLogonUI = objSession.NewSession;
+			bNewSession = objSession.NewSession;
 
 			// Check sessionid
-			if(bLogonUI == false)
+			if(bNewSession == false)
 			{			
 				if(objSession.SessionID == 0)
 				{
@@ -144,8 +144,7 @@ namespace PrisaTix.Common.Utilities
 						objMail.Attachments.Add((string)mcolAttachment[i]);
 					}
 
-					enMailStatus lReturn = objMail.SendMail();
-					return lReturn;					
+					return objMail.SendMail();
 				}
 				catch
 				{

@@ -19,8 +19,7 @@ namespace PrisaTix.Common.Utilities
             VRegistry vreg = new VRegistry();
             // Reads from the machine hive, so the result is an empty string when the key or value
             // is absent.
-            string AVSPath = vreg.ReadReg(Microsoft.Win32.Registry.LocalMachine, AVScanReg, "ApplicationPath");
-            return AVSPath;
+            return vreg.ReadReg(Microsoft.Win32.Registry.LocalMachine, AVScanReg, "ApplicationPath");
         }
         #endregion
     }
