@@ -16,8 +16,8 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
         {
             try
             {
-                RegistryKey tHKU = ParentKey.OpenSubKey(SubKey, false);
-                if (tHKU == null)
+                RegistryKey regSubKey = ParentKey.OpenSubKey(SubKey, false);
+                if (regSubKey == null)
                 {
                     // Every failure, including a missing key, is folded into the empty string
                     // result.
@@ -25,7 +25,7 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
                 }
                 // A missing value gives null, and a value that is not a string makes the cast
                 // throw, which returns an empty string.
-                return (string)tHKU.GetValue(ValueName);
+                return (string)regSubKey.GetValue(ValueName);
             }
             catch
             {
@@ -47,12 +47,12 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
             {
                 // The key is opened for writing but never created, so writing fails when the
                 // subkey does not exist.
-                RegistryKey tHKU = ParentKey.OpenSubKey(SubKey, true);
-                if (tHKU == null)
+                RegistryKey regSubKey = ParentKey.OpenSubKey(SubKey, true);
+                if (regSubKey == null)
                 {
                     throw new Exception("The registry key doesn't exist!");
                 }
-                tHKU.SetValue(ValueName, strValue);
+                regSubKey.SetValue(ValueName, strValue);
             }
             catch
             {

@@ -120,7 +120,7 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
         {
             // The value name joins both names with no separator, so different pairs that
             // concatenate to the same text share one entry.
-            string sSubKey = RegUtility.ReadReg(Registry.CurrentUser, 
+            string strWidths = RegUtility.ReadReg(Registry.CurrentUser, 
                 "SOFTWARE\\Dorraria\\Dortenia Client", "ListWidth" + ControlName + ListViewName);
             string[] contents = null;
             char[] aSplit = { ';' };
@@ -128,11 +128,11 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
 
             // A missing key or value makes ReadReg return an empty string, which gives null here
             // rather than an empty array.
-            if (!string.IsNullOrEmpty(sSubKey))
+            if (!string.IsNullOrEmpty(strWidths))
             {
                 // The stored form is semicolon separated, for example "120;80;200" gives {120, 80,
                 // 200}; a non-numeric part makes Convert.ToInt32 throw to the caller.
-                contents = sSubKey.Split(aSplit);
+                contents = strWidths.Split(aSplit);
                 listWidth = new int[contents.Length];
                 for (int i = 0; i < contents.Length; i++)
                 {
@@ -150,9 +150,9 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
         /// <param name="Content">old size width</param>
         public static void WriteListColumnWidth(string ControlName, string ListViewName, int[] Content)
         {
-            string sSubKey = "";
+            string strWidths = "";
             string spliter = ";";
-            if (sSubKey != null)
+            if (strWidths != null)
             { 
                 // An empty array writes an empty string, which ReadListColumnWidth later reads
                 // back as null.
@@ -161,15 +161,15 @@ namespace PrisaTix.LorleRo.UtilitiesOCR
                     // Add split
                     if (i > 0)
                     {
-                        sSubKey += spliter;
+                        strWidths += spliter;
                     }
-                    sSubKey += Content[i].ToString();
+                    strWidths += Content[i].ToString();
                 }
             }
 
             // WriteReg only opens an existing key, so nothing is saved until the client key
             // exists; the result is ignored.
-            RegUtility.WriteReg(Registry.CurrentUser, "SOFTWARE\\Dorraria\\Dortenia Client", "ListWidth" + ControlName + ListViewName, sSubKey);
+            RegUtility.WriteReg(Registry.CurrentUser, "SOFTWARE\\Dorraria\\Dortenia Client", "ListWidth" + ControlName + ListViewName, strWidths);
         }
     }
 }
