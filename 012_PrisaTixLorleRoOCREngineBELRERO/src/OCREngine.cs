@@ -193,7 +193,6 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
             }
 
             int Rotation = mobjWrapper.DetectOrientation(InputImage);
-            enRotation Result = enRotation.Degree0;
             switch (Rotation)
             {
                 case 90:
@@ -203,7 +202,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                 case 270:
                     return enRotation.Degree270;
             }
-            return Result;
+            return enRotation.Degree0;
         }
 
         private void DisplayProgress(int ProgressPercentage, string Description, Collection<string> RelatedImages)
@@ -314,8 +313,6 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
         /// </summary>
         public override bool ModuleEnabled(enOutputFormat OutputFormat)
         {
-            bool blnRetVal = false;
-
             switch (OutputFormat)
             {
                 case enOutputFormat.ASCII:
@@ -328,10 +325,10 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                     return false;
                 case enOutputFormat.OpenOfficeWriter:
                     //Not used
-                    return blnRetVal;
+                    return false;
                 case enOutputFormat.PerfectOffice:
                     //Not used
-                    return blnRetVal;
+                    return false;
                 case enOutputFormat.HTML:
                     return true;
                 case enOutputFormat.Image:
@@ -340,7 +337,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                     return true;
                 default:
                     //Not used
-                    return blnRetVal;
+                    return false;
             }            
         }
 
@@ -746,7 +743,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
             }
 
             //OCR 完畢暫存檔名
-            String strRetVal = System.IO.Path.GetTempFileName(); 
+            String strOutputFile = System.IO.Path.GetTempFileName(); 
 
             //Release THB object
             objTHB.Clear();
@@ -849,7 +846,7 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
 
             try
             {
-                fRetVal = mobjWrapper.OCR(InputFiles, InputFiles.Length, strRetVal,
+                fRetVal = mobjWrapper.OCR(InputFiles, InputFiles.Length, strOutputFile,
                     idrsOutputFormat, idrsOption, idrsLanguage, 1, idrsTextLayout, tempFolder, "");
             }
             catch (Exception oe)
@@ -857,9 +854,9 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                 this.WriteDebugLog("OCR error: " + oe.Message);
                 // An exception from the OCR call still counts as success when the output file
                 // already has content. The SDK can throw after writing the file.
-                if (File.Exists(strRetVal) == true)
+                if (File.Exists(strOutputFile) == true)
                 {
-                    objFileInfo = new FileInfo(strRetVal);
+                    objFileInfo = new FileInfo(strOutputFile);
                     if (objFileInfo.Length > 0)
                     {
                         fRetVal = true;
@@ -883,12 +880,12 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
                 this.WriteDebugLog("OCR Success.1");
 
                 //檢查是否成功，Output File是否存在，是否為非零的檔案
-                if (File.Exists(strRetVal) == true)
+                if (File.Exists(strOutputFile) == true)
                 {
-                    objFileInfo = new FileInfo(strRetVal);
+                    objFileInfo = new FileInfo(strOutputFile);
                     if (objFileInfo.Length > 0)
                     {
-                        OutputFiles.Add(strRetVal); //紀錄輸出檔名
+                        OutputFiles.Add(strOutputFile); //紀錄輸出檔名
                     }
                     else
                     {
@@ -923,8 +920,8 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
 
             DisplayProgress(100, "", RelatedImages);
 
-            // The split page files are temporary and are deleted whatever the result. strRetVal is
-            // not deleted when it is empty.
+            // The split page files are temporary and are deleted whatever the result.
+            // strOutputFile is not deleted when it is empty.
             for(int i = 0; i < arrOutputFile.Count; i++){
                 try{
                     File.Delete((String)arrOutputFile[i]);
@@ -1064,13 +1061,10 @@ namespace PrisaTix.LorleRo.OCREngine.BELRERO
 
             mobjWrapper.Unload();
 
-            string strCurDir;
             DirectoryInfo objDirInfo;
 
-            foreach (string _strCurDir in mcolTempDir)
+            foreach (string strCurDir in mcolTempDir)
             {
-                strCurDir = _strCurDir;
-
                 objDirInfo = new DirectoryInfo(strCurDir);
                 try
                 {
