@@ -149,15 +149,13 @@ namespace PrisaTix.BELRERO.Utilities
         {
             // Returns the stored table itself, not a copy, so changes made by the caller show in
             // later lookups.
-            Hashtable htKeys;
             int iTmpIndex = 0;
             if (mcolSectionName.Contains(Section))
             {
 
                 // 获取该Section对应的Key/Value集合表对象
                 iTmpIndex = mcolSectionName.IndexOf(Section);
-                htKeys = (Hashtable)mcolSection[iTmpIndex];
-                return (htKeys);
+                return mcolSection[iTmpIndex];
             }
             else
                 return (null);
