@@ -77,7 +77,7 @@ namespace PrisaTix.IImageEnLib
         /// <summary>
         /// 亮度调节
         /// </summary>
-        public virtual void AdjustBright(string[] sourceFiles, int left, int top, int width, int height, int jpgQuality, int tiffCompressMethod)
+        public virtual void AdjustBright(string[] sourceFiles, int brightness, int contrast, int saturation, int gamma, int jpgQuality, int tiffCompressMethod)
         {
 
         }
