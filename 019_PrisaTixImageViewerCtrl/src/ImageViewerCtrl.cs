@@ -220,7 +220,7 @@ namespace PrisaTix.ImageViewerCtrl
             // Setting Text on this drop-down-list combo selects the matching item. If the
             // selection changes, pageModeLst_SelectedIndexChanged runs and re-initialises the
             // viewer.
-            switch ((MenuOPTypeEnum)MenuOPType)
+            switch (MenuOPType)
             {           
                 case MenuOPTypeEnum.mnOPViewOnePage:
                     this.pageModeLst.Text = "1";
