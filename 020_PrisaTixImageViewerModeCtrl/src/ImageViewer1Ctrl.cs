@@ -185,7 +185,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                     break;
                 }
                 // The sorted-list key is passed to the viewer as its page number.
-                ImageViewerBaseCtrls[index].DisplayImage(item.Value, Convert.ToInt32(item.Key));
+                ImageViewerBaseCtrls[index].DisplayImage(item.Value, item.Key);
                 index++;
             }
             //清除系统已经选择的页
@@ -299,8 +299,8 @@ namespace PrisaTix.ImageViewerModeCtrl
             ImageViewerBaseCtrl viewerCtrlMaster = null;
 
             //分配大小位置
-            int viewerWidth = (int)(this.Width / pageMode);
-            int viewerHeitht = (int)(this.Height / pageMode);
+            int viewerWidth = this.Width / pageMode;
+            int viewerHeitht = this.Height / pageMode;
 
             viewerCtrlMaster = this.ImageViewerBaseCtrls[0];
             viewerCtrlMaster.Width = viewerWidth; //<<控件边界

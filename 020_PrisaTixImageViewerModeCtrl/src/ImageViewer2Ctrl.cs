@@ -86,8 +86,8 @@ namespace PrisaTix.ImageViewerModeCtrl
             int index = 0;
             foreach (KeyValuePair<int, string> kv in imageFilePathLst)
             {
-                pageNo = Convert.ToInt32(kv.Key);
-                ImageViewerBaseCtrls[index].DisplayImage(kv.Value, Convert.ToInt32(kv.Key));
+                pageNo = kv.Key;
+                ImageViewerBaseCtrls[index].DisplayImage(kv.Value, kv.Key);
                 index++;
             }
             // Unused panels are cleared and numbered on from the last page. For example, a single

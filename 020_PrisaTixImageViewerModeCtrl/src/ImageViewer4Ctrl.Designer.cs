@@ -235,18 +235,18 @@ namespace PrisaTix.ImageViewerModeCtrl
                 this.CloseDocument();
                 return;
             }
-            int num = 0;
-            int num2 = 0;
+            int pageNo = 0;
+            int index = 0;
             foreach (KeyValuePair<int, string> pair in imageFilePathLst)
             {
-                num = Convert.ToInt32(pair.Key);
-                ImageViewerBaseCtrls[num2].DisplayImage(pair.Value, Convert.ToInt32(pair.Key));
-                num2++;
+                pageNo = pair.Key;
+                ImageViewerBaseCtrls[index].DisplayImage(pair.Value, pair.Key);
+                index++;
             }
-            for (int i = num2; i < 4; i++)
+            for (int i = index; i < pageMode; i++)
             {
-                num++;
-                ImageViewerBaseCtrls[i].DisplayImage("",num);
+                pageNo++;
+                ImageViewerBaseCtrls[i].DisplayImage("",pageNo);
                 ImageViewerBaseCtrls[i].PageMode = pageMode;
             }
             this.SelectPageNoLst.Clear();

@@ -89,13 +89,13 @@ namespace PrisaTix.ImageViewerModeCtrl
             int i = 0;
             foreach (KeyValuePair<int, string> kvp in imageFilePathLst)
             {
-                pageNo = Convert.ToInt32(kvp.Key);
+                pageNo = kvp.Key;
                 ImageViewerBaseCtrls[i].DisplayImage(kvp.Value, pageNo);
                 i++;
             }
             // Unused cells keep counting on from the last key. Keys 5, 6 and 7 fill cells 1 to 3,
             // and cells 4 to 8 are left blank as pages 8 to 12.
-            for (int j = i; j < 8; j++)
+            for (int j = i; j < pageMode; j++)
             {
                 pageNo = pageNo + 1;
                 ImageViewerBaseCtrls[j].DisplayImage("", pageNo);

@@ -325,7 +325,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                     // In PageMode 1 the rotation is applied at once. Otherwise only the cursor
                     // changes, and the rotation waits for a click on the page, which
                     // imageViewer_MouseUp handles.
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                     }
@@ -337,7 +337,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                 #endregion
                 #region 转向
                 case MenuOPTypeEnum.MakeFlip:
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                     }
@@ -349,7 +349,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                 #endregion
                 #region 旋转左
                 case MenuOPTypeEnum.MakeRotateLeft:
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                     }
@@ -376,7 +376,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                 #endregion
                 #region 无文字页面制作
                 case MenuOPTypeEnum.IrregularEmptyPage:
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                     }
@@ -384,7 +384,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                 #endregion
                 #region 修复图像
                 case MenuOPTypeEnum.MakeClear:
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                     }
@@ -392,7 +392,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                 #endregion
                 #region 去除歪斜
                 case MenuOPTypeEnum.MakeNiepian:
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                     }
@@ -400,7 +400,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                 #endregion
                 #region 反黑白
                 case MenuOPTypeEnum.MakeBrightContrast:
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                     }
@@ -438,7 +438,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                 case MenuOPTypeEnum.Delete:
                     // In PageMode 1 the delete is sent at once through ImageProcessEx, and the
                     // cursor still marks delete mode.
-                    if (PageMode == 1)
+                    if (PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         ImageProcessEx(MenuOPType);
                         imageViewer.Cursor = new Cursor(Path.Combine(CommonPath.GetCursorPath(), "delete.cur"));
@@ -527,8 +527,8 @@ namespace PrisaTix.ImageViewerModeCtrl
                 return;
             }
             // iImageEn takes an array of paths; here it holds only the current file.
-            string[] str = new string[1];
-            str[0] = imageFilePath;
+            string[] filePaths = new string[1];
+            filePaths[0] = imageFilePath;
      
             switch (MenuOPType)
             {
@@ -563,7 +563,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                     // to iImageEn, and it is loaded again from the same path afterwards. This way
                     // the view shows what was written.
                     CloseImage();
-                    iImageEn.BinarizeAuto(str,industryConfigDAL.TIFFColorCompressMothod);
+                    iImageEn.BinarizeAuto(filePaths,industryConfigDAL.TIFFColorCompressMothod);
                     DisplayImageEx();
                     ResetCursorColorEx();
                     // Resetting to None makes the operation one-shot, so a further click does not
@@ -583,21 +583,21 @@ namespace PrisaTix.ImageViewerModeCtrl
                         }
                     }
                     CloseImage();
-                    iImageEn.AutoDeskew(str, industryConfigDAL.TIFFColorCompressMothod);
+                    iImageEn.AutoDeskew(filePaths, industryConfigDAL.TIFFColorCompressMothod);
                     DisplayImageEx();
                     ResetCursorColorEx();
                     CurrentMenuOPType = MenuOPTypeEnum.None;
                     break;
                 case MenuOPTypeEnum.MakeBrightContrast://反黑白
                     CloseImage();
-                    iImageEn.AdjustBright(str, 0, 0, 0, 0, industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
+                    iImageEn.AdjustBright(filePaths, 0, 0, 0, 0, industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
                     DisplayImageEx();
                     ResetCursorColorEx();
                     CurrentMenuOPType = MenuOPTypeEnum.None;
                     break;
                 case MenuOPTypeEnum.IrregularEmptyPage:
                     CloseImage();
-                    iImageEn.RotateImage(str, industryConfigDAL.TIFFColorCompressMothod);
+                    iImageEn.RotateImage(filePaths, industryConfigDAL.TIFFColorCompressMothod);
                     DisplayImageEx();
                     ResetCursorColorEx();
                     CurrentMenuOPType = MenuOPTypeEnum.None;
@@ -619,19 +619,19 @@ namespace PrisaTix.ImageViewerModeCtrl
             {
                 return;
             }
-            int left=0, top=0, right=0, bottom=0;
+            int left=0, top=0, width=0, height=0;
             // Coordinates are taken in document space, not screen space, so the current zoom and
             // scroll do not affect them.
-            imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref right, ref bottom);
-            string[] str = new string[1];
-            str[0] = imageFilePath;
+            imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref width, ref height);
+            string[] filePaths = new string[1];
+            filePaths[0] = imageFilePath;
             switch (MenuOPType)
             {
                 case MenuOPTypeEnum.MakeZoneMove://区域删除
                     // Confirmation appears only in ImageEnMode 0 or PageMode 1, and only when
                     // NoNeedConfirmImageEn is false. In every other case the zone is changed
                     // without asking.
-                    if ((industryConfigDAL.ImageEnMode == 0)  || PageMode == 1)
+                    if ((industryConfigDAL.ImageEnMode == 0)  || PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         if (!industryConfigDAL.NoNeedConfirmImageEn)
                         {
@@ -642,14 +642,14 @@ namespace PrisaTix.ImageViewerModeCtrl
                         }
                     }
                     CloseImage();
-                    iImageEn.ClearZone(str, left, top, right, bottom, industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
+                    iImageEn.ClearZone(filePaths, left, top, width, height, industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
                     DisplayImageEx();
                     // The mouse mode returns to default after the change, so the tool must be
                     // chosen again before another zone is drawn.
                     imageViewer.MouseMode = ViewerMouseMode.MouseModeDefault;
                     break;
                 case MenuOPTypeEnum.MakeZoneEmpty://区域清空代码
-                    if ((industryConfigDAL.ImageEnMode == 0) || PageMode == 1)
+                    if ((industryConfigDAL.ImageEnMode == 0) || PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         if (!industryConfigDAL.NoNeedConfirmImageEn)
                         {
@@ -660,13 +660,13 @@ namespace PrisaTix.ImageViewerModeCtrl
                         }
                     }
                     CloseImage();
-                    iImageEn.ClearBorder(str, left, top, right, bottom,industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
+                    iImageEn.ClearBorder(filePaths, left, top, width, height,industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
                     DisplayImageEx();
                     imageViewer.MouseMode = ViewerMouseMode.MouseModeDefault;
                     break;
 
                 case MenuOPTypeEnum.MakeMove://整页删除
-                    if ((industryConfigDAL.ImageEnMode == 0) || PageMode == 1)
+                    if ((industryConfigDAL.ImageEnMode == 0) || PageMode == (int)PageNoViewModeTypic.Single)
                     {
                         if (!industryConfigDAL.NoNeedConfirmImageEn)
                         {
@@ -677,7 +677,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                         }
                     }
                     CloseImage();
-                    iImageEn.CropImage(str, left, top, right, bottom,industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
+                    iImageEn.CropImage(filePaths, left, top, width, height,industryConfigDAL.GetJpgCompressQA(), industryConfigDAL.TIFFColorCompressMothod);
                     DisplayImageEx();
                     imageViewer.MouseMode = ViewerMouseMode.MouseModeDefault;
                     break;
@@ -892,11 +892,11 @@ namespace PrisaTix.ImageViewerModeCtrl
                         }
                         // The page number and the document coordinates of the zone are reported,
                         // then the rectangle is cleared for the next selection.
-                        int left=0, top=0, right=0, bottom=0;
-                        imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref right, ref bottom);
+                        int left=0, top=0, width=0, height=0;
+                        imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref width, ref height);
                         if (ZoonChangedEvent != null)
                         {
-                            ZoonChangedEvent(Convert.ToInt32(pageNolbl.Text), left, top, right, bottom);
+                            ZoonChangedEvent(Convert.ToInt32(pageNolbl.Text), left, top, width, height);
                         }
                         imageViewer.ClearRect();
                     }
@@ -928,7 +928,7 @@ namespace PrisaTix.ImageViewerModeCtrl
                     // PageMode 1, or when NeedSendPageEventEx holds in any mode. Otherwise the
                     // click edits the image directly through ImageProcessEx and, if an area is
                     // drawn, through ZoneImageEnEx.
-                    if ((PageMode != 1 && EventManager.NeedSendPageEvent(CurrentMenuOPType, industryConfigDAL.ImageEnMode) )||EventManager.NeedSendPageEventEx(CurrentMenuOPType))//如果需要传递消息
+                    if ((PageMode != (int)PageNoViewModeTypic.Single && EventManager.NeedSendPageEvent(CurrentMenuOPType, industryConfigDAL.ImageEnMode) )||EventManager.NeedSendPageEventEx(CurrentMenuOPType))//如果需要传递消息
                     {
                         if (pageNolbl.Text.Trim().Length <= 0)
                         {
@@ -1078,13 +1078,13 @@ namespace PrisaTix.ImageViewerModeCtrl
                 case MenuOPTypeEnum.MakeClear:
                     // Image-edit operations colour the bar only in ImageEnMode 1 outside PageMode
                     // 1. In other cases the page stays selected, but the bar keeps its colour.
-                    if (industryConfigDAL.ImageEnMode == 1 && PageMode != 1)
+                    if (industryConfigDAL.ImageEnMode == 1 && PageMode != (int)PageNoViewModeTypic.Single)
                     {
                         pageNolbl.BackColor = ColorType.SelBarColor;
                     }
                     break;
                 case MenuOPTypeEnum.Delete:
-                    if (industryConfigDAL.ImageEnMode == 1 && PageMode != 1)
+                    if (industryConfigDAL.ImageEnMode == 1 && PageMode != (int)PageNoViewModeTypic.Single)
                     {
                         pageNolbl.BackColor = ColorType.DeleteBarColor;
                     }
@@ -1167,18 +1167,18 @@ namespace PrisaTix.ImageViewerModeCtrl
             {
                 return;
             }
-            int left=0, top=0, right=0, bottom=0;
-            imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref right, ref bottom);
+            int left=0, top=0, width=0, height=0;
+            imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref width, ref height);
             string tagMenu = (sender as MenuItem).Name;
             // The last character of the item name is the language suffix added in CreateOCRMenu,
-            // and the rest is the field key. For example, an item named "Amount3" gives str "3"
-            // and strFlag "Amount".
-            string str = tagMenu.Substring(tagMenu.Length - 1, 1);
-            string strFlag = tagMenu.Substring(0, tagMenu.Length - 1);
+            // and the rest is the field key. For example, an item named "Amount3" gives langSuffix "3"
+            // and fieldName "Amount".
+            string langSuffix = tagMenu.Substring(tagMenu.Length - 1, 1);
+            string fieldName = tagMenu.Substring(0, tagMenu.Length - 1);
             int lang_Flag = 0;
             // Suffixes map to flags as "1" to 0, "2" to 1, "3" to 2 and "4" to 6, so the 英文, 繁体,
             // 简体 and Portugues items send 0, 1, 2 and 6. Any other suffix leaves the flag at 0.
-            switch (str)
+            switch (langSuffix)
             {
                 case "1":
                     lang_Flag = 0;
@@ -1197,7 +1197,7 @@ namespace PrisaTix.ImageViewerModeCtrl
             {
                 // The page number is parsed from the bar text. The rectangle is cleared only when
                 // a handler received the zone.
-                PopMenuOCRChangedEvent(Convert.ToInt32(pageNolbl.Text), lang_Flag, left, top, right, bottom, strFlag);
+                PopMenuOCRChangedEvent(Convert.ToInt32(pageNolbl.Text), lang_Flag, left, top, width, height, fieldName);
                 imageViewer.ClearRect();
             }
            
@@ -1214,8 +1214,8 @@ namespace PrisaTix.ImageViewerModeCtrl
             {
                 return;
             }
-            int left=0, top=0, right=0, bottom=0;
-            imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref right, ref bottom);
+            int left=0, top=0, width=0, height=0;
+            imageViewer.GetRectCoordinatesOnDocument(ref left, ref top, ref width, ref height);
 
             //识别
             string strKey = (sender as MenuItem).Name;
@@ -1230,7 +1230,7 @@ namespace PrisaTix.ImageViewerModeCtrl
 
             if (PopMenuOCRChangedEvent != null)
             {
-                PopMenuOCRChangedEvent(Convert.ToInt32(pageNolbl.Text), lang, left, top, right, bottom, strKey);
+                PopMenuOCRChangedEvent(Convert.ToInt32(pageNolbl.Text), lang, left, top, width, height, strKey);
                 imageViewer.ClearRect();
             }
         }
