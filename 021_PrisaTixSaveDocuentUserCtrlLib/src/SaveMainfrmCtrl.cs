@@ -531,7 +531,7 @@ namespace PrisaTix.SaveDocuentUserCtrlLib
                     break;
 
                 case MenuOPTypeEnum.Modify:
-                    bool isFormProgress = false;
+                    bool isDone = false;
                     // The dialog reopens after every OK so several fields can be updated in turn.
                     // Any other dialog result ends the loop.
                     do
@@ -549,8 +549,8 @@ namespace PrisaTix.SaveDocuentUserCtrlLib
                             documentManager.ShowCurrentDocument();
                         }
                         else
-                            isFormProgress = true;
-                    } while (!isFormProgress);
+                            isDone = true;
+                    } while (!isDone);
                     break;
 
                 case MenuOPTypeEnum.BatchAudit:

@@ -32,10 +32,10 @@ namespace PrisaTix.SaveDocuentUserCtrlLib.Functions
                     tmpReservedNames.Add(tmpFileName);
                     // Appending the page's file name keeps its extension on the copy and gives
                     // each page its own path.
-                    string tmpFileterFile=tmpFileName+Path.GetFileName(tmpImagePath);
+                    string tmpCopyPath=tmpFileName+Path.GetFileName(tmpImagePath);
 
-                    File.Copy(tmpImagePath, tmpFileterFile,true);
-                    tmpFileNames.Add(tmpFileterFile);
+                    File.Copy(tmpImagePath, tmpCopyPath,true);
+                    tmpFileNames.Add(tmpCopyPath);
                 }
 
                 frm.InitDocument(tmpDocumentInfo, ExternalIndustryLib.CommonPath.GetDocumentInfoPath(tmpDocumentInfo.DocLocation), tmpFileNames, 0);
