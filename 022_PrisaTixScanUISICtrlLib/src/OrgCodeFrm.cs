@@ -53,7 +53,6 @@ namespace PrisaTix.ScanUISICtrlLib
         private void okBtn_Click(object sender, EventArgs e)
         {
             // 保存机构（问题）代码，以便上传
-            PrisaTix.XmlDocTypeExternal.DocType docType = docTypeRequest.DMSDocType.Item("50228715-6180-4ef6-bee0-89c4e4b62ec4");
             // Writes the grid back and saves the request XML before the dialog closes with OK.
             SynsOrgProblemCode();
             this.DialogResult = DialogResult.OK;
