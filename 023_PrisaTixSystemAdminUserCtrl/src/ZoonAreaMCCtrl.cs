@@ -86,8 +86,7 @@ namespace PrisaTix.SystemAdminUserCtrl
                     XmlDocTypeExternal.DocTypeExternal.DocTypeSetting docTypeSetting = selDocType.DocTypeSettings.ItemByIndex(i);
                     this.tmplateNameLst.Items.Add(docTypeSetting.TemplateName);
                 }
-                XmlDocTypeExternal.DocTypeExternal.DocTypeSetting defaultDocType = selDocType.DocTypeSettings.DefaultTemplate();
-                selDocType.DocTypeSettings.CurrentDocTypeSetting = defaultDocType;
+                selDocType.DocTypeSettings.CurrentDocTypeSetting = selDocType.DocTypeSettings.DefaultTemplate();
                 SynsTemplateSettingToField(selDocType.DocTypeSettings.CurrentDocTypeSetting, selDocType);
             }
             finally
