@@ -2574,27 +2574,27 @@ namespace PrisaTix.SystemScanUserCtrlLib
             DocType tmpDocType = this.docTypeRequest.DMSDocType.DocTypeName(docTypeName);
             if (tmpDocType == null) return;
 
-            DocType newDocInfo = new DocType();
-            newDocInfo.Clone(tmpDocType);
+            DocType newDocType = new DocType();
+            newDocType.Clone(tmpDocType);
 
             if (!isCarryForward)
             {
-                docInfo.DocType.Clone(newDocInfo);
+                docInfo.DocType.Clone(newDocType);
                 return;
             }
 
             // With carry-forward, fields present in both types keep the document's values. Fields
             // new to the type keep the template's content.
-            for (int i = 0; i < newDocInfo.Fields.Count; i++)
+            for (int i = 0; i < newDocType.Fields.Count; i++)
             {
-                string fieldName = newDocInfo.Fields.ItemByIndex(i).FieldName;
+                string fieldName = newDocType.Fields.ItemByIndex(i).FieldName;
                 if (docInfo.Fields.Item(fieldName) != null)
                 {
-                    newDocInfo.Fields.ItemByIndex(i).Content = docInfo.Fields.Item(fieldName).Content;
+                    newDocType.Fields.ItemByIndex(i).Content = docInfo.Fields.Item(fieldName).Content;
                 }
             }
 
-            docInfo.DocType.Clone(newDocInfo);
+            docInfo.DocType.Clone(newDocType);
         }
 
         /// <summary>
@@ -2625,8 +2625,8 @@ namespace PrisaTix.SystemScanUserCtrlLib
             insertReScanCount = 0;
             this.Cursor = Cursors.Default;
             this.WaitPageSelMenuType = MenuOPTypeEnum.Null;
-            twControl.SystemScanMode = 0;
-            SystemScanMode = 0;
+            twControl.SystemScanMode = ScanModeScan;
+            SystemScanMode = ScanModeScan;
             if (InsertScanImages != null)
             {
                 // The files are deleted from disk, not just forgotten. Call this only after

@@ -27,17 +27,17 @@ namespace PrisaTix.SystemScanUserCtrlLib.Functions
                 clonedDoc.Clone(documentInfo);
                 for (var idx = 0; idx < clonedDoc.PageCount; idx++)
                 {
-                    var fileName = clonedDoc.Pages[idx].ImagePath;
-                    var fileName1 = Path.GetTempFileName();
-                    tempNameList.Add(fileName1);
+                    var imagePath = clonedDoc.Pages[idx].ImagePath;
+                    var tempFile = Path.GetTempFileName();
+                    tempNameList.Add(tempFile);
                     // Appending the original file name to the unique temp name keeps each copy
                     // distinct and keeps the original extension.
-                    var fileName2 = fileName1 + Path.GetFileName(fileName);
-                    File.Copy(fileName, fileName2, true);
-                    fileList.Add(fileName2);
+                    var tempCopyPath = tempFile + Path.GetFileName(imagePath);
+                    File.Copy(imagePath, tempCopyPath, true);
+                    fileList.Add(tempCopyPath);
                 }
 
-                (frmZoomArea).InitDocument(clonedDoc, CommonPath.GetDocumentInfoPath(clonedDoc.DocLocation), fileList, 0);
+                frmZoomArea.InitDocument(clonedDoc, CommonPath.GetDocumentInfoPath(clonedDoc.DocLocation), fileList, 0);
                 if (frmZoomArea.ShowDialog() == DialogResult.Yes)
                 {
                     // Copies settings by index, so both documents must list their fields in the
