@@ -201,12 +201,12 @@ namespace PrisaTix.XmlDocTypeExternal.DocTypeExternal
 		/// settings read so far in place. The error code after TemplateRules is read from the last
 		/// setting, not from TemplateRules.
 		/// </summary>
-		public void LoadXML(XmlNode fieldSettingNode)
+		public void LoadXML(XmlNode docTypeSettingsNode)
 		{
 			// If there are no setting nodes, this empty object supplies the zero error code
 			// checked after TemplateRules.
 			DocTypeSetting obj = new  DocTypeSetting();
-			XmlNodeList settingNodes = fieldSettingNode.SelectNodes("DocTypeSetting");
+			XmlNodeList settingNodes = docTypeSettingsNode.SelectNodes("DocTypeSetting");
 			
 			try
 			{
@@ -220,7 +220,7 @@ namespace PrisaTix.XmlDocTypeExternal.DocTypeExternal
 					if(this.LastErrorCode>0) return;
 					this.LocalAdd(obj);
 				}
-				XmlNode templateRulesNode = fieldSettingNode.SelectSingleNode("TemplateRules");
+				XmlNode templateRulesNode = docTypeSettingsNode.SelectSingleNode("TemplateRules");
 				TemplateRules.LoadXML(templateRulesNode);
 				this.LastErrorCode = obj.LastErrorCode;
 				this.LastErrorInfo = obj.LastErrorInfo;

@@ -174,10 +174,10 @@ namespace PrisaTix.XmlDocTypeExternal.DocTypeExternal
 		/// Clears first and stops at the first rule that reports an error. With no rule nodes, the
 		/// unused object supplies a zero error code.
 		/// </summary>
-		public void LoadXML(XmlNode fieldSettingNode)
+		public void LoadXML(XmlNode docTypeSplitRulesNode)
 		{
 			DocTypeSplitRule obj = new  DocTypeSplitRule();
-			XmlNodeList settingNodes = fieldSettingNode.SelectNodes("DocTypeSplitRule");
+			XmlNodeList settingNodes = docTypeSplitRulesNode.SelectNodes("DocTypeSplitRule");
 			
 			try
 			{

@@ -334,10 +334,9 @@ namespace PrisaTix.XmlDocTypeExternal.DocTypeExternal
 		public XmlNode WriteXML(XmlDocument xmlDoc)
 		{
 			XmlNode childNode;
-			D2BarcodeRule obj = this;
 			XmlNode rootNode = xmlDoc.CreateNode(XmlNodeType.Element,"D2BarcodeRule","");
 			childNode = xmlDoc.CreateNode(XmlNodeType.Element,"BarcodeType","");
-			childNode.InnerText = obj.BarcodeType.ToString();
+			childNode.InnerText = BarcodeType.ToString();
 			rootNode.AppendChild(childNode);
 			string FieldSplitsValue="";
 			foreach(DictionaryEntry sortNo in FieldSplits)

@@ -176,27 +176,25 @@ namespace PrisaTix.XmlDocTypeExternal.DocTypeExternal
 			// names must match the cases in LoadXML.
 			XmlNode  itemnode,subnode1;
 
-			TemplateRule pParent = this;
-
 			//在XML文档中创建一个节点
 			itemnode =	xmlDoc.CreateNode(XmlNodeType.Element, "TemplateRule", "");
 					
 			subnode1 =	xmlDoc.CreateNode(XmlNodeType.Element, "ID", "");
-			subnode1.InnerText =pParent.ID.ToString();
+			subnode1.InnerText =this.ID.ToString();
 			itemnode.AppendChild(subnode1);
 
 
 			subnode1 =	xmlDoc.CreateNode(XmlNodeType.Element, "TemplateName", "");
-			subnode1.InnerText =pParent.TemplateName.ToString();
+			subnode1.InnerText =this.TemplateName.ToString();
 			itemnode.AppendChild(subnode1);
 
 
 			subnode1 =	xmlDoc.CreateNode(XmlNodeType.Element, "FieldName", "");
-			subnode1.InnerText =pParent.FieldName.ToString();
+			subnode1.InnerText =this.FieldName.ToString();
 			itemnode.AppendChild(subnode1);
 
 			subnode1 =	xmlDoc.CreateNode(XmlNodeType.Element, "OptionValue", "");
-			subnode1.InnerText =pParent.OptionValue.ToString();
+			subnode1.InnerText =this.OptionValue.ToString();
 			itemnode.AppendChild(subnode1);
 			
 			return itemnode;
