@@ -33,7 +33,7 @@ namespace IDRWrapper
             {
                 do
                 {
-                    nTotalLength += (Int32)(xstrImages[nIndex].Length + 1);
+                    nTotalLength += xstrImages[nIndex].Length + 1;
                     ++nIndex;
                 }while(nIndex < iImageCount);
             }
@@ -99,11 +99,11 @@ namespace IDRWrapper
             IDRILib.Unload(); 
         }
         // Change string to char.
-        unsafe public void String2Char(String string1, sbyte * str)
+        unsafe public void String2Char(String source, sbyte * destination)
         {
             Int32 i;
             Int32 length;
-            length = string1.Length;
+            length = source.Length;
             i = 0;
             if (0 < length)
             {
@@ -112,12 +112,12 @@ namespace IDRWrapper
                     // Each UTF-16 char is narrowed to one byte, so only characters below 128 keep
                     // their value; the destination must hold at least Length + 1 bytes for the
                     // closing 0.
-                    str[i] = (sbyte)string1[i];
+                    destination[i] = (sbyte)source[i];
                     i++;
                 }
                 while (i < length);
             }
-            str[length] = 0;
+            destination[length] = 0;
         }
 
         unsafe public UInt32* String2UInt(String langStr)
