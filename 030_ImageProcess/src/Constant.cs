@@ -56,13 +56,12 @@ namespace ImageProcess
         /// </summary>
         internal const string SPDFDLLValidGuid = "99e4c03c-8596-409d-bffa-a7d42798cacd";
         /// <summary>
-        /// Registration key handed to a library by this name; it is not read anywhere in the files
-        /// shown here.
+        /// Registration key handed to a library by this name; not used in this program.
         /// </summary>
         internal const string TBRegistrationKey = "TB_REGISTRATION_KEY_PLACEHOLDER";
 
         /// <summary>
-        /// Base value for numeric error codes; no file shown here adds offsets to it.
+        /// Base value for numeric error codes.
         /// </summary>
         internal const long ERROR_NO = 1000000L;
     }

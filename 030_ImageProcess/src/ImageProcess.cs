@@ -294,20 +294,18 @@ namespace ImageProcess
                     imageProcessImp.IsEvaluation = true;
                 }
 
-				string[] temp = null;
-
-				temp = imageProcessImp.SplitImageToMulTiff(sourcefile, applicationPath, ref iColorFormat);
+				string[] pageFiles = imageProcessImp.SplitImageToMulTiff(sourcefile, applicationPath, ref iColorFormat);
 
 				// A null result means failure; the inner error text is copied so callers can read
 				// it from ErrorInfo.
-				if (temp == null)
+				if (pageFiles == null)
 				{
 					_errorInfo = imageProcessImp.errorInfor;
-					return temp;
+					return pageFiles;
 				}
 				else
 				{
-					return temp;
+					return pageFiles;
 				}
 			}
 			catch (Exception ex)

@@ -134,7 +134,7 @@ namespace ImageProcess
             // "C:\app\ImagePTGenerater.exe".
             if (!imagePTGeneraterPath.EndsWith("\\"))
                 imagePTGeneraterPath += "\\";
-            imagePTGeneraterPath += "ImagePTGenerater.exe";
+            imagePTGeneraterPath += Constant.P2TIFF_ApplicationName;
             if (File.Exists(imagePTGeneraterPath))
             {
                 pdf2TiffConsole = imagePTGeneraterPath;
@@ -286,7 +286,7 @@ namespace ImageProcess
                 ImageProc.MergeMulTiff(imageFiles, midFilePath);
                 // The library reports codes up to 1000000 as non-fatal. Only larger codes count as
                 // a failure here.
-                if (ImageProc.GetLastErrorCode() <= 1000000)
+                if (ImageProc.GetLastErrorCode() <= Constant.ERROR_NO)
                 {
                     // The destination is overwritten if it already exists.
                     File.Copy(midFilePath, outFilePath, true);
@@ -336,7 +336,7 @@ namespace ImageProcess
                 }
                 ImageProc.CompressionTiffImages(imageFiles);
                 // Uses the same threshold as merging: codes up to 1000000 mean success.
-                if (ImageProc.GetLastErrorCode() <= 1000000)
+                if (ImageProc.GetLastErrorCode() <= Constant.ERROR_NO)
                 {
                     return true;
                 }
@@ -398,7 +398,6 @@ namespace ImageProcess
             if (!pdf2tiffInitialized)
                 return false;
 
-            string sourceFile = inputFile;
             string outputFile = "";
             // GetTempFileName creates an empty file only to reserve a unique name. The output path
             // adds ".tif", and the placeholder is deleted right away so it does not pile up in the
@@ -490,55 +489,55 @@ namespace ImageProcess
                 switch (exitCode)
                 {
                     case -1:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Process timeout]";
                         break;
                     case -2:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                             + "],reason:[Exception occur from when launching external process]";
                         break;
                     case 1:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Argument not correct]";
                         break;
                     case 2:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Log path not exist]";
                         break;
                     case 3:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Application path not exist]";
                         break;
                     case 4:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Source PDF not found]";
                         break;
                     case 5:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Output TIFF already exists]";
                         break;
                     case 6:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Fail to initialize P2TIFF library]";
                         break;
                     case 7:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                             + "],reason:[P2TIFF throw exception, it can be using a development version of library or fail to query interface]";
                         break;
                     case 8:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[No page in PDF]";
                         break;
                     case 9:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Cannot create TIFF output]";
                         break;
                     case 10:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Conversion fail in some pages]";
                         break;
                     default:
-                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + sourceFile
+                        errorInfor = "The input file [" + inputFile + "] cannot be converted to TIFF, source [" + inputFile
                                     + "],reason:[Unknown exception]";
                         break;
                 }
@@ -549,7 +548,7 @@ namespace ImageProcess
             catch (Exception ie)
             {
                 errorInfor = "Cannot invoke external application to convert [" + inputFile + "] to TIFF, source ["
-                    + sourceFile + "],reason:[" + ie.Message.Trim() + "]";
+                    + inputFile + "],reason:[" + ie.Message.Trim() + "]";
                 return false;
             }
         }
@@ -928,7 +927,7 @@ namespace ImageProcess
                             imageProc.MergeMulTiff(tifFiles, generatedFile);
                             // Same threshold as MergeTiffsEx: codes up to 1000000 count as
                             // success.
-                            if (imageProc.GetLastErrorCode() <= 1000000)
+                            if (imageProc.GetLastErrorCode() <= Constant.ERROR_NO)
                             {
                                 if (taskData.OutputFile == null || taskData.OutputFile.Length == 0)
                                 {
