@@ -115,15 +115,15 @@ namespace IndustryLib
                     // first page with no barcodes fails.
                     if (resultPages.Count > 0 && resultPages.ItemByIndex(0).BarcodeResults.Count > 0)
                     {
-                        string sBarcodePath = resultPages.ItemByIndex(0).BarcodeResults.ItemByIndex(0).BarcodeString;
+                        string sBarcodeString = resultPages.ItemByIndex(0).BarcodeResults.ItemByIndex(0).BarcodeString;
                         //CCD14个字符
-                        if (sBarcodePath.Length != 14)
+                        if (sBarcodeString.Length != 14)
                         {
                             checkFlag = false;
                             return checkFlag;
                         }
                         //字符组成XX-XXX
-                        string[] sBCT = sBarcodePath.Split('-');
+                        string[] sBCT = sBarcodeString.Split('-');
                         if (sBCT.Length < 2)
                         {
                             checkFlag = false;
@@ -346,7 +346,7 @@ namespace IndustryLib
                 }
                 // The six-character last part must parse as an integer. If it does not, the catch
                 // returns false. The value is discarded.
-                int iBarcodePage = Convert.ToInt32(sBCT[2]);
+                int iLastPart = Convert.ToInt32(sBCT[2]);
             }
             catch
             {
