@@ -19,26 +19,26 @@ namespace PritaRa
         {
             WindowInformation Control2Host = new WindowInformation(ControlHandle);
             WindowInformation Host = new WindowInformation(ContainerHandle);
-            bool Condition = Control2Host.CheckHandle() && Host.CheckHandle();
-            if (!Condition)
+            bool handlesValid = Control2Host.CheckHandle() && Host.CheckHandle();
+            if (!handlesValid)
                 return false;
 
             // Re-parent only when the child sits under some other window; a failed SetParent
             // returns false before any resizing.
-            Condition = Control2Host.ParentHandle != Host.Handle;
-            if (Condition)
+            bool needsReparent = Control2Host.ParentHandle != Host.Handle;
+            if (needsReparent)
             {
-                Condition = Control2Host.SetParent(Host.Handle);
+                bool reparented = Control2Host.SetParent(Host.Handle);
 
-                if (!Condition)
+                if (!reparented)
                 {
                     return false;
                 }
             }
 
             Rectangle HostBounds = Host.ClientBounds;
-            Rectangle original_size = Control2Host.Bounds;
-            Rectangle newbounds = original_size;
+            Rectangle originalBounds = Control2Host.Bounds;
+            Rectangle newbounds = originalBounds;
 
             // None, and any style not listed, keeps the child's current bounds.
             switch (this.Dock)
@@ -50,23 +50,23 @@ namespace PritaRa
                     // Docked edges keep the child's current thickness and span the host's full
                     // client width or height; with an 800x600 client and a child 100 high, Bottom
                     // gives (0, 500, 800, 100).
-                    newbounds = new Rectangle(0, HostBounds.Height - original_size.Height, HostBounds.Width, original_size.Height);
+                    newbounds = new Rectangle(0, HostBounds.Height - originalBounds.Height, HostBounds.Width, originalBounds.Height);
                     break;
                 case DockStyle.Left:
-                    newbounds = new Rectangle(0, 0, original_size.Width, HostBounds.Height);
+                    newbounds = new Rectangle(0, 0, originalBounds.Width, HostBounds.Height);
                     break;
                 case DockStyle.Right:
-                    newbounds = new Rectangle(HostBounds.Width - original_size.Width, 0, original_size.Width, HostBounds.Height);
+                    newbounds = new Rectangle(HostBounds.Width - originalBounds.Width, 0, originalBounds.Width, HostBounds.Height);
                     break;
                 case DockStyle.Top:
-                    newbounds = new Rectangle(0, 0, HostBounds.Width, original_size.Height);
+                    newbounds = new Rectangle(0, 0, HostBounds.Width, originalBounds.Height);
                     break;
             }
 
             // Bounds are assigned only when they differ, so repeated calls with an unchanged
             // layout leave the child's bounds alone.
-            Condition = newbounds != original_size;
-            if (Condition)
+            bool boundsChanged = newbounds != originalBounds;
+            if (boundsChanged)
             {
                 Control2Host.Bounds = newbounds;
             }
