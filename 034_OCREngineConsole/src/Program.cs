@@ -286,7 +286,7 @@ namespace OCREngineConsole
                         if (debug)
                             MessageBox.Show("strOCRAssembly2 is " + strOCRAssembly);
 
-                        System.Reflection.Assembly asBadge = System.Reflection.Assembly.Load(strOCRAssembly);
+                        System.Reflection.Assembly ocrAssembly = System.Reflection.Assembly.Load(strOCRAssembly);
 
                         if (debug)
                             MessageBox.Show("strOCRAssembly3 is " + strOCRAssembly);
@@ -294,7 +294,7 @@ namespace OCREngineConsole
                         // The engine class must be named OCREngine and sit in a namespace equal to
                         // the assembly name, because the type name is built as the assembly name
                         // plus ".OCREngine".
-                        objOCREngine = (PrisaTix.LorleRo.OCREngine.IOCREngine)asBadge.CreateInstance(strOCRAssembly + ".OCREngine");
+                        objOCREngine = (PrisaTix.LorleRo.OCREngine.IOCREngine)ocrAssembly.CreateInstance(strOCRAssembly + ".OCREngine");
 
                         if (debug)
                             MessageBox.Show("strOCRAssembly4 is " + strOCRAssembly);
