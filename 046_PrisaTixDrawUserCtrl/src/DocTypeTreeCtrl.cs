@@ -223,8 +223,7 @@ namespace PrisaTix.DrawUserCtrl
                     }
                 }
                 rootNode.Expand();
-                TreeNode reselect = FindNodeByTag(rootNode, selectedTag);
-                docTree.SelectedNode = reselect;
+                docTree.SelectedNode = FindNodeByTag(rootNode, selectedTag);
             }
             finally
             {
