@@ -65,8 +65,7 @@ namespace PrisaTix.ToolBarCtrl
             // stays checked even if its format is no longer stored.
             foreach (FileFormatEnum it in industryConfigDAL.CurrentSaveFormatList)
             {
-                FileFormatEnum tempFileFormatEnum = it;
-                switch (tempFileFormatEnum)
+                switch (it)
                 {
                     case FileFormatEnum.JPEG:
                         this.jpegChkBox.Checked = true;

@@ -51,8 +51,7 @@ namespace PrisaTix.ToolBarCtrl
             // passed over.
             foreach(FileFormatEnum it in industryConfigDAL.CurrentSaveFormatList)
             {
-                FileFormatEnum tempFileFormatEnum = it;
-                switch(tempFileFormatEnum)
+                switch(it)
                 {
                     case FileFormatEnum.JPEG:
                         this.jpegChkBox.Checked = true;

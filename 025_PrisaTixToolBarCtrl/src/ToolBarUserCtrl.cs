@@ -646,7 +646,7 @@ namespace PrisaTix.ToolBarCtrl
             // again and notifies the host, as in Init.
             this.colorLst.SelectedIndex = selColor;
 
-            int selycule = this.operationModeLst.SelectedIndex;
+            int selOperationMode = this.operationModeLst.SelectedIndex;
             this.operationModeLst.Items.Clear();
             this.operationModeLst.Items.Add(PrisaTix.UIXMlLib.UIReadIO.ReadValue("40001_00013"));
             this.operationModeLst.Items.Add(PrisaTix.UIXMlLib.UIReadIO.ReadValue("40001_00014"));
@@ -654,7 +654,7 @@ namespace PrisaTix.ToolBarCtrl
             this.operationModeLst.Items.Add(PrisaTix.UIXMlLib.UIReadIO.ReadValue("40001_00016"));
             // As with the colour list, restoring the index may persist ImageEnMode again and raise
             // a TollBarProcess command.
-            this.operationModeLst.SelectedIndex = selycule;
+            this.operationModeLst.SelectedIndex = selOperationMode;
         }
     }
 }
