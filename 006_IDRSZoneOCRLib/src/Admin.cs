@@ -62,9 +62,7 @@ namespace IDRSZoneOCRLib
 		public string PerformZoneOCR(string imageFile, Rectangle ZoneForOCR, enOCRLanguage OCRLanguage, enOCRFormat OCRFormat, int Rotate)
 		{
 			string CropFile = "";
-			string CropFileCopy = "";
 			bool isBiTonal = true;
-			CropFileCopy = imageFile;
 			try
 			{
 				// The GdPicture key is registered once per Admin instance, before the first image
@@ -76,7 +74,7 @@ namespace IDRSZoneOCRLib
 				}
 				using (GdPictureImaging gdXpress = new GdPictureImaging())
 				{
-					int numImageId = gdXpress.CreateGdPictureImageFromFile(CropFileCopy);
+					int numImageId = gdXpress.CreateGdPictureImageFromFile(imageFile);
 					// A 1bpp image keeps a .tif target so it can be saved as CCITT4. Every other
 					// pixel format goes to a quality-100 JPEG.
 					if (gdXpress.GetPixelFormat(numImageId) == PixelFormat.Format1bppIndexed)
@@ -176,10 +174,9 @@ namespace IDRSZoneOCRLib
 			string Results = "";
 			string ReadLine = "";
 			bool ReturnValue = false;
-			string InputFile = imageFile;
 			try 
 			{
-				InputFiles.Add(InputFile);
+				InputFiles.Add(imageFile);
 				OCRLangs.Add(OCRLanguage);
 				ReturnValue = Utility.OCRFile(InputFiles, OutputFiles, OCRLangs, OCRFormat, enOutputFormat.TEXT);
 
