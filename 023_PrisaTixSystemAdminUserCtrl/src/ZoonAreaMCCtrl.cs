@@ -202,10 +202,10 @@ namespace PrisaTix.SystemAdminUserCtrl
         private string docTypeXmlPath = "";
         public void Init(XmlDocTypeExternal.DocType selDocType, string docTypeXmlPath, int ZoonType)
         {
-            LoadZoonTemplates(selDocType);
             this.docTypeXmlPath = docTypeXmlPath;
             this.selDocType = selDocType;
             this.ZoonType = ZoonType;
+            LoadZoonTemplates(selDocType);
             this.imageViewerCtrl.ZoonType = ZoonType;
             this.imageViewerCtrl.selDocType = this.selDocType;
             this.indexDrawCtrl.ZoonType = this.ZoonType;
@@ -398,10 +398,8 @@ namespace PrisaTix.SystemAdminUserCtrl
             {
                 templatePath = this.openFileDialog.FileName;
                 filePaths.Add(templatePath);
+                LoadImage(filePaths);
             }
-            // A cancelled dialog still reaches LoadImage with an empty list, emptying
-            // templateFilePaths while the viewer keeps its image.
-            LoadImage(filePaths);
         }
 
         /// <summary>
@@ -456,8 +454,8 @@ namespace PrisaTix.SystemAdminUserCtrl
                         filePaths.Add(file);
                     }
                 }
+                LoadImage(filePaths);
             }
-            LoadImage(filePaths);
         }
 
         /// <summary>

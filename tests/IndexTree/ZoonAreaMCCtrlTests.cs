@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using PrisaTix.DocTypeMC;
 using PrisaTix.SystemAdminUserCtrl;
 using PrisaTix.XmlDocTypeExternal;
+using PrisaTix.XmlDocTypeExternal.DocTypeExternal;
 using Xunit;
 
 namespace PrisaTix.Tests.IndexTree
@@ -101,6 +102,38 @@ namespace PrisaTix.Tests.IndexTree
             {
                 again.Init(rereadInvoice, docTypeXml, 0);
                 Assert.Equal(area, rereadInvoice.Fields.Item("Invoice No").Content);
+            }
+        }
+
+        /// <summary>
+        /// A stored template with its image and no field entries yet: opening the editor gives it
+        /// the entries, and a load image dialog cancelled before Update keeps its image.
+        /// </summary>
+        [Fact]
+        public void StoredTemplate_GetsFieldEntriesOnOpeningAndKeepsItsImageWhenLoadingIsCancelled()
+        {
+            DocTypeRequest request = new DocTypeRequest(docTypeXml);
+            request.LoadRequestXml();
+            DocType invoice = request.DMSDocType.DocTypeName("Invoice");
+            DocTypeSetting front = new DocTypeSetting();
+            front.TemplateName = "Front";
+            front.ImageFilePaths.Add(templateImage);
+            invoice.DocTypeSettings.Add(front);
+
+            using (ZoomAreaMCFrm frm = new ZoomAreaMCFrm())
+            {
+                frm.Init(invoice, docTypeXml, 0);
+                frm.Show();
+                Application.DoEvents();
+                Assert.NotNull(front.FieldSettings.Item("Invoice No"));
+
+                Control zoonArea = Find<Control>(frm, "zoonAreaMCCtrl");
+                using (Workstation.WebScanFrmTests.WhenOpen(f => f != frm && f.Visible, dialog => dialog.Close()))
+                {
+                    Find<Button>(zoonArea, "loadImageBtn").PerformClick();
+                }
+                Find<Button>(zoonArea, "updateBtn").PerformClick();
+                Assert.Equal(new List<string> { templateImage }, front.ImageFilePaths);
             }
         }
     }
