@@ -531,7 +531,7 @@ namespace PrisaTix.ToolBarCtrl
         {
             if (MenuItemClickEvent != null)
             {
-                MenuItemClickEvent(MenuOPTypeEnum.TollBarStopScan);
+                MenuItemClickEvent(MenuOPTypeEnum.EditScanProfile);
             }
         }
 

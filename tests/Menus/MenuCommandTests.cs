@@ -90,6 +90,19 @@ namespace PrisaTix.Tests.Menus
 
             Find<Button>(quickToolBar, "firstDocBtn").PerformClick();
             Assert.Equal("1/2", Find<Label>(quickToolBar, "docNoLbl").Text);
+
+            // The toolbar's scan settings icon opens the scan profile form.
+            bool profileShown = false;
+            using (WebScanFrmTests.WhenOpen(f => f is PrisaTix.GDTWControlProfileLib.ScanProfileFrm, profileForm =>
+            {
+                profileShown = true;
+                profileForm.Close();
+            }))
+            {
+                PictureBox scanSettingImg = Find<PictureBox>(Find<ToolBarUserCtrl>(mainfrm, "toolBar"), "scanSettingImg");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scanSettingImg, new object[] { EventArgs.Empty });
+            }
+            Assert.True(profileShown);
         }
 
         [Fact]
