@@ -116,14 +116,9 @@ namespace PrisaTix.XmlDocTypeExternal
 			XmlNode xmlNode2 = xmlDoc.CreateNode(XmlNodeType.Element, "CHS", "");
 			xmlNode2.InnerText = this.NameChs.ToString();
 			xmlNode.AppendChild(xmlNode2);
-			// Overwrites the stored traditional and English names with the simplified one, so
-			// writing changes this object's state as well as the output; any earlier CHT or ENG
-			// value is lost.
-			this.NameCht = this.NameChs;
 			xmlNode2 = xmlDoc.CreateNode(XmlNodeType.Element, "CHT", "");
 			xmlNode2.InnerText = this.NameCht.ToString();
 			xmlNode.AppendChild(xmlNode2);
-			this.NameEng = this.NameChs;
 			xmlNode2 = xmlDoc.CreateNode(XmlNodeType.Element, "ENG", "");
 			xmlNode2.InnerText = this.NameEng.ToString();
 			xmlNode.AppendChild(xmlNode2);

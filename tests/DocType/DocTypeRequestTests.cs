@@ -89,6 +89,7 @@ namespace PrisaTix.Tests.DocTypeFiles
         {
             PrisaTix.XmlDocTypeExternal.DocType docType = new PrisaTix.XmlDocTypeExternal.DocType();
             docType.Name.NameChs = "Rules";
+            docType.Name.NameEng = "Rules";
             DocTypeSplitRule rule = new DocTypeSplitRule();
             rule.DocTypeName = "Other";
             foreach (FieldCondition condition in Enum.GetValues(typeof(FieldCondition)))
@@ -145,6 +146,9 @@ namespace PrisaTix.Tests.DocTypeFiles
             Assert.Equal("Archive", rereadContract.Fields.Item("Department").OptionValues[4]);
             Assert.Equal("2026-01-31", rereadContract.Fields.Item("Sign Date").DefaultValue);
             Assert.Equal(3, reread.DMSDocType.DocTypeName("Invoice").DocTypeSplitRules.Item("Contract").IndexConditionRules.Count);
+            // A type whose names differ keeps each of them.
+            PrisaTix.XmlDocTypeExternal.DocType records = reread.DMSDocType.DocTypeName("Records - Simplified (2001 and after)");
+            Assert.Equal("文書檔案 - 簡化（適用於2001年及以後）", records.Name.NameCht);
         }
 
         [Fact]
