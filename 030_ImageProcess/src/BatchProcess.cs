@@ -62,6 +62,8 @@ namespace ImageProcess
         {
             if (isInit)
             {
+                batchProcessProfile.SuccPath = "";
+                batchProcessProfile.FailPath = "";
                 isInit = InitSuccFailPath();
                 return isInit;
             }
@@ -132,6 +134,12 @@ namespace ImageProcess
         private bool InitSuccFailPath()
         {
             bool havfile = false;
+            if (!Directory.Exists(batchProcessProfile.SourcePath))
+            {
+                _errorInfo = "源路径初始化失败, 原因是路径不存在 [" + batchProcessProfile.SourcePath + "]";
+                _log.FailureLog(_errorInfo);
+                return false;
+            }
             // Folders are created only when the source tree holds at least one file, so an empty
             // batch leaves no empty result folders behind.
             HavFile(batchProcessProfile.SourcePath, ref havfile);

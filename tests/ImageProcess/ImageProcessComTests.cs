@@ -97,6 +97,22 @@ namespace PrisaTix.Tests.ImageProcess
         }
 
         [Fact]
+        public void InitBatchProcessMakesNewResultFoldersForEachBatchAndRefusesAMissingSource()
+        {
+            MakeImage(Path.Combine("source", "scan.jpg"), "JPEG PAGE", ImageFormat.Jpeg);
+            Assert.True(com.InitBatchProcess(), com.ErrorInfo);
+            // The folder names count whole seconds.
+            System.Threading.Thread.Sleep(1100);
+            Assert.True(com.InitBatchProcess(), com.ErrorInfo);
+            Assert.Equal(2, Directory.GetDirectories(Path.Combine(work, "succ")).Length);
+
+            Registry.LocalMachine.OpenSubKey(@"SOFTWARE\cylalor\LorleRoStation", true).SetValue("SourcePath", Path.Combine(work, "none"));
+            ImageProcessCom other = new ImageProcessCom(CallerGuid);
+            Assert.False(other.InitBatchProcess());
+            other.Dispose();
+        }
+
+        [Fact]
         public void ConvertPdfToTiffGivesOnePagePerPdfPage()
         {
             string tif = "";
@@ -140,8 +156,10 @@ namespace PrisaTix.Tests.ImageProcess
         [Fact]
         public void OutSearchablePdfHoldsThePageWords()
         {
-            string tif = MakeImage("words.tif", "INVOICE NUMBER", ImageFormat.Tiff);
-            string pdf = Path.Combine(work, "words.pdf");
+            // In a folder named in Chinese, as users name them.
+            Directory.CreateDirectory(Path.Combine(work, "发票"));
+            string tif = MakeImage(Path.Combine("发票", "words.tif"), "INVOICE NUMBER", ImageFormat.Tiff);
+            string pdf = Path.Combine(work, "发票", "words.pdf");
 
             Assert.True(com.OutSearchablePdf(new[] { tif }, ref pdf, appPath, 0, 1), com.ErrorInfo);
             string text = Run("pdftotext", "\"" + pdf + "\" -");
