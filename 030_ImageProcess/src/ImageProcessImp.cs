@@ -900,8 +900,8 @@ namespace ImageProcess
                 {
                     string generatedFile = "";
                     #region 输出形式 mul-tiff
-                    // A multi-page result is built in temp2 and copied to the output path.
-                    // Whatever happens, the intermediate file is queued for deletion.
+                    // A multi-page result is built in temp2 and copied to the output path; with
+                    // no output path it becomes the output, else it is queued for deletion.
                     if (taskData.IsOutputAsMulTiff())
                     {
                         try
@@ -932,7 +932,6 @@ namespace ImageProcess
                                 if (taskData.OutputFile == null || taskData.OutputFile.Length == 0)
                                 {
                                     taskData.OutputFile = generatedFile;
-                                    fileToRemove.Add(generatedFile);
                                 }
                                 else
                                 {
