@@ -333,7 +333,7 @@ namespace PrisaTix.ImageViewerModeCtrl
             // In single-page selection, cancelling clears the whole selection and notifies the
             // host. In multi-page selection, only this page is removed and the host is not
             // notified.
-            if (EventManager.CheckSinglePageEvent(WaitPageSelMenuType, ImageEnMode))
+            if (EventManager.CheckSinglePageEvent(WaitPageSelMenuType, industryConfigDAL.ImageEnMode))
             {
                 SelectPageNoLst.Clear();
                 if (PageSelectedEndChangedEvent != null)
@@ -360,7 +360,7 @@ namespace PrisaTix.ImageViewerModeCtrl
         {
             // In single-page selection, the list is replaced by this page alone, every other
             // viewer's cursor colour is reset, and the host is notified at once.
-            if (EventManager.CheckSinglePageEvent(this.WaitPageSelMenuType, this.ImageEnMode))
+            if (EventManager.CheckSinglePageEvent(this.WaitPageSelMenuType, industryConfigDAL.ImageEnMode))
             {
                 this.SelectPageNoLst.Clear();
                 this.SelectPageNoLst.Add(pageNo);
@@ -539,7 +539,7 @@ namespace PrisaTix.ImageViewerModeCtrl
         public void ExecuteOp(MenuOPTypeEnum MenuOPType)
         {
             //手工类则进行清除操作，自动类不进行选择页的清除
-            if (EventManager.NeedSelectPageEvent(MenuOPType, ImageEnMode))
+            if (EventManager.NeedSelectPageEvent(MenuOPType, industryConfigDAL.ImageEnMode))
             {
                 //按页选择类型，导致需要选择页,要求已经选择的页变少
                 this.WaitPageSelMenuType = MenuOPType;

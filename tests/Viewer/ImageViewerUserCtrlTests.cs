@@ -261,6 +261,18 @@ namespace PrisaTix.Tests.Viewer
         }
 
         [Fact]
+        public void InTheChosenPagesImageModeAPageClickedForDeleteWaitsForTheConfirmation()
+        {
+            All(viewer).OfType<ImageViewerDrawCtrl>().Single().industryConfigDAL.ImageEnMode = 1;
+            viewer.ExecuteOp(MenuOPTypeEnum.DeletePage);
+
+            Click(GdViewerOf(Panels().Single()));
+
+            Assert.Empty(selected);
+            Assert.Equal(new List<int> { 1 }, viewer.GetSelectPageNos());
+        }
+
+        [Fact]
         public void APageChosenForRescanIsHiddenUntilTheCommandEnds()
         {
             viewer.ExecuteOp(MenuOPTypeEnum.mnOPViewTwoPage);
