@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 
 namespace IDRWrapper
 {
@@ -7,7 +8,7 @@ namespace IDRWrapper
         // Load the engine from its resources folder
         unsafe public bool Setup(String strResourcePath)
         {
-            sbyte* resourcePath = (sbyte*)IDRILib.MyMalloc((uint)(strResourcePath.Length + 1));
+            sbyte* resourcePath = (sbyte*)IDRILib.MyMalloc((uint)(Encoding.Default.GetByteCount(strResourcePath) + 1));
             String2Char(strResourcePath, resourcePath);
             return IDRILib.Setup(resourcePath);
         }
@@ -21,9 +22,9 @@ namespace IDRWrapper
             sbyte* pTmpFile;
             uint* vlLanguage;
             // Every buffer in this method comes from IDRILib.MyMalloc and none is released here.
-            sbyte* outputFilePath = (sbyte *)IDRILib.MyMalloc((uint)(strOutputFilePath.Length+1));
+            sbyte* outputFilePath = (sbyte *)IDRILib.MyMalloc((uint)(Encoding.Default.GetByteCount(strOutputFilePath)+1));
             String2Char(strOutputFilePath, outputFilePath);
-            sbyte* tempdir = (sbyte*)IDRILib.MyMalloc((uint)(tempPath.Length + 1));
+            sbyte* tempdir = (sbyte*)IDRILib.MyMalloc((uint)(Encoding.Default.GetByteCount(tempPath) + 1));
             String2Char(tempPath, tempdir);
 
             // Starts at 1 to leave room for the final 0 that closes the list of paths.
@@ -33,7 +34,7 @@ namespace IDRWrapper
             {
                 do
                 {
-                    nTotalLength += xstrImages[nIndex].Length + 1;
+                    nTotalLength += Encoding.Default.GetByteCount(xstrImages[nIndex]) + 1;
                     ++nIndex;
                 }while(nIndex < iImageCount);
             }
@@ -47,7 +48,7 @@ namespace IDRWrapper
                 do
                 {
                     String2Char(xstrImages[nIndex], pTmpFile);
-                    pTmpFile += (xstrImages[nIndex].Length + 1);
+                    pTmpFile += (Encoding.Default.GetByteCount(xstrImages[nIndex]) + 1);
                     ++nIndex;
                 }while(nIndex < iImageCount);
             }
@@ -63,14 +64,15 @@ namespace IDRWrapper
         unsafe public int DetectOrientation(String strImage)
         {
             Int32 i = 0;
-            // Copies the path as one byte per char, the same way String2Char does.
-            sbyte* cstrImage = (sbyte *)IDRILib.MyMalloc((uint)(strImage.Length+1));
-            Int32 length = strImage.Length;
+            // Copies the path in the system code page, the same way String2Char does.
+            byte[] bytes = Encoding.Default.GetBytes(strImage);
+            sbyte* cstrImage = (sbyte *)IDRILib.MyMalloc((uint)(bytes.Length+1));
+            Int32 length = bytes.Length;
             if (0 < length)
             {
                 do
                 {
-                    cstrImage[i] = (sbyte)strImage[i];
+                    cstrImage[i] = (sbyte)bytes[i];
                     ++i;
                 } while (i < length);
             }
@@ -81,10 +83,10 @@ namespace IDRWrapper
         unsafe public bool Barcode(String strImage, String strOutputFilePath, byte workDepth, Boolean DetectSkewedBarcodes, UInt32 BarcodeTypeNum,
                                 String BarcodeTypes, String DoChecksums, UInt32 MinBarcodeLength, UInt32 MaxBarcodeLength, UInt32 BarcodeDirections)
         {
-            sbyte* outputFilePath = (sbyte*)IDRILib.MyMalloc((uint)(strOutputFilePath.Length+1));
+            sbyte* outputFilePath = (sbyte*)IDRILib.MyMalloc((uint)(Encoding.Default.GetByteCount(strOutputFilePath)+1));
             String2Char(strOutputFilePath, outputFilePath);
             
-            sbyte* inputFilePath = (sbyte*)IDRILib.MyMalloc((uint)(strImage.Length+1));
+            sbyte* inputFilePath = (sbyte*)IDRILib.MyMalloc((uint)(Encoding.Default.GetByteCount(strImage)+1));
             String2Char(strImage, inputFilePath);
 
             uint* barcodeTypes = String2UInt(BarcodeTypes);
@@ -103,16 +105,16 @@ namespace IDRWrapper
         {
             Int32 i;
             Int32 length;
-            length = source.Length;
+            byte[] bytes = Encoding.Default.GetBytes(source);
+            length = bytes.Length;
             i = 0;
             if (0 < length)
             {
                 do
                 {
-                    // Each UTF-16 char is narrowed to one byte, so only characters below 128 keep
-                    // their value; the destination must hold at least Length + 1 bytes for the
-                    // closing 0.
-                    destination[i] = (sbyte)source[i];
+                    // The string goes in the system code page; the destination must hold its
+                    // byte count + 1 for the closing 0.
+                    destination[i] = (sbyte)bytes[i];
                     i++;
                 }
                 while (i < length);
@@ -161,7 +163,7 @@ namespace IDRWrapper
             {
                 do
                 {
-                    totalLen += fileNamesStr[i].Length + 1;
+                    totalLen += Encoding.Default.GetByteCount(fileNamesStr[i]) + 1;
                     i++;
                 } while (i < fileNamesStr.Length);
             }
@@ -173,18 +175,19 @@ namespace IDRWrapper
                 do
                 {
                     str = fileNamesStr[i];
-                    length = str.Length;
+                    byte[] bytes = Encoding.Default.GetBytes(str);
+                    length = bytes.Length;
                     j = 0;
                     if (0 < length)
                     {
                         do
                         {
-                            tmpFileName[j] = (sbyte)str[j];
+                            tmpFileName[j] = (sbyte)bytes[j];
                             j++;
                         } while (j < length);
                     }
                     tmpFileName[length] = 0;
-                    tmpFileName += (fileNamesStr[i].Length + 1);
+                    tmpFileName += (length + 1);
                     i++;
                 }while (i < fileNamesStr.Length);                  
             }

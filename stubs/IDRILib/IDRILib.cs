@@ -321,14 +321,13 @@ public static unsafe class IDRILib
     #region Helpers
     private static string ReadString(sbyte* Text)
     {
-        StringBuilder sb = new StringBuilder();
-        if (Text != null)
-        {
-            // 029 narrows each char to one byte, so each byte is one char.
-            for (sbyte* p = Text; *p != 0; p++)
-                sb.Append((char)(byte)*p);
-        }
-        return sb.ToString();
+        // 029 hands strings in the system code page.
+        if (Text == null)
+            return "";
+        int length = 0;
+        while (Text[length] != 0)
+            length++;
+        return new string(Text, 0, length, Encoding.Default);
     }
 
     /// <summary>Reads NUL-terminated strings back to back, ended by an empty one, at most Count of them.</summary>
@@ -342,7 +341,7 @@ public static unsafe class IDRILib
         {
             string item = ReadString(p);
             list.Add(item);
-            p += item.Length + 1;
+            p += Encoding.Default.GetByteCount(item) + 1;
         }
         return list;
     }
