@@ -221,14 +221,16 @@ namespace PrisaTix.SystemAdminUserCtrl
                 switch (ZoonType)
                 {
                     case 0:
-                        if (this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0)
+                        if (this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0
+                            && this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1) != null)
                         {
                             this.selDocType.Fields.ItemByIndex(i).Content =
                                 this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1).AutoZoomArea;
                         }
                         break;
                     case 1:
-                        if (this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0)
+                        if (this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0
+                            && this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1) != null)
                         {
                             this.selDocType.Fields.ItemByIndex(i).Content =
                                 this.selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1).BarcodeArea;
@@ -506,6 +508,8 @@ namespace PrisaTix.SystemAdminUserCtrl
         {
             // Returns quietly when no template is current, e.g. after Clear.
             if (this.selDocType.DocTypeSettings == null || this.selDocType.DocTypeSettings.CurrentDocTypeSetting == null) return;
+            for (int i = 0; i < this.selDocType.DocTypeSettings.Count; i++)
+                this.selDocType.DocTypeSettings.ItemByIndex(i).IsDefault = false;
             this.selDocType.DocTypeSettings.CurrentDocTypeSetting.IsDefault = true;
         }
 
@@ -775,12 +779,14 @@ namespace PrisaTix.SystemAdminUserCtrl
                 switch (ZoonType)
                 {
                     case 0:
-                        if (selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0)
+                        if (selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0
+                            && selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1) != null)
                             selDocType.Fields.ItemByIndex(i).Content =
                                 selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1).AutoZoomArea;
                         break;
                     case 1:
-                        if (selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0)
+                        if (selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Count > 0
+                            && selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1) != null)
                             selDocType.Fields.ItemByIndex(i).Content =
                                  selDocType.Fields.ItemByIndex(i).FieldSetting.ImageArea.Item(1).BarcodeArea;
                         break;

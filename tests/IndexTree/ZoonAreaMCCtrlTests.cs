@@ -136,5 +136,38 @@ namespace PrisaTix.Tests.IndexTree
                 Assert.Equal(new List<string> { templateImage }, front.ImageFilePaths);
             }
         }
+
+        /// <summary>
+        /// Templates whose area lies on a second page only open, and Default moves the default
+        /// mark to the chosen template.
+        /// </summary>
+        [Fact]
+        public void TemplateWithAnAreaOnPageTwoOnlyOpensAndDefaultMovesToTheChosenTemplate()
+        {
+            DocTypeRequest request = new DocTypeRequest(docTypeXml);
+            request.LoadRequestXml();
+            DocType invoice = request.DMSDocType.DocTypeName("Invoice");
+            foreach (string name in new[] { "Front", "Back" })
+            {
+                DocTypeSetting template = new DocTypeSetting();
+                template.TemplateName = name;
+                PrisaTix.XmlDocTypeExternal.FieldExternal.FieldSetting fieldSetting = new PrisaTix.XmlDocTypeExternal.FieldExternal.FieldSetting();
+                fieldSetting.FieldName = "Invoice No";
+                fieldSetting.ImageArea.AddPageAutoZoom(2, "10,10,50,50");
+                template.FieldSettings.Add(fieldSetting);
+                invoice.DocTypeSettings.Add(template);
+            }
+
+            using (ZoomAreaMCFrm frm = new ZoomAreaMCFrm())
+            {
+                frm.Init(invoice, docTypeXml, 0);
+                frm.Show();
+                Application.DoEvents();
+                Control zoonArea = Find<Control>(frm, "zoonAreaMCCtrl");
+                Find<ComboBox>(zoonArea, "tmplateNameLst").SelectedItem = "Back";
+                Find<Button>(zoonArea, "defaultBtn").PerformClick();
+            }
+            Assert.Equal("Back", invoice.DocTypeSettings.DefaultTemplate().TemplateName);
+        }
     }
 }
