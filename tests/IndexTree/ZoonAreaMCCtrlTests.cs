@@ -105,6 +105,28 @@ namespace PrisaTix.Tests.IndexTree
             }
         }
 
+        /// <summary>The shipped Invoice type with the templates given.</summary>
+        private DocType InvoiceWith(params DocTypeSetting[] templates)
+        {
+            DocTypeRequest request = new DocTypeRequest(docTypeXml);
+            request.LoadRequestXml();
+            DocType invoice = request.DMSDocType.DocTypeName("Invoice");
+            foreach (DocTypeSetting template in templates)
+            {
+                invoice.DocTypeSettings.Add(template);
+            }
+            return invoice;
+        }
+
+        /// <summary>Opens the template editor on the type and gives its zone control.</summary>
+        private Control OpenEditor(ZoomAreaMCFrm frm, DocType docType)
+        {
+            frm.Init(docType, docTypeXml, 0);
+            frm.Show();
+            Application.DoEvents();
+            return Find<Control>(frm, "zoonAreaMCCtrl");
+        }
+
         /// <summary>
         /// A stored template with its image and no field entries yet: opening the editor gives it
         /// the entries, and a load image dialog cancelled before Update keeps its image.
@@ -112,22 +134,16 @@ namespace PrisaTix.Tests.IndexTree
         [Fact]
         public void StoredTemplate_GetsFieldEntriesOnOpeningAndKeepsItsImageWhenLoadingIsCancelled()
         {
-            DocTypeRequest request = new DocTypeRequest(docTypeXml);
-            request.LoadRequestXml();
-            DocType invoice = request.DMSDocType.DocTypeName("Invoice");
             DocTypeSetting front = new DocTypeSetting();
             front.TemplateName = "Front";
             front.ImageFilePaths.Add(templateImage);
-            invoice.DocTypeSettings.Add(front);
+            DocType invoice = InvoiceWith(front);
 
             using (ZoomAreaMCFrm frm = new ZoomAreaMCFrm())
             {
-                frm.Init(invoice, docTypeXml, 0);
-                frm.Show();
-                Application.DoEvents();
+                Control zoonArea = OpenEditor(frm, invoice);
                 Assert.NotNull(front.FieldSettings.Item("Invoice No"));
 
-                Control zoonArea = Find<Control>(frm, "zoonAreaMCCtrl");
                 using (Workstation.WebScanFrmTests.WhenOpen(f => f != frm && f.Visible, dialog => dialog.Close()))
                 {
                     Find<Button>(zoonArea, "loadImageBtn").PerformClick();
@@ -144,9 +160,7 @@ namespace PrisaTix.Tests.IndexTree
         [Fact]
         public void TemplateWithAnAreaOnPageTwoOnlyOpensAndDefaultMovesToTheChosenTemplate()
         {
-            DocTypeRequest request = new DocTypeRequest(docTypeXml);
-            request.LoadRequestXml();
-            DocType invoice = request.DMSDocType.DocTypeName("Invoice");
+            List<DocTypeSetting> templates = new List<DocTypeSetting>();
             foreach (string name in new[] { "Front", "Back" })
             {
                 DocTypeSetting template = new DocTypeSetting();
@@ -155,15 +169,13 @@ namespace PrisaTix.Tests.IndexTree
                 fieldSetting.FieldName = "Invoice No";
                 fieldSetting.ImageArea.AddPageAutoZoom(2, "10,10,50,50");
                 template.FieldSettings.Add(fieldSetting);
-                invoice.DocTypeSettings.Add(template);
+                templates.Add(template);
             }
+            DocType invoice = InvoiceWith(templates.ToArray());
 
             using (ZoomAreaMCFrm frm = new ZoomAreaMCFrm())
             {
-                frm.Init(invoice, docTypeXml, 0);
-                frm.Show();
-                Application.DoEvents();
-                Control zoonArea = Find<Control>(frm, "zoonAreaMCCtrl");
+                Control zoonArea = OpenEditor(frm, invoice);
                 Find<ComboBox>(zoonArea, "tmplateNameLst").SelectedItem = "Back";
                 Find<Button>(zoonArea, "defaultBtn").PerformClick();
             }
